@@ -1,0 +1,9 @@
+namespace System
+{
+    /// <summary>
+    /// This type has no members.
+    /// </summary>
+    public class ProtocolDecoderOutput
+    {
+    }
+}

@@ -1,0 +1,128 @@
+using System;
+namespace com.jalneza.base_Renamed.common
+{
+	public class StringUtils
+	{
+		/// <summary>
+		/// Logger for this class
+		/// </summary>
+        private static System.Logger logger = System.Logger.getLogger(typeof(StringUtils));
+		
+		
+		/// <summary>
+		/// Null becomes the empty string.
+		/// </summary>
+		public static System.String valueOf(System.Object object_Renamed)
+		{
+			return valueOf(object_Renamed, "");
+		}
+		
+		/// <summary>
+		/// 如果object_Renamed为null，则返回指定的默认值，否则返回其.toString()。
+		/// </summary>
+		/// <param name="object">The object_Renamed.</param>
+		/// <param name="defaultEmptyValue">The default empty_Renamed value.</param>
+		/// <returns>if null, the default empty_Renamed string, else its toString()
+		/// value</returns>
+		public static System.String valueOf(System.Object object_Renamed, System.String defaultEmptyValue)
+		{
+			if (object_Renamed == null)
+			{
+				return defaultEmptyValue;
+			}
+			return System.Convert.ToString(object_Renamed);
+		}
+		
+		/// <summary>
+		/// True for null and for any object whose string form is "". Whitespace does not count as
+		/// empty.
+		/// </summary>
+		public static bool isEmptyOrNull(System.Object object_Renamed)
+		{
+			if (valueOf(object_Renamed).Equals(""))
+			{
+				return true;
+			}
+			return false;
+		}
+		
+		public static bool isNotEmptyOrNull(System.Object object_Renamed)
+		{
+			return !isEmptyOrNull(object_Renamed);
+		}
+		
+		/// <summary> BuildSqlIds
+		/// 
+		/// 
+		/// </summary>
+		/// <param name="sourceString">
+		/// @return
+		/// </param>
+		public static System.String BuildSqlIds(System.String sourceString, System.String splitString)
+		{
+			// Example: "a,b'c" split on "," gives "'a','b''c'". Each character of splitString is a
+			// separate separator, and empty pieces come out as ''.
+			if (isEmptyOrNull(sourceString))
+			{
+				return "";
+			}
+			System.String[] idsArray = sourceString.Split(splitString.ToCharArray());
+			System.String ids = "";
+			System.String item;
+			for (int i = 0, n = idsArray.Length; i < n; i++)
+			{
+				// A single quote inside an item is doubled, so it stays inside its quoted SQL
+				// literal.
+				item = idsArray[i].Replace("'", "''");
+				ids = ids + "'" + item + "',";
+			}
+			// Split always returns at least one element, so a trailing comma exists for this to
+			// remove.
+			ids = ids.Substring(0, (ids.LastIndexOf(",")) - (0));
+			return ids;
+		}
+		public static bool isDecimal(String str)
+		{
+			if (str == null || "".Equals(str)) return false;
+			return regex(str, "[0-9]*(\\.?)[0-9]*");
+		}
+		public static bool isint(string str)
+		{
+			if (str == null) return false;
+			// A string starting with "0", including "0" itself, is rejected here before any
+			// pattern check.
+			if (str.StartsWith("0")) return false;
+			return regex(str, "^-?[1-9]\\d*$");
+		}
+		public static bool isintHasZero(string str)
+		{
+			if (str == null) return false;
+			return regex(str, "^[1-9]\\d*|0$");
+		}
+		static public bool regex(string value,string regex)
+		{
+            return false;
+		}
+		
+		
+		/// <summary> 昵称是否包含表情
+		/// </summary>
+		/// <param name="str">
+		/// @return
+		/// </param>
+		public static bool hasEmoji(String str)
+		{
+            return false;
+		}
+		
+		/// <summary> 去除昵称表情
+		/// </summary>
+		/// <param name="text">
+		/// @return
+		/// </param>
+		public static System.String filterOffUtf8Mb4(System.String text)
+		{
+            return "filterOffUtf8Mb4 error";
+	}
+}
+}

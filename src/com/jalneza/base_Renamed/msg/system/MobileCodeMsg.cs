@@ -1,0 +1,28 @@
+using com.jalneza.base_Renamed.networkbase;
+using com.jalneza.base_Renamed.constants;
+using com.jalneza.base_Renamed.domain;
+using com.jalneza.base_Renamed.helper;
+namespace com.jalneza.base_Renamed.msg.system
+{
+    public class MobileCodeMsg : NetMsgBase
+    {
+        public string phoneNO;
+        public string account;
+        public int operation;
+
+        public MobileCodeMsg()
+        {
+            // The request command; MobileCodeMsgAck uses the next value up.
+            msgCMD = 12779603;
+        }
+
+        public override void serialize(com.jalneza.base_Renamed.object_Renamed.ObjectSerializer ar)
+        {
+            // Field order phoneNO, account, operation must match the server's reader.
+            base.serialize(ar);
+            phoneNO = ar.sString(phoneNO);
+            account = ar.sString(account);
+            operation = ar.sInt(operation);
+        }
+    }
+}

@@ -1,0 +1,40 @@
+using System;
+using System.Collections.Generic;
+using com.jalneza.selnero.common;
+using com.jalneza.base_Renamed.networkbase;
+using com.jalneza.base_Renamed.constants;
+using com.jalneza.base_Renamed.domain;
+using com.jalneza.base_Renamed.helper;
+
+namespace com.jalneza.base_Renamed.msg.update
+{
+    //鑾峰彇鏇存柊鏂囦欢鍒楄〃缁撴灉
+    public class GetPatchFileListAckMsg :
+        NetMsgBase
+    {
+
+        public String centerTelecomIP = "";
+        public String centerUnicomIP = "";
+        public int centerPort = 0;
+        public int patchVersion = 0;
+        public System.Collections.Generic.List<GamePatchFile> files = null;
+
+
+        public GetPatchFileListAckMsg() {
+            // This command lies in the update range, so processMsg sends it to udpateMsgProcess.
+            msgCMD = 11665410;
+        }
+
+        public override void serialize(com.jalneza.base_Renamed.object_Renamed.ObjectSerializer ar) {
+            base.serialize(ar);
+
+            // Two host strings and a port come first, then patchVersion, then the file list.
+            centerTelecomIP = ar.sString(centerTelecomIP);
+            centerUnicomIP = ar.sString(centerUnicomIP);
+            centerPort = ar.sInt(centerPort);
+            patchVersion = ar.sInt(patchVersion);
+            files = (List<GamePatchFile>)ar.sObjArray(files);
+        }
+
+    }
+}

@@ -1,0 +1,143 @@
+using System;
+using System.Collections;
+using com.jalneza;
+using com.jalneza.base_Renamed.msg.system;
+using com.jalneza.selnero.common;
+using mjProtocolclient.@base;
+namespace com.jalneza.base_Renamed.server
+{
+	
+	public class PlayerOnlineManager
+	{
+		
+		private static ConcurrentHashMap<int, ServerOnlineNumMsg> serverOnlines = new ConcurrentHashMap<int, ServerOnlineNumMsg>();
+		
+			private static int maxOnlinePreHourseDay = 0;
+			private static int maxOnlineHourseDay = 0;
+			private static int preHourse = 0;
+			private static int currentHour = 0;
+			private static long ct = (System.DateTime.Now.Ticks - 621355968000000000L) / 10000;
+		
+		static PlayerOnlineManager()
+		{
+			currentHour = DateService.CurrentHour;
+		}
+
+		public static int Onlines
+		{
+			get
+				{
+					int sum = 0;
+					
+					
+					long currTicks = (System.DateTime.Now.Ticks - 621355968000000000L) / 10000;
+					System.Collections.IEnumerator dicNums = (IEnumerator) serverOnlines.GetEnumerator();
+					while (dicNums.MoveNext())
+					{
+						DictionaryEntry entry = (DictionaryEntry) dicNums.Current;
+						ServerOnlineNumMsg msg = (ServerOnlineNumMsg) entry.Value;
+						if ((currTicks - msg.updateTime) > 300000)
+						{
+						}
+						else
+						{
+							sum += msg.olineNum;
+						}
+					}
+					return sum;
+
+				}
+			
+		}
+		
+		public static int MaxOnlinePreHourseDay
+		{
+			get
+			{
+				return maxOnlinePreHourseDay;
+			}
+			
+		}
+		
+		public static int MaxOnlineHourseDay
+		{
+			get
+			{
+				return maxOnlineHourseDay;
+			}
+			
+		}
+		
+		public static int PreHourse
+		{
+			get
+			{
+				return preHourse;
+			}
+			
+		}
+		
+		public static int CurrentHour
+		{
+			get
+			{
+				return currentHour;
+			}
+			
+		}
+		
+		
+		public static void  updateOnline(ServerOnlineNumMsg serverOnlineMsg)
+		{
+			
+			if (serverOnlines.containsKey(serverOnlineMsg.serverIndex))
+			{
+				ServerOnlineNumMsg entry = serverOnlines[serverOnlineMsg.serverIndex];
+				entry.olineNum = serverOnlineMsg.olineNum;
+				
+				entry.updateTime = (System.DateTime.Now.Ticks - 621355968000000000L) / 10000;
+			}
+			else
+			{
+				serverOnlineMsg.updateTime = (System.DateTime.Now.Ticks - 621355968000000000L) / 10000;
+				serverOnlines.put(serverOnlineMsg.serverIndex, serverOnlineMsg);
+			}
+			
+			if (((System.DateTime.Now.Ticks - 621355968000000000L) / 10000 - ct) > 60000)
+			{
+				int num = Onlines;
+				if ((num) > maxOnlineHourseDay)
+				{
+					maxOnlineHourseDay = num;
+				}
+				
+				int hour = DateService.CurrentHour;
+				
+				if (hour == currentHour)
+					return ;
+				if ((hour - currentHour) == 1)
+				{
+					maxOnlinePreHourseDay = maxOnlineHourseDay;
+					maxOnlineHourseDay = 0;
+					
+					preHourse = currentHour;
+					currentHour = hour;
+				}
+				else if ((currentHour == 23) && (hour == 0))
+				{
+					maxOnlinePreHourseDay = maxOnlineHourseDay;
+					maxOnlineHourseDay = 0;
+					
+					preHourse = 23;
+					currentHour = 0;
+				}
+				ct = (System.DateTime.Now.Ticks - 621355968000000000L) / 10000;
+			}
+		}
+
+		public static HashMap<int, ServerOnlineNumMsg> getServerOnlines()
+		{
+			return null;
+		}
+	}
+}

@@ -1,0 +1,28 @@
+using System;
+namespace com.jalneza.selnero.common
+{
+
+    public class BattleIDGenerator
+    {
+
+        public static string generateId()
+        {
+            return "";
+        }
+
+        /// <summary>
+        /// Times 1000 generateId calls and prints the elapsed milliseconds.
+        /// </summary>
+        [STAThread]
+        public static void Main(string[] args)
+        {
+            // 621355968000000000 is the DateTime tick count at the Unix epoch; dividing by 10000
+            // turns 100 ns ticks into milliseconds.
+            long ts = (DateTime.Now.Ticks - 621355968000000000L) / 10000L;
+            for (int i = 0; i < 1000; i++)
+                System.Console.Out.WriteLine(generateId());
+            long te = (DateTime.Now.Ticks - 621355968000000000L) / 10000L;
+            System.Console.Out.WriteLine(te - ts);
+        }
+    }
+}

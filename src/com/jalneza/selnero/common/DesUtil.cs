@@ -1,0 +1,54 @@
+namespace com.jalneza.selnero.common
+{
+using mjProtocolclient.selnero.common;
+	public class DesUtil
+	{
+		public DesUtil()
+		{
+		}
+		public const string aliPayPassKey = "<ALIPAY_PASS_KEY>";
+		private const string DES = "DES";
+		public static string encrypt(string data, string key)
+		{
+            return "";
+        }
+		
+		public static byte[] encryptToByte(string data, string key)
+		{
+            return null;
+		}
+		
+		public static string decrypt(string data, string key)
+		{
+            
+            if (data == null)
+                return null;
+            BASE64Decoder decoder = new BASE64Decoder();
+            byte[] buf = decoder.decodeBuffer(data);
+			byte[] bt = decrypt(buf, SupportClass.ToByteArray(SupportClass.ToByteArray(key)));
+			return new string(SupportClass.ToCharArray(SupportClass.ToByteArray(bt)));
+		}
+		
+		private static byte[] encrypt(byte[] data, byte[] key)
+		{
+			SupportClass.SecureRandomSupport sr = new SupportClass.SecureRandomSupport();
+			System.Security.Cryptography.DESCryptoServiceProvider dks = SupportClass.CreateDES(SupportClass.ToByteArray(key), 0);
+			
+			System.Security.Cryptography.SymmetricAlgorithm desKey = System.Security.Cryptography.SymmetricAlgorithm.Create(DES);
+			desKey.GenerateKey();
+			SupportClass.CryptoSupport cipher = new SupportClass.CryptoSupport("DES/CBC/NoPadding");
+			return cipher.CryptoDoFinal(data);
+		}
+		
+		private static byte[] decrypt(byte[] data, byte[] key)
+		{
+			SupportClass.SecureRandomSupport sr = new SupportClass.SecureRandomSupport();
+			System.Security.Cryptography.DESCryptoServiceProvider dks = SupportClass.CreateDES(SupportClass.ToByteArray(key), 0);
+			
+			System.Security.Cryptography.SymmetricAlgorithm desKey = System.Security.Cryptography.SymmetricAlgorithm.Create(DES);
+			desKey.GenerateKey();
+            SupportClass.CryptoSupport cipher = new SupportClass.CryptoSupport(DES);
+            return cipher.CryptoDoFinal(data);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace com.jalneza.selnero.constant
+{
+	/// <summary>
+	/// Has no members.
+	/// </summary>
+	public class GameSocketConstant
+	{
+	}
+}

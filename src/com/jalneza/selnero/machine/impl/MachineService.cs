@@ -1,0 +1,336 @@
+using System;
+using System.Collections.Generic;
+using com.jalneza.base_Renamed.domain;
+using com.jalneza.selnero.common;
+using com.jalneza.selnero.domain;
+using com.jalneza.selnero.machine;
+using com.jalneza.selnero.machine.impl;
+using com.jalneza.selnero.models.service;
+using com.jalneza.selnero.msg;
+using mjProtocolclient.selnero.update;
+using System.Collections;
+using com.jalneza.selnero.domain.prototype;
+
+namespace com.jalneza.selnero.machine.impl
+{
+    /// <summary>
+    /// Creates robot players for empty seats and queues their play prompts. Robots are keyed by
+    /// player index in Machines.
+    /// </summary>
+    public class MachineService : IMachineService
+    {
+        private Dictionary<int, Player> Machines = new Dictionary<int, Player>();
+
+        Queue<MachineCache> playerOptMsg = new Queue<MachineCache>();
+
+        /// <summary>
+        /// Counts how often creation was blocked by the robot limit; the count is static, so all
+        /// instances share it.
+        /// </summary>
+        public static int rtem = 0;
+
+        public class MachineCache
+        {
+            private MachineService enclosingInstance;
+            public GameTable gt;
+            public Player pl;
+            public PlayerOperationNotifyMsg msg;
+
+            private void InitBlock(MachineService enclosingInstance)
+            {
+                this.enclosingInstance = enclosingInstance;
+            }
+
+            public MachineService Enclosing_Instance
+            {
+                get
+                {
+                    return enclosingInstance;
+                }
+            }
+
+            public MachineCache(MachineService enclosingInstance)
+            {
+                InitBlock(enclosingInstance);
+            }
+        }
+
+        private IMachineCard tuoguan = new TuoGuan();
+        private IMachineCard general = new GeneralMachine();
+
+        public MachineService()
+        {
+            InitBlock();
+        }
+        private void InitBlock()
+        {
+        }
+
+        virtual public void create_machine(GameRoom gr, GameTable gt)
+        {
+            // Writes the robot count to the console on every call.
+            Console.WriteLine("Machines.Count:" + Machines.Count);
+            if (gt.Full)
+            {
+                return;
+            }
+            // Fills only the seats that are free now, so a full table is skipped.
+            int num = gt.MaxPlayer - gt.PlayerNum;
+            ISystemConfigService cfgService = (ISystemConfigService)SpringService.getBean("sysConfigService");
+            int limit_num = cfgService.get_robotLimitNum();
+            for (int i = 0; i < num; i++)
+            {
+                // When the limit is reached, creation stops. After more than 20 blocked attempts
+                // the whole registry is cleared, so robots still seated stop counting toward the
+                // limit.
+                if (Machines.Count >= limit_num)
+                {
+                    rtem++;
+                    if (rtem > 20)
+                    {
+                        Machines.Clear();
+                        rtem = 0;
+                    }
+                    Console.WriteLine("MachineService.rtem=" + rtem);
+                    break;
+                }
+                Player pl = new Player();
+                pl.PlayerID = (UUIDGenerator.generatorUUID());
+                pl.setPlayerName(RobotHelper.getRandomName());
+                pl.setHeadImg(RobotHelper.getRandomHeadImg());
+                // Head images numbered above 4 get sex 0 and the rest get sex 1.
+                if (pl.HeadImg > 4)
+                {
+                    pl.Sex = 0;
+                }
+                else
+                {
+                    pl.Sex = 1;
+                }
+                pl.Robot = true;
+                pl.Robotlevel = 1;
+                pl.setRobotgamenum(RobotHelper.getRandomPlayerNum());
+                pl.CanFriend = 1;
+                pl.Online = true;
+                pl.RoomID = gt.RoomID;
+                // Gold is price + Dizhu * 30 * r, where r is 0 to 99. For example, Dizhu 10, price
+                // 1000 and r 50 give 16000. Out-of-range results are moved 99 inside the room's
+                // bounds.
+                System.Random r = new System.Random();
+                int per = gt.Dizhu * 30 * r.Next(100);
+                int r2 = gr.price + per;
+                if (r2 < gr.minGold)
+                    r2 = gr.minGold + 99;
+                else if (r2 > gr.maxGold)
+                    r2 = gr.maxGold - 99;
+                pl.Gold = r2;
+                pl.setPlayerIndex(SystemConfig.gameLogic.getPlayerService().getNextRobotIndex());
+
+                // Add throws if the index already exists, so getNextRobotIndex must return unique
+                // values.
+                Machines.Add(pl.PlayerIndex, pl);
+
+                // VIP tables are joined with the table's stored password hash; normal tables go
+                // through the regular room entry.
+                if (gt.VipTable)
+                {
+                    EnterVipRoomMsg enMsg = new EnterVipRoomMsg();
+                    enMsg.tableID = gt.TableID;
+                    enMsg.psw = gt.VipPswMd5;
+                    enMsg.roomID = (gr.roomID);
+                    SystemConfig.gameLogic.enterVipRoom(enMsg, pl);
+                }
+                else
+                {
+                    SystemConfig.gameLogic.enter_room(pl, gt.RoomID);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Prompts are only queued here; thread_deal_msg answers them later. Queue&lt;T&gt; is not
+        /// thread-safe across producers and the consumer.
+        /// </summary>
+        virtual public void post_msg(GameTable gt, Player pl, PlayerOperationNotifyMsg msg)
+        {
+            MachineCache mc = new MachineCache(this);
+            mc.gt = gt;
+            mc.pl = pl;
+            mc.msg = msg;
+            playerOptMsg.Enqueue(mc);
+        }
+
+        virtual public void thread_deal_msg()
+        {
+            // Handles at most 10 prompts per call, so robots answer over several ticks rather than
+            // all at once.
+            int num = playerOptMsg.Count > 10 ? 10 : playerOptMsg.Count;
+            while (num > 0)
+            {
+                MachineCache mc = playerOptMsg.Dequeue();
+                machine_op_card(mc.gt, mc.pl, mc.msg);
+                num--;
+            }
+        }
+
+        virtual public void newset_machinetime(Player pl, GameTable gt)
+        {
+            // Sets the same timestamp on the player and the table, so both wait timers start
+            // together.
+            long time = DateService.CurrentUtilDate.Ticks;
+            pl.InRoomWaitOtherTime = time;
+            gt.NewWailtOtherPlayerTime = time;
+        }
+
+        virtual public void reset_machinetime(GameTable gt)
+        {
+            gt.NewWailtOtherPlayerTime = 0;
+            foreach (Player pl in gt.getPlayers())
+            {
+                pl.InRoomWaitOtherTime = 0;
+            }
+        }
+
+        virtual public void reset_machinetime_current(GameTable gt)
+        {
+            long DateTimeNow = DateService.CurrentUtilDate.Ticks;
+            gt.NewWailtOtherPlayerTime = DateTimeNow;
+            foreach (Player pl in gt.getPlayers())
+            {
+                pl.InRoomWaitOtherTime = DateTimeNow;
+            }
+        }
+
+        /// <summary>
+        /// Level 0 uses the auto-play logic and level 1 the general robot. Any other level gives
+        /// null, and the machine_* calls then throw.
+        /// </summary>
+        virtual public IMachineCard factoryMachine(Player pl)
+        {
+
+            IMachineCard machineCard = null;
+            switch (pl.RobotLevel)
+            {
+                case 0:
+                    machineCard = tuoguan;
+                    break;
+                case 1:
+                    machineCard = general;
+                    break;
+                default:
+                    break;
+            }
+
+            return machineCard;
+        }
+
+
+        virtual public void machine_op_card(GameTable gt, Player pl, PlayerOperationNotifyMsg msg)
+        {
+            //出牌，胡，杠，碰，吃
+            PlayerTableOperationMsg ack = null;
+            // The bits are tested in priority order: pass, chi, kong (0x04, 0x08 or 0x20000000),
+            // then peng. Discard is taken only when the operation is exactly 0x10, and the robot
+            // pass only when it equals int.MinValue.
+            if ((msg.operation & 0x20) == 0x20)
+            {//取消
+                ack = new PlayerTableOperationMsg();
+                ack.operation = 0x20;
+                ack.player_table_pos = (pl.TablePos);
+
+                // The cancelled card is the first nonzero of target_card, chi_card_value and
+                // peng_card_value, in that order.
+                if (msg.target_card != 0)
+                    ack.card_value = msg.target_card;
+                else if (msg.chi_card_value != 0)
+                    ack.card_value = msg.chi_card_value;
+                else
+                    ack.card_value = msg.peng_card_value;
+
+                SystemConfig.gameLogic.playerOperation(ack, pl);
+            }
+            else if ((msg.operation & 0x01) == 0x01)
+            {//吃牌
+                machine_chi(gt, pl, msg);
+            }
+            else if ((msg.operation & 0x04) == 0x04
+                 || (msg.operation & 0x08) == 0x08
+                || (msg.operation & 0x20000000) == 0x20000000)
+            {
+                machine_gang(gt, pl, msg);
+            }
+            else if ((msg.operation & 0x02) == 0x02)
+            {
+                machine_peng(gt, pl, msg);
+            }
+            else if (msg.operation == 0x10)
+            {
+                machine_chu_card(gt, pl, msg);
+            }
+            else if (msg.operation == int.MinValue)
+            {
+                //机器人过
+                ack = new PlayerTableOperationMsg();
+                ack.operation = 0x80;
+                ack.player_table_pos = (pl.TablePos);
+
+                SystemConfig.gameLogic.playerOperation(ack, pl);
+            }
+        }
+
+        virtual public void machine_chu_card(GameTable gt, Player pl, PlayerOperationNotifyMsg msg)
+        {
+            IMachineCard machineCard = factoryMachine(pl);
+            machineCard.chu_card(gt, pl, msg);
+
+        }
+
+        virtual public void machine_ting(GameTable gt, Player pl, PlayerOperationNotifyMsg msg)
+        {
+            IMachineCard machineCard = factoryMachine(pl);
+            machineCard.ting_card(gt, pl, msg);
+        }
+
+        virtual public void machine_hu(GameTable gt, Player pl, PlayerOperationNotifyMsg msg)
+        {
+        }
+        /// <summary>
+        /// Robots must be removed here when they leave so they stop counting toward the creation
+        /// limit.
+        /// </summary>
+        public virtual void death_machine(ref int playerIndex)
+        {
+            Machines.Remove(playerIndex);
+        }
+
+        public virtual int get_machine_num()
+        {
+            return Machines.Count;
+        }
+        public virtual List<Player> GetMachines()
+        {
+            // Always returns null, never the robots held in Machines.
+            return null;
+        }
+
+        public virtual void machine_peng(GameTable gt, Player pl, PlayerOperationNotifyMsg msg)
+        {
+            IMachineCard machineCard = factoryMachine(pl);
+            machineCard.peng_card(gt, pl, msg);
+        }
+        public virtual void machine_chi(GameTable gt, Player pl, PlayerOperationNotifyMsg msg)
+        {
+            IMachineCard machineCard = factoryMachine(pl);
+            machineCard.chi_card(gt, pl, msg);
+        }
+        public virtual void machine_gang(GameTable gt, Player pl, PlayerOperationNotifyMsg msg)
+        {
+            IMachineCard machineCard = factoryMachine(pl);
+            machineCard.gang_card(gt, pl, msg);
+        }
+
+        public virtual void set_machine_level(Player pl, int level)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace mjProtocolclient.@base.networkbase
+{
+    /// <summary>
+    /// This type has no members.
+    /// </summary>
+    public class IoConnector
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace mjProtocolclient.selnero.common
+{
+	public class HttpApplicationState
+	{
+        public HttpApplicationState()
+        {
+        }
+	}
+}
