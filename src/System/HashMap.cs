@@ -2,6 +2,10 @@ using System.Collections.Generic;
 
 namespace System
 {
+    /// <summary>
+    /// Java's HashMap: put replaces, and get, remove and the indexer give the default value for a
+    /// missing key instead of throwing.
+    /// </summary>
     public class HashMap<T1,T2> : Dictionary<T1, T2>
     {
         internal void clear()
@@ -11,25 +15,36 @@ namespace System
 
         internal void put(T1 p, T2 cnt)
         {
-            // Add throws ArgumentException if the key is already present; it does not overwrite
-            // the old value.
-            this.Add(p, cnt);
+            base[p] = cnt;
         }
 
         internal T2 remove(T1 p)
         {
-            // The indexer throws KeyNotFoundException when the key is missing, so remove needs the
-            // key to be present.
-            T2 t = base[p];
-            this.Remove(p);
+            T2 t;
+            if (this.TryGetValue(p, out t))
+            {
+                this.Remove(p);
+            }
             return t;
         }
 
         internal T2 get_Renamed(T1 objKey)
         {
-            // A missing key throws instead of returning a default value.
-            T2 t = base[objKey];
+            T2 t;
+            this.TryGetValue(objKey, out t);
             return t;
+        }
+
+        public new T2 this[T1 key]
+        {
+            get
+            {
+                return get_Renamed(key);
+            }
+            set
+            {
+                base[key] = value;
+            }
         }
     }
    

@@ -1,78 +1,92 @@
 using mjProtocolclient.@base.networkbase;
 using System;
+using System.Buffers.Binary;
 using System.IO;
 using System.Text;
 namespace System
 {
+    /// <summary>
+    /// MINA's IoBuffer over a byte array: data is read and written at position, limit ends the
+    /// data and capacity is the array's size. A write past the limit moves the limit and grows the
+    /// array as needed. Values are little-endian; a read past the limit throws.
+    /// </summary>
     public class IoBuffer
     {
-        private int pLength;
-        private MemoryStream ms = new MemoryStream();
-        private byte[] mBuffer = null;
+        private byte[] mBuffer;
+        private int pos = 0;
+        private int lim = 0;
         private ByteOrder currOrder = ByteOrder.LITTLE_ENDIAN;
         public IoBuffer(byte[] p)
         {
-            ms = new MemoryStream(p);
+            mBuffer = p;
+            lim = p.Length;
         }
 
         public IoBuffer(int p)
         {
-            ms = new MemoryStream(p);
-            this.pLength = p;
-        }
-
-        public IoBuffer(bool p1)
-        {
-            ms = new MemoryStream();
+            mBuffer = new byte[p];
+            lim = p;
         }
 
         public int position()
         {
-            return (int)ms.Position;
+            return pos;
         }
 
+        /// <summary>
+        /// The backing array itself: what is written into it is in the buffer.
+        /// </summary>
         public byte[] array()
         {
-            long pos =  ms.Position;
-            ms.Position = 0;
-            int size = this.getInt()+8;
-            ms.Position = 0;
-            mBuffer = new byte[size];
-            ms.Read(mBuffer, 0, size);
-            ms.Position = pos;
             return mBuffer;
         }
         public void position(int cmd_post)
         {
-            ms.Position = cmd_post;
+            pos = cmd_post;
         }
+
+        private int forWrite(int count)
+        {
+            int at = pos;
+            if (at + count > mBuffer.Length)
+            {
+                Array.Resize(ref mBuffer, Math.Max(mBuffer.Length * 2, at + count));
+            }
+            pos = at + count;
+            if (pos > lim)
+            {
+                lim = pos;
+            }
+            return at;
+        }
+
+        private int forRead(int count)
+        {
+            if (pos + count > lim)
+            {
+                throw new InvalidDataException("buffer underflow: " + count + " bytes wanted, " + remaining() + " left");
+            }
+            int at = pos;
+            pos += count;
+            return at;
+        }
+
         public void putInt16(UInt16 value)
         {
-            byte[] bytes = new byte[2];
-            bytes = BitConverter.GetBytes(value);
-            this.ms.Write(bytes, 0, 2);
+            BinaryPrimitives.WriteUInt16LittleEndian(mBuffer.AsSpan(forWrite(2)), value);
         }
         public int getInt16()
         {
-            byte[] bytes = new byte[2];
-            ms.Read(bytes, 0, 2);
-            int i = BitConverter.ToUInt16(bytes, 0);
-            return i;
+            return BinaryPrimitives.ReadUInt16LittleEndian(mBuffer.AsSpan(forRead(2)));
         }
         public int getInt()
         {
-            byte[] bytes = new byte[4];
-            ms.Read(bytes, 0, 4);
-            int i = BitConverter.ToInt32(bytes, 0);
-            return i;
+            return BinaryPrimitives.ReadInt32LittleEndian(mBuffer.AsSpan(forRead(4)));
         }
         public string getPrefixedString(Encoding msg_decoder)
         {
             int len = this.getInt16();
-            byte[] content=new byte[len];
-            this.ms.Read(content, 0, len);
-            string str_out = msg_decoder.GetString(content);
-            return str_out;
+            return msg_decoder.GetString(mBuffer, forRead(len), len);
         }
 
 
@@ -81,7 +95,7 @@ namespace System
         {
             byte[] bytes = msg_encoder.GetBytes(msgStr);
             this.putInt16((UInt16)bytes.Length);
-            this.ms.Write(bytes, 0, bytes.Length);
+            this.put(bytes);
         }
         public static IoBuffer wrap(byte[] p)
         {
@@ -91,13 +105,20 @@ namespace System
         {
             return new IoBuffer(p);
         }
+        /// <summary>
+        /// Every buffer here grows as it is written.
+        /// </summary>
         public IoBuffer setAutoExpand(bool p)
         {
             return this;
         }
+        /// <summary>
+        /// Ends the data at the position and goes back to its start, to read what was written.
+        /// </summary>
         public void flip()
         {
-            ms.Flush();
+            lim = pos;
+            pos = 0;
         }
 
         public void putPrefixedString(string value, int pLength, Encoding p2)
@@ -108,34 +129,56 @@ namespace System
         {
             currOrder = byteOrder;
         }
+        /// <summary>
+        /// Buffers are not pooled, so there is nothing to give back.
+        /// </summary>
         public void free()
         {
-            ms.Dispose();
         }
 
         public int remaining()
         {
-            return (int)(ms.Capacity - ms.Position);
+            return lim - pos;
         }
 
+        /// <summary>
+        /// True when a length prefix of prefixLength bytes at the position is followed by at least
+        /// that many bytes. A length outside 0..maxDataLength throws.
+        /// </summary>
         public bool prefixedDataAvailable(int prefixLength, int maxDataLength)
         {
-            return ms.Length >= (prefixLength + maxDataLength);
+            if (remaining() < prefixLength)
+            {
+                return false;
+            }
+            int dataLength;
+            switch (prefixLength)
+            {
+                case 1: dataLength = mBuffer[pos]; break;
+                case 2: dataLength = BinaryPrimitives.ReadUInt16LittleEndian(mBuffer.AsSpan(pos)); break;
+                case 4: dataLength = BinaryPrimitives.ReadInt32LittleEndian(mBuffer.AsSpan(pos)); break;
+                default: throw new ArgumentException("prefixLength: " + prefixLength);
+            }
+            if (dataLength < 0 || dataLength > maxDataLength)
+            {
+                throw new InvalidDataException("dataLength: " + dataLength);
+            }
+            return remaining() - prefixLength >= dataLength;
         }
 
         public void get_Renamed(byte[] bytes, int offset, int count)
         {
-            ms.Read(bytes, offset, count);
+            Array.Copy(mBuffer, forRead(count), bytes, offset, count);
         }
 
         public int limit()
         {
-            return (int)(ms.Capacity - ms.Position);
+            return lim;
         }
 
         public void get_Renamed(byte[] bytes)
         {
-            ms.Read(bytes, 0, bytes.Length);
+            get_Renamed(bytes, 0, bytes.Length);
         }
 
         public void setAutoShrink(bool p)
@@ -144,92 +187,89 @@ namespace System
 
         public void limit(int buf_size)
         {
-            ms.SetLength(ms.Length + buf_size);
+            capacity(buf_size);
+            lim = buf_size;
+            if (pos > lim)
+            {
+                pos = lim;
+            }
         }
 
+        /// <summary>
+        /// Grows the array to at least buf_size; it never shrinks.
+        /// </summary>
         public void capacity(int buf_size)
         {
-            ms.Capacity = buf_size;
+            if (buf_size > mBuffer.Length)
+            {
+                Array.Resize(ref mBuffer, buf_size);
+            }
         }
 
         public void putInt(int value)
         {
-            byte[] bytes = new byte[4];
-            bytes = BitConverter.GetBytes(value);
-            ms.Write(bytes, 0, 4);
+            BinaryPrimitives.WriteInt32LittleEndian(mBuffer.AsSpan(forWrite(4)), value);
         }
 
         public byte get_Renamed()
         {
-            return (byte)ms.ReadByte();
+            return mBuffer[forRead(1)];
         }
 
         public void put(byte value)
         {
-            ms.WriteByte(value);
+            mBuffer[forWrite(1)] = value;
         }
         public void put(byte[] a)
         {
-            ms.Write(a, 0, a.Length);
+            put(a, 0, a.Length);
         }
 
         public void put(byte[] a, int data_offset, int data_size)
         {
-            ms.Write(a, data_offset, data_size);
+            Array.Copy(a, data_offset, mBuffer, forWrite(data_size), data_size);
         }
 
         public long getLong()
         {
-            byte[] bytes = new byte[8];
-            ms.Read(bytes, 0, 8);
-            long i = BitConverter.ToInt64(bytes, 0);
-            return i;
+            return BinaryPrimitives.ReadInt64LittleEndian(mBuffer.AsSpan(forRead(8)));
         }
 
         public void putLong(long value)
         {
-            byte[] bytes = new byte[8];
-            bytes = BitConverter.GetBytes(value);
-            this.ms.Write(bytes, 0, bytes.Length);
+            BinaryPrimitives.WriteInt64LittleEndian(mBuffer.AsSpan(forWrite(8)), value);
         }
         public double getDouble()
         {
-            byte[] bytes = new byte[8];
-            ms.Read(bytes, 0, 8);
-            double i = BitConverter.ToDouble(bytes, 0);
-            return i;
+            return BinaryPrimitives.ReadDoubleLittleEndian(mBuffer.AsSpan(forRead(8)));
         }
 
         public void putDouble(double value)
         {
-            byte[] bytes = new byte[8];
-            bytes = BitConverter.GetBytes(value);
-            this.ms.Write(bytes, 0, bytes.Length);
+            BinaryPrimitives.WriteDoubleLittleEndian(mBuffer.AsSpan(forWrite(8)), value);
         }
 
         public float getFloat()
         {
-            byte[] bytes = new byte[4];
-            ms.Read(bytes, 0, 4);
-            float i = BitConverter.ToSingle(bytes, 0);
-            return i;
+            return BinaryPrimitives.ReadSingleLittleEndian(mBuffer.AsSpan(forRead(4)));
         }
 
         public void putFloat(float value)
         {
-            byte[] bytes = new byte[4];
-            bytes = BitConverter.GetBytes(value);
-            this.ms.Write(bytes, 0, bytes.Length);
+            BinaryPrimitives.WriteSingleLittleEndian(mBuffer.AsSpan(forWrite(4)), value);
         }
 
         public ByteOrder order()
         {
             return currOrder;
         }
+        /// <summary>
+        /// Back to the start with the whole array as room; the bytes stay.
+        /// </summary>
         public void clear()
         {
-            ms.Dispose();
-            ms = new MemoryStream();
+            pos = 0;
+            lim = mBuffer.Length;
         }
     }
 

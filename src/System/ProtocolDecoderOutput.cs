@@ -1,9 +1,17 @@
+using System.Collections.Generic;
+
 namespace System
 {
     /// <summary>
-    /// This type has no members.
+    /// Collects what a decoder writes, in order.
     /// </summary>
     public class ProtocolDecoderOutput
     {
+        internal List<object> messages = new List<object>();
+
+        public void write(object message)
+        {
+            messages.Add(message);
+        }
     }
 }

@@ -3,7 +3,6 @@ using com.jalneza.selnero.domain;
 using com.jalneza.selnero.game;
 using com.jalneza.base_Renamed.domain;
 using com.jalneza.selnero.msg;
-using com.jalneza.base_Renamed.cli;
 using com.jalneza.selnero.machine;
 
 

@@ -10,6 +10,15 @@ namespace com.jalneza.base_Renamed.domain
 	/// </summary>
 	public class CardDown : BaseObject
 	{
+		public const int CHI = 1;
+		public const int PENG = 2;
+		/// <summary>暗杠 (concealed kong)</summary>
+		public const int SHUN_GANG = 3;
+		/// <summary>kong on a discard</summary>
+		public const int ZHUAI_GANG = 4;
+		/// <summary>kong added to a peng (bu_gang)</summary>
+		public const int GON_GANG = 5;
+
 		/// <summary>
 		/// Only type, cardValue and chuOffset are written by serialize. chuPlayer and
 		/// beGangPlayerList are never sent.

@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using System.Linq;
 
 using com.jalneza.base_Renamed.common;
-using System.commons.logging;
 using com.jalneza.selnero.domain;
 using com.jalneza.base_Renamed.object_Renamed;
 using com.jalneza.selnero.msg;
@@ -13,8 +12,7 @@ using com.jalneza.selnero.common;
 
 namespace com.jalneza.base_Renamed.domain
 {
-	using Logger = com.jalneza.base_Renamed.common.Logger;
-	using BaseEntity = com.jalneza.selnero.domain.BaseEntity;
+	using Logger = System.Logger;
 	using BaseObject = com.jalneza.base_Renamed.object_Renamed.BaseObject;
 	using ObjectSerializer = com.jalneza.base_Renamed.object_Renamed.ObjectSerializer;
 	using PlayerItem = com.jalneza.selnero.domain.PlayerItem;

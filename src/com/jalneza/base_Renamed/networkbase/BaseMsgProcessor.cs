@@ -1,12 +1,9 @@
 using System;
-using com.jalneza.base_Renamed.constants;
 using com.jalneza.base_Renamed.msg.system;
 using com.jalneza.base_Renamed.server;
 using com.jalneza.selnero.common;
 using System.Net.Sockets;
-using com.jalneza.base_Renamed.backwork;
 using mjProtocolclient.@base.networkbase;
-using com.jalneza.base_Renamed.helper;
 
 namespace com.jalneza.base_Renamed.networkbase
 {

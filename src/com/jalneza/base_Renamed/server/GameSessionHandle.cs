@@ -60,7 +60,7 @@ namespace com.jalneza.base_Renamed.server
             }
         }
 
-        public virtual void sessionCreated(IoSession session)
+        public override void sessionCreated(IoSession session)
         {
             if (!isGameLogicServer)
             {
@@ -79,7 +79,7 @@ namespace com.jalneza.base_Renamed.server
                 if (this.firstSession)
                 {
                     this.firstSession = false;
-                    SocketAddress localAddress = session.getLocalAddress();
+                    object localAddress = session.getLocalAddress();
                     this.msgProc.setLocalServerAddress(localAddress.ToString());
                 }
             }
@@ -112,7 +112,7 @@ namespace com.jalneza.base_Renamed.server
             return true;
         }
 
-        public virtual void sessionOpened(IoSession session)
+        public override void sessionOpened(IoSession session)
         {
             logger.info(" sessionOpened session id=" + session.getId());
             if (this.msgProc != null)
@@ -121,7 +121,7 @@ namespace com.jalneza.base_Renamed.server
             }
         }
 
-        public virtual void sessionClosed(IoSession session)
+        public override void sessionClosed(IoSession session)
         {
             if (!isGameLogicServer)
             {
@@ -225,13 +225,13 @@ namespace com.jalneza.base_Renamed.server
             return true;
         }
 
-        public virtual void messageReceived(IoSession session, object message)
+        public override void messageReceived(IoSession session, object message)
         {
             if ((session != null) && (message != null))
             {
                 if (!isGameLogicServer && !this.msgFrequencyCheck(session))
                 {
-                    SocketAddress remoteAddr = session.getLocalAddress();
+                    object remoteAddr = session.getRemoteAddress();
                     logger.info("异常断开消息过于频繁的连接，ip=" + remoteAddr);
                     this.sessionIDMap.remove(session.getId());
                     session.close();
@@ -262,15 +262,15 @@ namespace com.jalneza.base_Renamed.server
             }
         }
 
-        public virtual void messageSent(IoSession session, object message)
+        public override void messageSent(IoSession session, object message)
         {
         }
 
-        public virtual void sessionIdle(IoSession session, IdleStatus status)
+        public override void sessionIdle(IoSession session, IdleStatus status)
         {
         }
 
-        public virtual void exceptionCaught(IoSession session, System.Exception cause)
+        public override void exceptionCaught(IoSession session, System.Exception cause)
         {
             logger.error("===exceptionCaught---->" + cause);
             if (session != null)

@@ -442,7 +442,9 @@ namespace com.jalneza.base_Renamed.server
 									{
 										continue;
 									}
-									long lastAck = (long)ioSession.getAttribute("HEART_BEATING_ACK_TIME");
+									// A session that has not acked yet counts from its creation.
+									object ackTime = ioSession.getAttribute("HEART_BEATING_ACK_TIME");
+									long lastAck = ackTime == null ? eff : (long)ackTime;
 									
 									//最后活动时间已经超过1分钟
 									if ((currTicks - lastAck) > (60 * 1000))

@@ -86,7 +86,7 @@ namespace com.jalneza.base_Renamed.server
 			
 		}
 		
-		protected internal virtual bool doDecode(IoSession session, IoBuffer inBuff, ProtocolDecoderOutput out_Renamed)
+		protected internal override bool doDecode(IoSession session, IoBuffer inBuff, ProtocolDecoderOutput out_Renamed)
 		{
 			inBuff.order(GameConstant.GAME_ENCODER_ENDIAN);
 			

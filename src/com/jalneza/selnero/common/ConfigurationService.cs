@@ -1,15 +1,22 @@
 using System;
+using System.Xml.Linq;
 
 
 namespace com.jalneza.selnero.common
 {
     public class ConfigurationService
     {
-        private static readonly string CONFIG_XML = "";
+        private static readonly string CONFIG_XML = System.IO.Path.Combine(AppContext.BaseDirectory, "config", "server.xml");
+        /// <summary>
+        /// The text of the settings file's element named key, or "" when there is none.
+        /// </summary>
         public static string getProperty(string key)
         {
             try
             {
+                XElement value = XDocument.Load(CONFIG_XML).Root.Element(key);
+                if (value != null)
+                    return value.Value.Trim();
             }
             catch (Exception e)
             {

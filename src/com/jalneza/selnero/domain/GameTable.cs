@@ -1875,7 +1875,7 @@ namespace com.jalneza.selnero.domain
 			{
 				foreach (Player player in players)
 				{
-					if (player.getPlayerIndex() == index)
+					if (player.PlayerIndex == index)
 					{
 						return true;
 					}

@@ -2,7 +2,6 @@ using com.jalneza.selnero.common;
 using System;
 using System.Collections.Generic;
 using com.jalneza.selnero.db;
-using com.jalneza.selnero.recharge;
 using com.jalneza.selnero.domain;
 using mjProtocolclient.selnero.update;
 using com.jalneza.base_Renamed.domain;

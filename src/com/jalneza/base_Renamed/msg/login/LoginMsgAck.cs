@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using com.jalneza.base_Renamed.domain;
 using com.jalneza.base_Renamed.networkbase;

@@ -1,7 +1,5 @@
 using com.jalneza.base_Renamed.networkbase;
-using com.jalneza.base_Renamed.constants;
 using com.jalneza.base_Renamed.domain;
-using com.jalneza.base_Renamed.helper;
 using System.Xml.Serialization;
 
 namespace com.jalneza.base_Renamed.msg.system

@@ -1,6 +1,4 @@
 using com.jalneza.base_Renamed.networkbase;
-using com.jalneza.base_Renamed.constants;
-using com.jalneza.base_Renamed.logger_Renamed;
 
 namespace com.jalneza.base_Renamed.msg.system
 {

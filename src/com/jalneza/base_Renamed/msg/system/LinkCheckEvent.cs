@@ -7,6 +7,6 @@ namespace com.jalneza.base_Renamed.msg.system
     /// </summary>
     public interface LinkCheckEvent
     {
-        void linkCheckComplete(ServerConnector conn);
+        void linkCheckComplete(mjProtocolclient.@base.networkbase.NioSocketConnector conn);
     }
 }

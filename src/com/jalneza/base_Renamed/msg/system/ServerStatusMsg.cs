@@ -1,7 +1,6 @@
 using System;
 using com.jalneza.base_Renamed.networkbase;
 using com.jalneza.base_Renamed.object_Renamed;
-using com.jalneza.base_Renamed.constants;
 
 namespace com.jalneza.base_Renamed.msg.system
 {

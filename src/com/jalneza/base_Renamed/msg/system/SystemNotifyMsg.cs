@@ -1,8 +1,6 @@
 using System;
 using com.jalneza.base_Renamed.networkbase;
-using com.jalneza.base_Renamed.constants;
 using com.jalneza.base_Renamed.domain;
-using com.jalneza.base_Renamed.helper;
 using com.jalneza.selnero.common;
 namespace com.jalneza.base_Renamed.msg.system
 {

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using com.jalneza.base_Renamed.networkbase;
-using com.jalneza.base_Renamed.constants;
 using com.jalneza.base_Renamed.domain;
-using com.jalneza.base_Renamed.helper;
 
 namespace com.jalneza.base_Renamed.msg.task
 {

@@ -1,8 +1,6 @@
 using com.jalneza.selnero.common;
 using com.jalneza.base_Renamed.networkbase;
-using com.jalneza.base_Renamed.constants;
 using com.jalneza.base_Renamed.domain;
-using com.jalneza.base_Renamed.helper;
 
 namespace com.jalneza.base_Renamed.msg.update
 {

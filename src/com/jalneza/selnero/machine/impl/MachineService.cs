@@ -5,11 +5,9 @@ using com.jalneza.selnero.common;
 using com.jalneza.selnero.domain;
 using com.jalneza.selnero.machine;
 using com.jalneza.selnero.machine.impl;
-using com.jalneza.selnero.models.service;
 using com.jalneza.selnero.msg;
 using mjProtocolclient.selnero.update;
 using System.Collections;
-using com.jalneza.selnero.domain.prototype;
 
 namespace com.jalneza.selnero.machine.impl
 {
@@ -96,8 +94,8 @@ namespace com.jalneza.selnero.machine.impl
                 }
                 Player pl = new Player();
                 pl.PlayerID = (UUIDGenerator.generatorUUID());
-                pl.setPlayerName(RobotHelper.getRandomName());
-                pl.setHeadImg(RobotHelper.getRandomHeadImg());
+                pl.PlayerName = RobotHelper.getRandomName();
+                pl.HeadImg = RobotHelper.getRandomHeadImg();
                 // Head images numbered above 4 get sex 0 and the rest get sex 1.
                 if (pl.HeadImg > 4)
                 {
@@ -109,7 +107,7 @@ namespace com.jalneza.selnero.machine.impl
                 }
                 pl.Robot = true;
                 pl.Robotlevel = 1;
-                pl.setRobotgamenum(RobotHelper.getRandomPlayerNum());
+                pl.Robotgamenum = RobotHelper.getRandomPlayerNum();
                 pl.CanFriend = 1;
                 pl.Online = true;
                 pl.RoomID = gt.RoomID;
@@ -124,7 +122,7 @@ namespace com.jalneza.selnero.machine.impl
                 else if (r2 > gr.maxGold)
                     r2 = gr.maxGold - 99;
                 pl.Gold = r2;
-                pl.setPlayerIndex(SystemConfig.gameLogic.getPlayerService().getNextRobotIndex());
+                pl.PlayerIndex = SystemConfig.gameLogic.getPlayerService().getNextRobotIndex();
 
                 // Add throws if the index already exists, so getNextRobotIndex must return unique
                 // values.

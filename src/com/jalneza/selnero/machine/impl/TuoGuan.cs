@@ -1,7 +1,6 @@
 using System;
 using com.jalneza.selnero.common;
 using com.jalneza.selnero.domain;
-using com.jalneza.selnero.logic;
 using com.jalneza.selnero.machine;
 using com.jalneza.selnero.msg;
 using com.jalneza.base_Renamed.domain;

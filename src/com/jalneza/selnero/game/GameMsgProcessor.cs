@@ -1,0 +1,99 @@
+using System;
+using System.Collections.Concurrent;
+using com.jalneza.base_Renamed.networkbase;
+using com.jalneza.selnero.common;
+
+namespace com.jalneza.selnero.game
+{
+    /// <summary>
+    /// The game server's message processor: GameSessionHandle hands it every message and session
+    /// event; its own loop thread takes the messages in order into processMsg and runs the
+    /// socket server's heartbeat check on each pass.
+    /// </summary>
+    public class GameMsgProcessor : BaseMsgProcessor, IMsgReceiver
+    {
+        private static Logger logger = Logger.getLogger(typeof(GameMsgProcessor));
+
+        private BlockingCollection<ReceivedMsg> msgQueue = new BlockingCollection<ReceivedMsg>();
+
+        private string localServerAddress = "";
+
+        virtual public string LocalServerAddress
+        {
+            set
+            {
+                this.localServerAddress = value;
+            }
+        }
+
+        virtual public void setLocalServerAddress(string p)
+        {
+            LocalServerAddress = p;
+        }
+
+        virtual public void msgReceived(NetMsgBase msg, IoSession se)
+        {
+            msgQueue.Add(new ReceivedMsg(msg, se));
+        }
+
+        /// <summary>
+        /// A session needs nothing from the processor before its first message.
+        /// </summary>
+        virtual public void connectInited(IoSession session)
+        {
+        }
+
+        virtual public void sessionOpened(IoSession session)
+        {
+            logger.info("session opened, id=" + session.getId() + " server=" + localServerAddress);
+        }
+
+        void IMsgReceiver.sessionClosed(IoSession session)
+        {
+            sessionClosed(session);
+        }
+
+        /// <summary>
+        /// Starts the loop thread.
+        /// </summary>
+        virtual public void start()
+        {
+            System.Threading.Thread loop = new System.Threading.Thread(run);
+            loop.IsBackground = true;
+            loop.Start();
+        }
+
+        private void run()
+        {
+            while (true)
+            {
+                try
+                {
+                    ReceivedMsg recvMsg;
+                    while (msgQueue.TryTake(out recvMsg, 100))
+                    {
+                        processMsg(recvMsg);
+                    }
+                    if (SystemConfig.gameSocketServer != null)
+                    {
+                        SystemConfig.gameSocketServer.heartBeatingCheck(false);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    logger.error("msg processor loop error", ex);
+                }
+            }
+        }
+
+        protected internal override void gameMsgProcess(NetMsgBase msg, IoSession session)
+        {
+            switch (msg.msgCMD)
+            {
+                default:
+                    logger.error("gameMsgProcess, unknown msg cmd=" + msg.msgCMD);
+                    break;
+            }
+        }
+    }
+}
