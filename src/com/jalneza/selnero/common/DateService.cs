@@ -639,7 +639,8 @@ namespace com.jalneza.selnero.common
 
             try
             {
-
+                // Calendar days: from 23:59 to 00:01 the next day is one day.
+                total = (lateDay.Date - earlyDay.Date).Days;
             }
 
             catch (System.FormatException e)

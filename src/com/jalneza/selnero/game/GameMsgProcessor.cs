@@ -2,6 +2,8 @@ using System;
 using System.Collections.Concurrent;
 using com.jalneza.base_Renamed.networkbase;
 using com.jalneza.selnero.common;
+using com.jalneza.selnero.db;
+using com.jalneza.selnero.handle;
 
 namespace com.jalneza.selnero.game
 {
@@ -90,10 +92,29 @@ namespace com.jalneza.selnero.game
         {
             switch (msg.msgCMD)
             {
+                case 12779605: // RegisterPlayerMsg
+                    pushLoginMsg(1, msg, session);
+                    break;
+                case 12779521: // LoginMsg
+                    pushLoginMsg(3, msg, session);
+                    break;
+                case 12780069: // CheckPlayerExist
+                    pushLoginMsg(4, msg, session);
+                    break;
                 default:
                     logger.error("gameMsgProcess, unknown msg cmd=" + msg.msgCMD);
                     break;
             }
+        }
+
+        private void pushLoginMsg(int opertaion, NetMsgBase msg, IoSession session)
+        {
+            CommonDBMsg dbMsg = new CommonDBMsg();
+            dbMsg.handle = 1;
+            dbMsg.opertaion = opertaion;
+            dbMsg.msgObject = msg;
+            dbMsg.msgObject1 = session;
+            AsyncLoginHandleThread.pushDBMsg(dbMsg);
         }
     }
 }

@@ -9,6 +9,8 @@ using mjProtocolclient.selnero.update;
 using com.jalneza.base_Renamed.msg.login;
 using com.jalneza.selnero.msg;
 using com.jalneza.selnero.domain;
+using com.jalneza.base_Renamed.constant;
+using mjProtocolclient.selnero;
 
 namespace com.jalneza.selnero.handle
 {
@@ -21,6 +23,7 @@ namespace com.jalneza.selnero.handle
         static System.Logger logger = System.Logger.getLogger(typeof(AsyncLoginHandleThread));
         static AsyncLoginHandleThread myInstance = null;
         private ISystemConfigService cfgService;
+        private IDBServerPlayerService playerService;
         private SystemConfigPara playerIndexConfig;//当前账号使用的ID
         /// <summary>
         /// Reads parameter 1012 again on every access and returns it plus one; the incremented
@@ -73,6 +76,7 @@ namespace com.jalneza.selnero.handle
             myInstance = this;
             cfgService = (ISystemConfigService)SpringService.getBean("sysConfigService");
             playerIndexConfig = cfgService.getPara(1012);
+            playerService = (IDBServerPlayerService)SpringService.getBean("playerService");
         }
 
         static public void pushDBMsg(CommonDBMsg msg)
@@ -82,9 +86,11 @@ namespace com.jalneza.selnero.handle
 
         virtual public void pushMsg(CommonDBMsg msg)
         {
-            // Queue<T> is not thread-safe; enqueuing from network threads while Run dequeues needs
-            // outside synchronisation.
-            msgReceived.Enqueue(msg);
+            // Network threads enqueue while Run dequeues, so both hold the queue's lock.
+            lock (msgReceived)
+            {
+                msgReceived.Enqueue(msg);
+            }
         }
 
 
@@ -94,7 +100,11 @@ namespace com.jalneza.selnero.handle
             int loopCount = msgReceived.Count > 100 ? 100 : msgReceived.Count;
             for (int i = 0; i < loopCount; i++)
             {
-                CommonDBMsg msg = msgReceived.Dequeue();
+                CommonDBMsg msg;
+                lock (msgReceived)
+                {
+                    msg = msgReceived.Dequeue();
+                }
                 if (msg == null)
                 {
                     // A null entry ends the pass; the rest of the batch waits for the next pass.
@@ -173,9 +183,10 @@ namespace com.jalneza.selnero.handle
 
                 System.IoSession session = (System.IoSession)msg.msgObject1;
 
-                // An ack is built but not sent, so the client gets no reply for the dropped
-                // request.
                 LoginMsgAck ack = new LoginMsgAck();
+                ack.result = ErrorCodeConstant.SERVER_IS_BUSY;
+                ack.sessionID = sessionID;
+                SystemConfig.gameSocketServer.sendMsg(session, ack);
                 return true;
             }
             else
@@ -216,6 +227,20 @@ namespace com.jalneza.selnero.handle
             // and machine code need at least 2.
             if (msg.account != null && msg.account.Length > 1)
             {
+                pl = playerService.getPlayerByAccount(msg.account);
+                if (pl == null)
+                {
+                    ack.result = ErrorCodeConstant.USER_NOT_FOUND;
+                }
+                else if (pl.Password != msg.password)
+                {
+                    ack.result = ErrorCodeConstant.WRONG_PASSWORD;
+                }
+                else
+                {
+                    ack.result = ErrorCodeConstant.CMD_EXE_OK;
+                    post_login_succ(ack, pl, session);
+                }
             }
             else if (msg.qqOpenID != null && msg.qqOpenID.Length >= 5)
             {
@@ -246,6 +271,9 @@ namespace com.jalneza.selnero.handle
         {
             CheckPlayerExist msg = (CheckPlayerExist)commMsg.msgObject;
             String account = msg.account;
+            // The request comes back as the answer: 0 when the account is free.
+            msg.result = playerService.getPlayerByAccount(account) != null ? ErrorCodeConstant.ACCOUNT_ALREADY_EXIST : ErrorCodeConstant.CMD_EXE_OK;
+            SystemConfig.gameSocketServer.sendMsg((System.IoSession)commMsg.msgObject1, msg);
         }
 
         private void regNewPlayer(CommonDBMsg comMsg)
@@ -281,6 +309,28 @@ namespace com.jalneza.selnero.handle
                 cfgService = (ISystemConfigService)SpringService.getBean("sysConfigService");
             }
 
+            if (playerService.getPlayerByAccount(account) != null)
+            {
+                LoginMsgAck ack = new LoginMsgAck();
+                ack.result = ErrorCodeConstant.ACCOUNT_ALREADY_EXIST;
+                ack.sessionID = sessionID;
+                SystemConfig.gameSocketServer.sendMsg(session, ack);
+                return;
+            }
+
+            CreateUserMsg msg = new CreateUserMsg();
+            msg.account = account;
+            msg.password = password;
+            msg.machine_code = machineCode;
+            msg.playerName = userName;
+            msg.dbNameNoEmoji = userName;
+            msg.playerID = UUIDGenerator.generatorUUID();
+            msg.playerIndex = NextPlayerIndex;
+            msg.clientIP = ip;
+            msg.deviceFlag = deviceFlag;
+            msg.gs_sessionID = session.getId();
+            msg.sessionID = sessionID;
+            create_player_in_server(msg);
         }
 
         private void createPlayerAck(CreateUserMsgAck msg)
@@ -296,6 +346,28 @@ namespace com.jalneza.selnero.handle
             LoginMsgAck ack = new LoginMsgAck();
 
             ack.result = msg.result;
+            ack.sessionID = msg.sessionID;
+            if (msg.result == ErrorCodeConstant.CMD_EXE_OK)
+            {
+                Player pl = new Player();
+                pl.PlayerID = msg.playerID;
+                pl.Account = msg.account;
+                pl.Password = msg.password;
+                pl.PlayerName = msg.playerName;
+                pl.PlayerIndex = msg.playerIndex;
+                pl.MachineCode = msg.machine_code;
+                pl.QqOpenID = msg.qqOpenID;
+                pl.WxOpenID = msg.wxOpenID;
+                pl.DeviceFlag = msg.deviceFlag;
+                pl.HeadImageUrl = msg.headImageUrl;
+                pl.Sex = msg.sex;
+                pl.ClientIP = msg.clientIP;
+                pl.RegisTime = DateTime.Now;
+                playerService.addPlayer(pl);
+                ack.firstLogin = 1;
+                post_login_succ(ack, pl, gameSession);
+            }
+            SystemConfig.gameSocketServer.sendMsg(gameSession, ack);
         }
 
         /// <summary>
@@ -356,7 +428,16 @@ namespace com.jalneza.selnero.handle
 
         private void post_login_succ(LoginMsgAck ack, Player pl, System.IoSession session)
         {
+            ack.player = pl;
             ack.reward = login_reward(pl);
+            ack.continueLanding = pl.ContinueLanding;
+            caculate_hands_setting();
+            ack.handsDefintions = handsDefintions;
+            ack.ackFlags = get_player_flags(pl);
+            pl.Session = session;
+            pl.Online = true;
+            session.setAttribute(NetConstant.PLAYER_SESSION_KEY, pl);
+            SystemConfig.gameSocketServer.addPlayerSession(pl.PlayerID, session);
         }
 
         private int get_player_flags(Player pl)

@@ -1,0 +1,51 @@
+// Stand-in for the DB server, which is not part of this program: the players are kept in
+// memory for as long as the server runs, and are gone when it stops.
+using System.Collections.Generic;
+using com.jalneza.base_Renamed.domain;
+
+namespace mjProtocolclient.selnero
+{
+    /// <summary>
+    /// Keeps players in memory by account, player id and index; robots get indexes of their own.
+    /// </summary>
+    public class DBServerPlayerService : IDBServerPlayerService
+    {
+        private object sync = new object();
+        private Dictionary<string, Player> byAccount = new Dictionary<string, Player>();
+        private Dictionary<string, Player> byID = new Dictionary<string, Player>();
+        private Dictionary<int, Player> byIndex = new Dictionary<int, Player>();
+        private int lastRobotIndex = 10000;
+
+        /// <summary>
+        /// Robot indexes count up from 10001, below the players' (para 1012 starts them at
+        /// 100000).
+        /// </summary>
+        virtual public int getNextRobotIndex()
+        {
+            lock (sync)
+            {
+                return ++lastRobotIndex;
+            }
+        }
+
+        virtual public Player getPlayerByAccount(string account)
+        {
+            lock (sync)
+            {
+                Player pl;
+                return account != null && byAccount.TryGetValue(account, out pl) ? pl : null;
+            }
+        }
+
+        virtual public void addPlayer(Player pl)
+        {
+            lock (sync)
+            {
+                if (!string.IsNullOrEmpty(pl.Account))
+                    byAccount[pl.Account] = pl;
+                byID[pl.PlayerID] = pl;
+                byIndex[pl.PlayerIndex] = pl;
+            }
+        }
+    }
+}
