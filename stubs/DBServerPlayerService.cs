@@ -37,7 +37,39 @@ namespace mjProtocolclient.selnero
             }
         }
 
-        virtual public void addPlayer(Player pl)
+        virtual public Player getPlayerByID(string playerID)
+        {
+            lock (sync)
+            {
+                Player pl;
+                return playerID != null && byID.TryGetValue(playerID, out pl) ? pl : null;
+            }
+        }
+
+        virtual public Player getPlayerByIndex(int playerIndex)
+        {
+            lock (sync)
+            {
+                Player pl;
+                return byIndex.TryGetValue(playerIndex, out pl) ? pl : null;
+            }
+        }
+
+        virtual public List<Player> getPlayersByName(string playerName)
+        {
+            lock (sync)
+            {
+                List<Player> found = new List<Player>();
+                foreach (Player pl in byID.Values)
+                {
+                    if (pl.PlayerName == playerName)
+                        found.Add(pl);
+                }
+                return found;
+            }
+        }
+
+        virtual public void savePlayer(Player pl)
         {
             lock (sync)
             {

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using com.jalneza.base_Renamed.domain;
 
 namespace mjProtocolclient.selnero
@@ -15,9 +16,15 @@ namespace mjProtocolclient.selnero
        /// The player with this account, or null.
        /// </summary>
        Player getPlayerByAccount(string account);
+       Player getPlayerByID(string playerID);
+       Player getPlayerByIndex(int playerIndex);
        /// <summary>
-       /// Stores a new player.
+       /// The players with this name (a search by name).
        /// </summary>
-       void addPlayer(Player pl);
+       List<Player> getPlayersByName(string playerName);
+       /// <summary>
+       /// Stores a new player, or the changes made to one already stored.
+       /// </summary>
+       void savePlayer(Player pl);
    }
 }

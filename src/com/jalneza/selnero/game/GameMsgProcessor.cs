@@ -1,5 +1,9 @@
 using System;
 using System.Collections.Concurrent;
+using com.jalneza.base_Renamed.constant;
+using com.jalneza.base_Renamed.domain;
+using com.jalneza.base_Renamed.msg.friend;
+using com.jalneza.base_Renamed.msg.system;
 using com.jalneza.base_Renamed.networkbase;
 using com.jalneza.selnero.common;
 using com.jalneza.selnero.db;
@@ -101,10 +105,70 @@ namespace com.jalneza.selnero.game
                 case 12780069: // CheckPlayerExist
                     pushLoginMsg(4, msg, session);
                     break;
+                case 12779648:
+                    friendOprate((FriendOprateMsg)msg, session);
+                    break;
+                case 12779603: // MobileCodeMsg
+                    pushHandleMsg(1, 8, (Player)session.getAttribute(NetConstant.PLAYER_SESSION_KEY), msg, session);
+                    break;
                 default:
                     logger.error("gameMsgProcess, unknown msg cmd=" + msg.msgCMD);
                     break;
             }
+        }
+
+        /// <summary>
+        /// A friend operation of the player logged in on the session, by its opertaionID.
+        /// </summary>
+        private void friendOprate(FriendOprateMsg msg, IoSession session)
+        {
+            Player pl = (Player)session.getAttribute(NetConstant.PLAYER_SESSION_KEY);
+            if (pl == null)
+            {
+                return;
+            }
+            switch (msg.opertaionID)
+            {
+                case GameConstant.GAME_OPERTAION_ADDFRIEND:
+                    pushHandleMsg(6, 1, pl, msg.opertaionID, msg.opStr);
+                    break;
+                case GameConstant.GAME_OPERTAION_DELFRIEND:
+                    pushHandleMsg(6, 2, pl, msg.opertaionID, msg.opStr);
+                    break;
+                case GameConstant.GAME_OPERTAION_SEARCHFRIENDBYINDEX:
+                case GameConstant.GAME_OPERTAION_SEARCHFRIENDBYNAME:
+                    pushHandleMsg(6, 3, pl, msg.opertaionID, msg.opStr);
+                    break;
+                case GameConstant.GAME_OPERTAION_REFLESHFRIENDBYNAME:
+                    pushHandleMsg(6, 4, pl, msg.opertaionID, msg.opStr);
+                    break;
+                default:
+                    logger.error("friendOprate, unknown opertaionID=" + msg.opertaionID);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// A closed session's player goes offline through AsyncHandleThread.
+        /// </summary>
+        protected internal override void playerLinkBroken(LinkBrokenMsg msg, IoSession session)
+        {
+            Player pl = (Player)session.getAttribute(NetConstant.PLAYER_SESSION_KEY);
+            if (pl != null)
+            {
+                pushHandleMsg(1, 6, pl, msg, session);
+            }
+        }
+
+        private void pushHandleMsg(int handle, int opertaion, Player pl, object msgObject, object msgObject1)
+        {
+            CommonDBMsg dbMsg = new CommonDBMsg();
+            dbMsg.handle = handle;
+            dbMsg.opertaion = opertaion;
+            dbMsg.pl = pl;
+            dbMsg.msgObject = msgObject;
+            dbMsg.msgObject1 = msgObject1;
+            AsyncHandleThread.pushDBMsg(dbMsg);
         }
 
         private void pushLoginMsg(int opertaion, NetMsgBase msg, IoSession session)

@@ -16,6 +16,8 @@ namespace com.jalneza.selnero.game
     {
         public static GameMsgProcessor msgProcessor;
         public static AsyncLoginHandleThread loginThread;
+        public static AsyncHandleThread handleThread;
+        public static AsyncOfflineHandleThread offlineThread;
 
         /// <summary>
         /// Creates and starts the server's parts, listening on port.
@@ -26,6 +28,10 @@ namespace com.jalneza.selnero.game
             SpringService.registerBean("playerService", new DBServerPlayerService());
             loginThread = new AsyncLoginHandleThread();
             loginThread.Start();
+            handleThread = new AsyncHandleThread();
+            handleThread.Start();
+            offlineThread = new AsyncOfflineHandleThread();
+            offlineThread.Start();
             msgProcessor = new GameMsgProcessor();
             SystemConfig.gameSocketServer = new GameSocketServer(port, serverName, msgProcessor);
             msgProcessor.start();

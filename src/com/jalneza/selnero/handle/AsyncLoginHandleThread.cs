@@ -11,6 +11,7 @@ using com.jalneza.selnero.msg;
 using com.jalneza.selnero.domain;
 using com.jalneza.base_Renamed.constant;
 using mjProtocolclient.selnero;
+using com.jalneza.selnero.constant;
 
 namespace com.jalneza.selnero.handle
 {
@@ -363,7 +364,9 @@ namespace com.jalneza.selnero.handle
                 pl.Sex = msg.sex;
                 pl.ClientIP = msg.clientIP;
                 pl.RegisTime = DateTime.Now;
-                playerService.addPlayer(pl);
+                // A new player accepts friends until it says otherwise.
+                pl.CanFriend = 1;
+                playerService.savePlayer(pl);
                 ack.firstLogin = 1;
                 post_login_succ(ack, pl, gameSession);
             }
@@ -438,6 +441,12 @@ namespace com.jalneza.selnero.handle
             pl.Online = true;
             session.setAttribute(NetConstant.PLAYER_SESSION_KEY, pl);
             SystemConfig.gameSocketServer.addPlayerSession(pl.PlayerID, session);
+
+            CommonDBMsg online = new CommonDBMsg();
+            online.handle = HandlerConstant.PLAYER_FRIEND_HANDLER;
+            online.opertaion = HandlerConstant.PLAYER_FRIEND_HANDLER_NOTICE_ONLINE;
+            online.pl = pl;
+            AsyncHandleThread.pushDBMsg(online);
         }
 
         private int get_player_flags(Player pl)

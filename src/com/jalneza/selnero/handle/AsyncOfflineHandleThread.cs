@@ -5,6 +5,8 @@ using com.jalneza.selnero.db;
 using com.jalneza.selnero.domain;
 using mjProtocolclient.selnero.update;
 using com.jalneza.base_Renamed.domain;
+using com.jalneza.selnero.constant;
+using mjProtocolclient.selnero;
 
 namespace com.jalneza.selnero.handle
 {
@@ -17,12 +19,13 @@ namespace com.jalneza.selnero.handle
         static System.Logger logger = System.Logger.getLogger(typeof(AsyncLoginHandleThread));
         static AsyncOfflineHandleThread myInstance = null;
         private Queue<CommonDBMsg> msgReceived = new Queue<CommonDBMsg>();
+        private IDBServerPlayerService playerService;
 
         public AsyncOfflineHandleThread()
             : base()
         {
             myInstance = this;
-
+            playerService = (IDBServerPlayerService)SpringService.getBean("playerService");
         }
 
         static public void pushDBMsg(CommonDBMsg msg)
@@ -32,27 +35,46 @@ namespace com.jalneza.selnero.handle
 
         virtual public void pushMsg(CommonDBMsg msg)
         {
-            msgReceived.Enqueue(msg);
+            lock (msgReceived)
+            {
+                msgReceived.Enqueue(msg);
+            }
         }
 
         void run_one_msg_loop()
         {
-            // Takes at most 30 messages per pass; they are dequeued and dropped without further
-            // handling.
+            // Takes at most 30 messages per pass.
             int loopCont = msgReceived.Count > 30 ? 30 : msgReceived.Count;
             for (int i = 0; i < loopCont; i++)
             {
-                CommonDBMsg msg = msgReceived.Dequeue();
+                CommonDBMsg msg;
+                lock (msgReceived)
+                {
+                    msg = msgReceived.Dequeue();
+                }
                 if (msg == null)
                 {
                     return;
                 }
+                execute_msg(msg);
             }
             // If more than 100000 messages are still waiting after the batch, the whole backlog is
             // thrown away to bound memory.
-            if (msgReceived.Count > 100000)
-                msgReceived.Clear();
+            lock (msgReceived)
+            {
+                if (msgReceived.Count > 100000)
+                    msgReceived.Clear();
+            }
 
+        }
+
+        private void execute_msg(CommonDBMsg msg)
+        {
+            if (msg.handle == DBConstant.PLAYER_DAO && msg.opertaion == DBConstant.PLAYER_DAO_updateOfflineTime)
+            {
+                msg.pl.OfflineTime = DateTime.Now;
+                playerService.savePlayer(msg.pl);
+            }
         }
 
         public override void Run()
