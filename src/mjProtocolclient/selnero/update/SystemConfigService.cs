@@ -23,6 +23,9 @@ namespace mjProtocolclient.selnero.update
                 para.ValueInt = e.Attribute("int") == null ? 0 : (int)e.Attribute("int");
                 para.ValueStr = e.Attribute("str") == null ? "" : (string)e.Attribute("str");
                 para.ParaDesc = e.Attribute("desc") == null ? "" : (string)e.Attribute("desc");
+                para.Pro_1 = e.Attribute("pro_1") == null ? 0 : (int)e.Attribute("pro_1");
+                para.Pro_2 = e.Attribute("pro_2") == null ? 0 : (int)e.Attribute("pro_2");
+                para.Pro_3 = e.Attribute("pro_3") == null ? 0 : (int)e.Attribute("pro_3");
                 paras[para.ParaID] = para;
             }
         }

@@ -2391,8 +2391,7 @@ namespace com.jalneza.base_Renamed.domain
 	 }
 
 	 /// <summary>
-	 /// Keeps the hand in ascending order, and 0 is refused and logged. b is compared as 0 to 255
-	 /// against signed stored values, so a card of 0x80 or above is always appended at the end.
+	 /// Keeps the hand in ascending order of tile code (0 to 255), and 0 is refused and logged.
 	 /// </summary>
 	 public virtual void addCardInHand(byte b)
 	 {
@@ -2405,7 +2404,7 @@ namespace com.jalneza.base_Renamed.domain
 		 for (int i = 0; i < cardsInHand.Count; i++)
 		 {
 		 	sbyte c = cardsInHand[i];
-		 	if (b < c)
+		 	if (b < (byte)c)
 		 	{
 		 		cardsInHand.Insert(i, (sbyte)b);
 		 		added = true;

@@ -31,8 +31,8 @@ namespace com.jalneza.selnero.domain
 				return playerNum;
 			}
 			
-			// Setting 0 draws a new random base. Negative values are ignored. The clamp at the end
-			// changes only the local value, so the stored count is never raised to the base.
+			// Setting 0 draws a new random base. Negative values are ignored, and a count below the
+			// base is raised to it.
 			set
 			{
 				if (value == 0)
@@ -43,11 +43,11 @@ namespace com.jalneza.selnero.domain
 
 				if (value >= 0)
 				{
+					//最小房间人数有限制
+					if (value < base_num)
+						value = base_num;
 					playerNum = value;
 				}
-				//最小房间人数有限制
-				if (value < base_num)
-					value = base_num;
 			}
 			
 		}
@@ -116,6 +116,13 @@ namespace com.jalneza.selnero.domain
 		/// <returns></returns>
 		virtual public GameTable getVipTableByVipTableID(int vipTableID)
 		{
+			foreach (GameTable gt in playingTablesMap.Values)
+			{
+				if (gt.VipTable && gt.VipTableID == vipTableID)
+				{
+					return gt;
+				}
+			}
 			return null;
 		}
 		
@@ -275,19 +282,14 @@ namespace com.jalneza.selnero.domain
 			}
 		}
 		
-		/// <summary>
-		/// Returns null, not the map, so callers must handle null.
-		/// </summary>
 		virtual public Dictionary<string , GameTable> getPlayingTablesMap()
 		{
-			return null;
+			return playingTablesMap;
 		}
 		
-		/// <summary>
-		/// Empty body: the given map is ignored.
-		/// </summary>
 		virtual public void setPlayingTablesMap(Dictionary<string , GameTable> playingTablesMap)
 		{
+			this.playingTablesMap = playingTablesMap;
 		}
 		
 		public int fixedGold = 0;

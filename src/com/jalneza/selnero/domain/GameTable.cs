@@ -1173,7 +1173,7 @@ namespace com.jalneza.selnero.domain
 		
 		public virtual List<Player> getTingPlayerIDList()
 		{
-			return null;
+			return tingPlayerIDList;
 		}
 
 		public virtual void  addTingPlayer(Player pl)
@@ -1269,8 +1269,23 @@ namespace com.jalneza.selnero.domain
 			}
 		}
 		
+		/// <summary>
+		/// Takes one copy of each tile of src out of the wall.
+		/// </summary>
 		public virtual void  remove_test_card(List<byte> src)
 		{
+			for (int i = 0; i < src.Count; i++)
+			{
+				byte card = src[i];
+				for (int j = 0; j < cards.Count; j++)
+				{
+					if (cards[j] == card)
+					{
+						cards.RemoveAt(j);
+						break;
+					}
+				}
+			}
 		}
 		
 		public virtual void  addWaitingPlayerOp(MahjongCheckResult checkResult)
@@ -1310,13 +1325,46 @@ namespace com.jalneza.selnero.domain
 		}
 		
 		
+		/// <summary>
+		/// Puts the tiles of src into dest in ascending order.
+		/// </summary>
 		public virtual void  sort_cards(List<byte>  src, List<byte>  dest)
 		{
+			for (int i = 0; i < src.Count; i++)
+			{
+				bool add = false;
+				byte card = src[i];
+				for (int k = 0; k < dest.Count; k++)
+				{
+					if (card < dest[k])
+					{
+						add = true;
+						dest.Insert(k, card);
+						break;
+					}
+				}
+				if (!add)
+				{
+					dest.Add(card);
+				}
+			}
 		}
 		
+		/// <summary>
+		/// Deals 13 tiles from the wall to each player and a 14th to the dealer, who plays first.
+		/// The players list is in seat order (re_position), so the dealer's seat is its index.
+		/// </summary>
 		public virtual void  sendCards()
 		{
+			for (int n = 0; n < 13; n++)
+			{
+				for (int i = 0; i < players.Count; i++)
+				{
+					players[i].addCardInHand(popCard());
+				}
+			}
 			currentOpertaionPlayerIndex = dealerPos;
+			CurrentOperationPlayer.addCardInHand(popCard());
 		}
 		
 		public virtual void  re_position()
@@ -1339,10 +1387,7 @@ namespace com.jalneza.selnero.domain
 					if (pl.TablePos < pl2.TablePos)
 					{
 						ok = true;
-						// A player with a lower seat replaces the entry in that slot rather than
-						// being inserted before it, and the replaced player is not put back. So if
-						// players arrive out of seat order, some can be lost from the list.
-						players[j] = pl;
+						players.Insert(j, pl);
 						break;
 					}
 				}
@@ -1360,7 +1405,6 @@ namespace com.jalneza.selnero.domain
 		
 		public virtual int getVisibleCardNum(byte card)
 		{
-			// getPlayers returns null, so this loop throws when it reaches pls.Count.
 			System.Collections.IList pls = getPlayers();
 			
 			int num = 0;
@@ -1827,11 +1871,12 @@ namespace com.jalneza.selnero.domain
 
         public virtual List<Player> getPlayers()
 		{
-			return null;
+			return players;
 		}
 		
 		public virtual void  setPlayers(List<Player> players)
 		{
+			this.players = players;
 		}
 		
 		public virtual void  add_to(List<byte>  blist, byte b)
@@ -1892,53 +1937,16 @@ namespace com.jalneza.selnero.domain
 
         public virtual List<byte> getCards()
 		{
-			return null;
+			return cards;
 		}
 		
 		public virtual void  setCards(List<byte> cards)
 		{
+			this.cards = cards;
 		}
 
         private void InitBlock()
         {
-            List<byte> newcards = new List<byte>();
-            List<byte> newcards2 = new List<byte>();
-            for (int i = 0; i < newcards.Count; i++)
-            {
-                byte card = (byte)(sbyte)newcards[i];
-                for (int j = 0; j < cards.Count; j++)
-                {
-                    if ((byte)(sbyte)cards[j] == card)
-                    {
-                        cards.Remove((byte)j);
-                        break;
-                    }
-                }
-            }
-            for (int i = 0; i < newcards.Count; i++)
-            {
-                bool add = false;
-                byte card = (byte)(sbyte)newcards[i];
-                for (int k = 0; k < newcards2.Count; k++)
-                {
-                    byte card2 = (byte)(sbyte)newcards2[k];
-                    if (card < card2)
-                    {
-                        add = true;
-                        newcards2[k] = card;
-                        break;
-                    }
-                }
-
-                if (!add)
-                {
-                    newcards2.Add(card);
-                }
-            }
-
-            players = players;
-            List<byte> cardsx = new List<byte>();
-            cards = cards;
         }
 	}
 }

@@ -8,6 +8,7 @@ using com.jalneza.base_Renamed.networkbase;
 using com.jalneza.selnero.common;
 using com.jalneza.selnero.db;
 using com.jalneza.selnero.handle;
+using com.jalneza.selnero.msg;
 
 namespace com.jalneza.selnero.game
 {
@@ -108,12 +109,36 @@ namespace com.jalneza.selnero.game
                 case 12779648:
                     friendOprate((FriendOprateMsg)msg, session);
                     break;
+                case 12779776: // CreateVipRoomMsg
+                case 12779778: // EnterVipRoomMsg
+                    vipRoomMsg(msg, session);
+                    break;
                 case 12779603: // MobileCodeMsg
                     pushHandleMsg(1, 8, (Player)session.getAttribute(NetConstant.PLAYER_SESSION_KEY), msg, session);
                     break;
                 default:
                     logger.error("gameMsgProcess, unknown msg cmd=" + msg.msgCMD);
                     break;
+            }
+        }
+
+        /// <summary>
+        /// Creating or entering a VIP table, for the player logged in on the session.
+        /// </summary>
+        private void vipRoomMsg(NetMsgBase msg, IoSession session)
+        {
+            Player pl = (Player)session.getAttribute(NetConstant.PLAYER_SESSION_KEY);
+            if (pl == null)
+            {
+                return;
+            }
+            if (msg is CreateVipRoomMsg)
+            {
+                GameServerStart.gameLogic.createVipRoom((CreateVipRoomMsg)msg, pl);
+            }
+            else
+            {
+                SystemConfig.gameLogic.enterVipRoom((EnterVipRoomMsg)msg, pl);
             }
         }
 

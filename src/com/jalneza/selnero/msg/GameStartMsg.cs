@@ -59,10 +59,21 @@ namespace com.jalneza.selnero.msg
 		public int newPlayWay = 0;
 
 		/// <summary>
-		/// Left empty here, so gold fields stay at whatever serialize or the caller set.
+		/// Each seat's gold: the VIP table gold on a VIP table, else the player's gold.
 		/// </summary>
 		public virtual void setup_gold(List<Player> plist, bool isVipTable)
 		{
+			foreach (Player pl in plist)
+			{
+				int gold = isVipTable ? pl.VipTableGold : pl.Gold;
+				switch (pl.TablePos)
+				{
+					case 0: player0Gold = gold; break;
+					case 1: player1Gold = gold; break;
+					case 2: player2Gold = gold; break;
+					case 3: player3Gold = gold; break;
+				}
+			}
 		}
 
 		public GameStartMsg()
