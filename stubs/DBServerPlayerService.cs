@@ -6,7 +6,8 @@ using com.jalneza.base_Renamed.domain;
 namespace mjProtocolclient.selnero
 {
     /// <summary>
-    /// Keeps players in memory by account, player id and index; robots get indexes of their own.
+    /// Keeps players in memory by account, player id and index, and the VIP records; robots get
+    /// indexes of their own.
     /// </summary>
     public class DBServerPlayerService : IDBServerPlayerService
     {
@@ -14,6 +15,8 @@ namespace mjProtocolclient.selnero
         private Dictionary<string, Player> byAccount = new Dictionary<string, Player>();
         private Dictionary<string, Player> byID = new Dictionary<string, Player>();
         private Dictionary<int, Player> byIndex = new Dictionary<int, Player>();
+        private List<VipGameRecord> vipGameRecords = new List<VipGameRecord>();
+        private Dictionary<string, List<VipRoomRecord>> vipRoomRecords = new Dictionary<string, List<VipRoomRecord>>();
         private int lastRobotIndex = 10000;
 
         /// <summary>
@@ -66,6 +69,41 @@ namespace mjProtocolclient.selnero
                         found.Add(pl);
                 }
                 return found;
+            }
+        }
+
+        virtual public void addVipGameRecord(VipGameRecord record)
+        {
+            lock (sync)
+            {
+                vipGameRecords.Add(record);
+            }
+        }
+
+        virtual public List<VipGameRecord> getVipGameRecords(string roomID)
+        {
+            lock (sync)
+            {
+                return vipGameRecords.FindAll(r => r.RoomID == roomID);
+            }
+        }
+
+        virtual public void addVipRoomRecord(string playerID, VipRoomRecord record)
+        {
+            lock (sync)
+            {
+                if (!vipRoomRecords.ContainsKey(playerID))
+                    vipRoomRecords[playerID] = new List<VipRoomRecord>();
+                vipRoomRecords[playerID].Add(record);
+            }
+        }
+
+        virtual public List<VipRoomRecord> getVipRoomRecords(string playerID)
+        {
+            lock (sync)
+            {
+                List<VipRoomRecord> records;
+                return vipRoomRecords.TryGetValue(playerID, out records) ? new List<VipRoomRecord>(records) : new List<VipRoomRecord>();
             }
         }
 

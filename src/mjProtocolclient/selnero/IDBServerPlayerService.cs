@@ -26,5 +26,18 @@ namespace mjProtocolclient.selnero
        /// Stores a new player, or the changes made to one already stored.
        /// </summary>
        void savePlayer(Player pl);
+       /// <summary>
+       /// Keeps the record of one player's result in one hand of a VIP table.
+       /// </summary>
+       void addVipGameRecord(VipGameRecord record);
+       /// <summary>
+       /// The hand records of the VIP table whose record key (RoomID) is roomID.
+       /// </summary>
+       List<VipGameRecord> getVipGameRecords(string roomID);
+       /// <summary>
+       /// Keeps the record of a VIP table that ended, for one player who played at it.
+       /// </summary>
+       void addVipRoomRecord(string playerID, VipRoomRecord record);
+       List<VipRoomRecord> getVipRoomRecords(string playerID);
    }
 }

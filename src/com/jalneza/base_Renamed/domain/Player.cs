@@ -2475,12 +2475,14 @@ namespace com.jalneza.base_Renamed.domain
 	 /// <summary>
 	 /// Sets the tiles that may not be discarded right after a chi. The low byte is the claimed
 	 /// tile. When the claim sits at the end of the run, the tile three steps away goes into bits 8
-	 /// to 15. Example: claiming 0x05 with 0x03 and 0x04 gives 0x0205. When the two hand tiles
-	 /// differ by 2, the claim filled the middle, so only the claimed tile is blocked.
+	 /// to 15. Example: claiming 0x15 with 0x13 and 0x14 gives 0x1215. When the two hand tiles
+	 /// differ by 2, the claim filled the middle, so only the claimed tile is blocked. The bounds
+	 /// are on the face value (the low four bits), so they hold in every suit.
 	 /// </summary>
 	 private void chi_ext_proc(int chi, int myCD1, int myCD2)
 	 {
 		 int dif = myCD1 - myCD2;
+		 int face = chi & 0x0F;
 		 if (dif == 2 || dif == -2)
 		 {
 		 	couldNotChuCards = chi;
@@ -2488,9 +2490,9 @@ namespace com.jalneza.base_Renamed.domain
 		 else
 		 {
 		 	couldNotChuCards = chi;
-		 	if (chi > 3 && chi > myCD1 && chi > myCD2)
+		 	if (face > 3 && chi > myCD1 && chi > myCD2)
 		 		couldNotChuCards |= (couldNotChuCards - 3) << 8;
-		 	else if (chi < 7 && chi < myCD1 && chi < myCD2)
+		 	else if (face < 7 && chi < myCD1 && chi < myCD2)
 		 		couldNotChuCards |= (couldNotChuCards + 3) << 8;
 		 }
 	 }

@@ -66,12 +66,9 @@ namespace com.jalneza.base_Renamed.domain
         /// </summary>
 		public virtual void  clear_all()
 		{
-			// After this both lists are null, so copy, foundCard, remove and hasCards cannot be
-			// used on this instance until new lists are assigned.
+			// The lists are emptied and kept, so the instance can be used again.
 			checked_Renamed.Clear();
 			unchecked_Renamed.Clear();
-			checked_Renamed = null;
-			unchecked_Renamed = null;
 			keziNum = 0;
 			shunZiNum = 0;
 		}
@@ -210,10 +207,10 @@ namespace com.jalneza.base_Renamed.domain
 		public virtual bool hasCards(byte b1, byte b2, byte b3)
 		{
 			// All three tiles must be present for true; they may be the same entry if the values
-			// match.
+			// match. A third tile of 0 means none and is always found.
 			bool bFound1 = false;
 			bool bFound2 = false;
-			bool bFound3 = false;
+			bool bFound3 = b3 == 0;
 			for (int k = 0; k < unchecked_Renamed.Count; k++)
 			{
 				byte b = unchecked_Renamed[k];

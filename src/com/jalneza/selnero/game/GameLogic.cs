@@ -235,6 +235,10 @@ namespace com.jalneza.selnero.game
             gt.re_position();
             gt.clearGameState();
             gt.washCards();
+            if (gt.HandNum == 1)
+            {
+                gt.GameStartTime = DateTime.Now;
+            }
             gt.sendCards();
             gt.State = 4;
             gt.set_all_player_state(2);
@@ -248,14 +252,545 @@ namespace com.jalneza.selnero.game
                 start.setup_gold(gt.getPlayers(), gt.VipTable);
                 send(gt, pl, start);
             }
-            PlayerOperationNotifyMsg notify = new PlayerOperationNotifyMsg();
-            notify.operation = GameConstant.MAHJONG_OPERTAION_CHU;
-            send(gt, gt.CurrentOperationPlayer, notify);
+            Player dealer = gt.CurrentOperationPlayer;
+            List<sbyte> hand = dealer.getCardsInHand();
+            ask_to_discard(gt, dealer, (byte)hand[hand.Count - 1]);
         }
 
+        private static int count(List<sbyte> hand, byte card)
+        {
+            int n = 0;
+            foreach (sbyte c in hand)
+            {
+                if ((byte)c == card)
+                    n++;
+            }
+            return n;
+        }
+
+        /// <summary>
+        /// True when the tiles are four sets (or fewer, with melds laid down) and a pair: for the
+        /// smallest tile left, three of a kind or a run must take it.
+        /// </summary>
+        public static bool is_hu(List<sbyte> hand, byte extra)
+        {
+            List<byte> tiles = new List<byte>();
+            foreach (sbyte c in hand)
+                tiles.Add((byte)c);
+            if (extra != 0)
+                tiles.Add(extra);
+            tiles.Sort();
+            if (tiles.Count % 3 != 2)
+                return false;
+            TingCheckResult tcr = new TingCheckResult();
+            for (int i = 0; i < tiles.Count; i++)
+            {
+                byte pair = tiles[i];
+                if ((i > 0 && tiles[i - 1] == pair) || i + 1 >= tiles.Count || tiles[i + 1] != pair)
+                    continue;
+                tcr.clear_all();
+                tcr.unchecked_Renamed.AddRange(tiles);
+                tcr.remove(pair);
+                tcr.remove(pair);
+                tcr.addDuizi(pair);
+                if (take_sets(tcr))
+                    return true;
+            }
+            return false;
+        }
+
+        private static bool take_sets(TingCheckResult tcr)
+        {
+            while (tcr.unchecked_Renamed.Count > 0)
+            {
+                byte b = tcr.unchecked_Renamed[0];
+                if (tcr.unchecked_Renamed.Count >= 3 && tcr.unchecked_Renamed[1] == b && tcr.unchecked_Renamed[2] == b)
+                {
+                    tcr.remove(b);
+                    tcr.remove(b);
+                    tcr.remove(b);
+                    tcr.keziNum++;
+                }
+                else if ((b & 0x0F) <= 7 && tcr.hasCards(b, (byte)(b + 1), (byte)(b + 2)))
+                {
+                    tcr.remove(b);
+                    tcr.remove((byte)(b + 1));
+                    tcr.remove((byte)(b + 2));
+                    tcr.shunZiNum++;
+                }
+                else
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// The chi choices for card, one byte each at fixed places (card-2, card-1, card+1,
+        /// card+2; 0 where the hand lacks the tile), or 0 when no two neighbours make a run.
+        /// </summary>
+        public static int chi_choices(List<sbyte> hand, byte card)
+        {
+            int face = card & 0x0F;
+            TingCheckResult tcr = new TingCheckResult();
+            foreach (sbyte c in hand)
+                tcr.unchecked_Renamed.Add((byte)c);
+            int[] offsets = { -2, -1, 1, 2 };
+            int value = 0;
+            for (int i = 0; i < 4; i++)
+            {
+                int f = face + offsets[i];
+                byte b = (byte)(card + offsets[i]);
+                if (f >= 1 && f <= 9 && tcr.foundCard(b))
+                    value |= b << (8 * i);
+            }
+            bool run = tcr.hasCards((byte)(card - 2), (byte)(card - 1), 0) && face >= 3
+                || tcr.hasCards((byte)(card - 1), (byte)(card + 1), 0) && face >= 2 && face <= 8
+                || tcr.hasCards((byte)(card + 1), (byte)(card + 2), 0) && face <= 7;
+            return run ? value : 0;
+        }
+
+        /// <summary>
+        /// The tile pl could make a kong of on its own turn (four in hand, or one added to a
+        /// peng), or 0.
+        /// </summary>
+        private static byte own_kong(Player pl)
+        {
+            List<sbyte> hand = pl.getCardsInHand();
+            foreach (sbyte c in hand)
+            {
+                if (count(hand, (byte)c) == 4 || pl.hasPeng(c))
+                    return (byte)c;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// pl's turn: it is asked to discard, and to win or make a kong when it can. target_card
+        /// is the tile it drew, peng_card_value the kong tile.
+        /// </summary>
+        private void ask_to_discard(GameTable gt, Player pl, byte drawn)
+        {
+            gt.clearCurrentWaitingOperationPlayer();
+            gt.CurrentOpertaionPlayerIndex = gt.getPlayers().IndexOf(pl);
+            PlayerOperationNotifyMsg notify = new PlayerOperationNotifyMsg();
+            notify.operation = GameConstant.MAHJONG_OPERTAION_CHU;
+            notify.target_card = drawn;
+            if (drawn != 0 && is_hu(pl.getCardsInHand(), 0))
+            {
+                notify.operation |= GameConstant.MAHJONG_OPERTAION_HU;
+            }
+            byte kong = own_kong(pl);
+            if (kong != 0 && gt.CardLeftNum > 0)
+            {
+                notify.operation |= pl.hasPeng(kong) ? GameConstant.MAHJONG_OPERTAION_BU_GANG : GameConstant.MAHJONG_OPERTAION_AN_GANG;
+                notify.peng_card_value = kong;
+            }
+            send(gt, pl, notify);
+        }
+
+        /// <summary>
+        /// Every person at the table sees an operation that was carried out.
+        /// </summary>
+        private void broadcast(GameTable gt, Player pl, int operation, int card)
+        {
+            PlayerTableOperationMsg done = new PlayerTableOperationMsg();
+            done.operation = operation;
+            done.card_value = card;
+            done.player_table_pos = pl.TablePos;
+            foreach (Player other in gt.getPlayers())
+            {
+                send(gt, other, done);
+            }
+        }
+
+        private void refused(Player pl, PlayerTableOperationMsg msg)
+        {
+            logger.info("operation refused, player=" + pl.PlayerIndex + ",op=" + msg.operation + ",card=" + msg.card_value);
+        }
+
+        /// <summary>
+        /// Applies a table operation of pl. Only the player asked may act, with one of the
+        /// operations it was asked for, on tiles it holds; anything else is refused and changes
+        /// nothing.
+        /// </summary>
         virtual public void playerOperation(PlayerTableOperationMsg tablemsg, Player pl)
         {
-            logger.error("playerOperation not supported yet, op=" + tablemsg.operation);
+            lock (this)
+            {
+                GameTable gt = pl.TableID == null ? null : find_table(pl.TableID);
+                if (gt == null || !gt.getPlayers().Contains(pl))
+                {
+                    refused(pl, tablemsg);
+                }
+                else if (tablemsg.operation == GameConstant.MAHJONG_OPERTAION_GAME_OVER_CONTINUE)
+                {
+                    continue_game(gt, pl, tablemsg);
+                }
+                else if (gt.State != 4)
+                {
+                    refused(pl, tablemsg);
+                }
+                else if (gt.WaitingPlayerOperate != null)
+                {
+                    if (gt.WaitingPlayerOperate.playerTableIndex != pl.TablePos || !claim(gt, pl, gt.WaitingPlayerOperate, tablemsg))
+                        refused(pl, tablemsg);
+                }
+                else if (gt.CurrentOperationPlayer != pl || !own_turn(gt, pl, tablemsg))
+                {
+                    refused(pl, tablemsg);
+                }
+            }
+        }
+
+        private const int ANY_GANG = GameConstant.MAHJONG_OPERTAION_AN_GANG | GameConstant.MAHJONG_OPERTAION_MING_GANG | GameConstant.MAHJONG_OPERTAION_BU_GANG;
+
+        /// <summary>
+        /// pl acts on its own turn: a discard, a win on its own draw, a kong (four in hand or one
+        /// added to a peng), or a cancel of the win or kong it was offered.
+        /// </summary>
+        private bool own_turn(GameTable gt, Player pl, PlayerTableOperationMsg msg)
+        {
+            byte card = (byte)msg.card_value;
+            List<sbyte> hand = pl.getCardsInHand();
+            if (msg.operation == GameConstant.MAHJONG_OPERTAION_CHU)
+            {
+                if (pl.removeCardInHand(card) == 0)
+                    return false;
+                sbyte discard = (sbyte)card;
+                pl.addCardBefore(ref discard);
+                gt.CurrentCard = discard;
+                gt.ChuPlayer = pl;
+                broadcast(gt, pl, msg.operation, card);
+                after_discard(gt, pl, card);
+            }
+            else if (msg.operation == GameConstant.MAHJONG_OPERTAION_HU)
+            {
+                if (!is_hu(hand, 0))
+                    return false;
+                pl.playerHu(hand[hand.Count - 1], null, 0);
+                settle(gt, pl, null);
+            }
+            else if ((msg.operation & ANY_GANG) != 0 && (msg.operation & ~ANY_GANG) == 0)
+            {
+                if (count(hand, card) == 4)
+                {
+                    for (int i = 0; i < 4; i++)
+                        pl.removeCardInHand(card);
+                    pl.addCardDown(card, card, card, CardDown.SHUN_GANG);
+                }
+                else if (count(hand, card) == 1 && pl.hasPeng((sbyte)card))
+                {
+                    pl.removeCardInHand(card);
+                    pl.bu_gang(card);
+                }
+                else
+                {
+                    return false;
+                }
+                broadcast(gt, pl, msg.operation, card);
+                draw_after_kong(gt, pl);
+            }
+            else if (msg.operation == GameConstant.MAHJONG_OPERTAION_CANCEL)
+            {
+                PlayerOperationNotifyMsg notify = new PlayerOperationNotifyMsg();
+                notify.operation = GameConstant.MAHJONG_OPERTAION_CHU;
+                send(gt, pl, notify);
+            }
+            else
+            {
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// A kong takes its replacement from the back of the wall; with none left the hand is
+        /// drawn.
+        /// </summary>
+        private void draw_after_kong(GameTable gt, Player pl)
+        {
+            byte b = gt.popLastCard();
+            if (b == 0)
+            {
+                settle(gt, null, null);
+                return;
+            }
+            pl.addCardInHand(b);
+            ask_to_discard(gt, pl, b);
+        }
+
+        private static int claim_rank(int bits)
+        {
+            if ((bits & GameConstant.MAHJONG_OPERTAION_HU) != 0)
+                return 0;
+            if ((bits & GameConstant.MAHJONG_OPERTAION_MING_GANG) != 0)
+                return 1;
+            if ((bits & GameConstant.MAHJONG_OPERTAION_PENG) != 0)
+                return 2;
+            return 3;
+        }
+
+        private Dictionary<string, List<MahjongCheckResult>> pendingClaims = new Dictionary<string, List<MahjongCheckResult>>();
+
+        /// <summary>
+        /// The claims the others can make on a discard, first the win, then the kong, the peng and
+        /// the next player's chi; each is asked in turn until one is taken.
+        /// </summary>
+        public List<MahjongCheckResult> find_claims(GameTable gt, Player chuPl, byte card)
+        {
+            List<MahjongCheckResult> claims = new List<MahjongCheckResult>();
+            List<Player> players = gt.getPlayers();
+            int from = players.IndexOf(chuPl);
+            for (int k = 1; k < players.Count; k++)
+            {
+                Player other = players[(from + k) % players.Count];
+                List<sbyte> hand = other.getCardsInHand();
+                MahjongCheckResult r = new MahjongCheckResult();
+                int n = count(hand, card);
+                if (is_hu(hand, card))
+                    r.opertaion |= GameConstant.MAHJONG_OPERTAION_HU;
+                if (n == 3 && gt.CardLeftNum > 0)
+                    r.opertaion |= GameConstant.MAHJONG_OPERTAION_MING_GANG;
+                if (n >= 2)
+                    r.opertaion |= GameConstant.MAHJONG_OPERTAION_PENG;
+                if (k == 1)
+                {
+                    r.chi_card_value = chi_choices(hand, card);
+                    if (r.chi_card_value != 0)
+                        r.opertaion |= GameConstant.MAHJONG_OPERTAION_CHI;
+                }
+                if (r.opertaion == 0)
+                    continue;
+                r.playerTableIndex = other.TablePos;
+                r.targetCard = card;
+                r.chuPlayer = chuPl;
+                if (n >= 2)
+                    r.peng_card_value = card;
+                claims.Add(r);
+            }
+            List<MahjongCheckResult> ordered = new List<MahjongCheckResult>();
+            for (int rank = 0; rank <= 3; rank++)
+                ordered.AddRange(claims.FindAll(r => claim_rank(r.opertaion) == rank));
+            return ordered;
+        }
+
+        private void after_discard(GameTable gt, Player chuPl, byte card)
+        {
+            pendingClaims[gt.TableID] = find_claims(gt, chuPl, card);
+            ask_next_claim(gt);
+        }
+
+        /// <summary>
+        /// Asks the next claimant, or, when none is left, passes the turn: the player after the
+        /// discarder draws (the hand is drawn when the wall is done).
+        /// </summary>
+        private void ask_next_claim(GameTable gt)
+        {
+            List<MahjongCheckResult> claims;
+            if (pendingClaims.TryGetValue(gt.TableID, out claims) && claims.Count > 0)
+            {
+                MahjongCheckResult r = claims[0];
+                claims.RemoveAt(0);
+                gt.addWaitingPlayerOp(r);
+                PlayerOperationNotifyMsg notify = new PlayerOperationNotifyMsg();
+                notify.operation = r.opertaion;
+                notify.target_card = r.targetCard;
+                notify.chi_card_value = r.chi_card_value;
+                notify.peng_card_value = r.peng_card_value;
+                send(gt, gt.getPlayerAtIndex(r.playerTableIndex), notify);
+                return;
+            }
+            gt.clearCurrentWaitingOperationPlayer();
+            gt.CurrentOpertaionPlayerIndex = gt.getPlayers().IndexOf(gt.ChuPlayer);
+            gt.move_to_next_player();
+            if (gt.End)
+            {
+                settle(gt, null, null);
+                return;
+            }
+            Player next = gt.CurrentOperationPlayer;
+            byte b = gt.popCard();
+            next.addCardInHand(b);
+            ask_to_discard(gt, next, b);
+        }
+
+        /// <summary>
+        /// pl answers the claim it was asked: a win, a kong, a peng or a chi (card_value holds the
+        /// two hand tiles, low byte first) on the discard, or a cancel.
+        /// </summary>
+        private bool claim(GameTable gt, Player pl, MahjongCheckResult r, PlayerTableOperationMsg msg)
+        {
+            byte card = r.targetCard;
+            int op = msg.operation;
+            if (op == GameConstant.MAHJONG_OPERTAION_CANCEL)
+            {
+                ask_next_claim(gt);
+                return true;
+            }
+            if (op == GameConstant.MAHJONG_OPERTAION_HU && (r.opertaion & op) != 0)
+            {
+                pl.addCardInHand(card);
+                pl.playerHu(card, r.chuPlayer, 0);
+                settle(gt, pl, r.chuPlayer);
+                return true;
+            }
+            CardDown cd;
+            if ((op & ANY_GANG) != 0 && (op & ~ANY_GANG) == 0 && (r.opertaion & GameConstant.MAHJONG_OPERTAION_MING_GANG) != 0)
+            {
+                for (int i = 0; i < 3; i++)
+                    pl.removeCardInHand(card);
+                cd = pl.addCardDown(card, card, card, CardDown.ZHUAI_GANG);
+            }
+            else if (op == GameConstant.MAHJONG_OPERTAION_PENG && (r.opertaion & op) != 0)
+            {
+                pl.removeCardInHand(card);
+                pl.removeCardInHand(card);
+                cd = pl.addCardDown(card, card, card, CardDown.PENG);
+            }
+            else if (op == GameConstant.MAHJONG_OPERTAION_CHI && (r.opertaion & op) != 0)
+            {
+                int c1 = msg.card_value & 0xFF;
+                int c2 = (msg.card_value >> 8) & 0xFF;
+                if (!r.chi_check(c1, c2) || count(pl.getCardsInHand(), (byte)c1) == 0 || count(pl.getCardsInHand(), (byte)c2) == 0)
+                    return false;
+                pl.removeCardInHand(c1);
+                pl.removeCardInHand(c2);
+                cd = pl.addCardDown(card, c1, c2, CardDown.CHI);
+            }
+            else
+            {
+                return false;
+            }
+            cd.chuPlayer = r.chuPlayer;
+            cd.setChuOffset(r.chuPlayer.TablePos, pl.TablePos);
+            pendingClaims.Remove(gt.TableID);
+            gt.clearCurrentWaitingOperationPlayer();
+            gt.CurrentOpertaionPlayerIndex = gt.getPlayers().IndexOf(pl);
+            broadcast(gt, pl, op, msg.card_value);
+            if (cd.type == CardDown.ZHUAI_GANG)
+            {
+                draw_after_kong(gt, pl);
+            }
+            else
+            {
+                PlayerOperationNotifyMsg notify = new PlayerOperationNotifyMsg();
+                notify.operation = GameConstant.MAHJONG_OPERTAION_CHU;
+                send(gt, pl, notify);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// The hand ends with a win (winner, and paoPl who discarded the tile, or null for a win
+        /// on the winner's own draw) or with the wall done (winner null). Each person gets the
+        /// result; a VIP table keeps the hand's records and ends when its hands are used up,
+        /// otherwise the table waits for everyone to continue.
+        /// </summary>
+        private void settle(GameTable gt, Player winner, Player paoPl)
+        {
+            pendingClaims.Remove(gt.TableID);
+            gt.clearCurrentWaitingOperationPlayer();
+            gt.State = 6;
+            List<Player> players = gt.getPlayers();
+            foreach (Player p in players)
+            {
+                int score = 0;
+                if (winner != null)
+                {
+                    if (p == winner)
+                        score = 3 * gt.Dizhu;
+                    else if (paoPl == null)
+                        score = -gt.Dizhu;
+                    else if (p == paoPl)
+                        score = -3 * gt.Dizhu;
+                }
+                p.WinLoseGoldNum = score;
+                p.WinLoseTotal = p.WinLoseTotal + score;
+                if (gt.VipTable)
+                    p.VipTableGold = p.VipTableGold + score;
+                else
+                    p.Gold = p.Gold + score;
+                GameUpdateMsg result = new GameUpdateMsg();
+                result.score = score;
+                result.playerName = winner == null ? "" : winner.PlayerName;
+                send(gt, p, result);
+                if (gt.VipTable)
+                {
+                    VipGameRecord record = new VipGameRecord();
+                    record.RoomID = gt.TableID;
+                    record.GameID = gt.HandNum;
+                    record.HandIndex = gt.HandNum;
+                    record.PlayerID = p.PlayerID;
+                    record.PlayerName = p.PlayerName;
+                    record.GameScore = score;
+                    record.RecordDate = DateTime.Now;
+                    playerService.addVipGameRecord(record);
+                }
+            }
+            if (winner != null && winner.TablePos == gt.DealerPos)
+                gt.LianZhuangNum = gt.LianZhuangNum + 1;
+            else
+                gt.moveDealer();
+            if (gt.VipTable && gt.VipTableTimeOver)
+            {
+                end_vip_table(gt);
+                return;
+            }
+            gt.set_all_player_state(0);
+            gt.setAllRobotReady();
+            if (gt.ReadyPlayerNum == gt.MaxPlayer)
+                start_hand(gt);
+        }
+
+        /// <summary>
+        /// GAME_OVER_CONTINUE after a hand: the next hand starts when all have continued.
+        /// </summary>
+        private void continue_game(GameTable gt, Player pl, PlayerTableOperationMsg msg)
+        {
+            if (gt.State != 6)
+            {
+                refused(pl, msg);
+                return;
+            }
+            pl.GameState = 1;
+            if (gt.ReadyPlayerNum == gt.MaxPlayer)
+                start_hand(gt);
+        }
+
+        /// <summary>
+        /// A VIP table whose hands are used up: its room record is kept for each player, the
+        /// players leave it and the table is freed and taken out of its room.
+        /// </summary>
+        private void end_vip_table(GameTable gt)
+        {
+            List<Player> players = new List<Player>(gt.getPlayers());
+            VipRoomRecord record = new VipRoomRecord();
+            record.RoomID = gt.TableID;
+            record.RoomIndex = gt.VipTableID;
+            record.HostName = gt.CreatorPlayerName;
+            record.StartTime = gt.GameStartTime;
+            record.EndTime = DateTime.Now;
+            foreach (Player p in players)
+            {
+                switch (p.TablePos)
+                {
+                    case 0: record.Player1ID = p.PlayerID; record.Score1 = p.WinLoseTotal; break;
+                    case 1: record.Player2Name = p.PlayerName; record.Score2 = p.WinLoseTotal; break;
+                    case 2: record.Player3Name = p.PlayerName; record.Score3 = p.WinLoseTotal; break;
+                    case 3: record.Player4Name = p.PlayerName; record.Score4 = p.WinLoseTotal; break;
+                }
+            }
+            foreach (Player p in players)
+            {
+                playerService.addVipRoomRecord(p.PlayerID, record);
+                p.clearVipTableInfo();
+            }
+            GameRoom room = getRoom(gt.RoomID);
+            room.getPlayingTablesMap().Remove(gt.TableID);
+            room.beforeRecycle(gt);
+            gt.feeTable();
         }
     }
 }

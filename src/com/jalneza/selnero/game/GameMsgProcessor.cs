@@ -113,6 +113,15 @@ namespace com.jalneza.selnero.game
                 case 12779778: // EnterVipRoomMsg
                     vipRoomMsg(msg, session);
                     break;
+                case 12779618: // PlayerTableOperationMsg
+                    tableOperation((PlayerTableOperationMsg)msg, session);
+                    break;
+                case 12779619: // VipRoomRecordMsg
+                    recordMsg(10, msg, session);
+                    break;
+                case 12779621: // VipGameRecordMsg
+                    recordMsg(11, msg, session);
+                    break;
                 case 12779603: // MobileCodeMsg
                     pushHandleMsg(1, 8, (Player)session.getAttribute(NetConstant.PLAYER_SESSION_KEY), msg, session);
                     break;
@@ -139,6 +148,27 @@ namespace com.jalneza.selnero.game
             else
             {
                 SystemConfig.gameLogic.enterVipRoom((EnterVipRoomMsg)msg, pl);
+            }
+        }
+
+        private void tableOperation(PlayerTableOperationMsg msg, IoSession session)
+        {
+            Player pl = (Player)session.getAttribute(NetConstant.PLAYER_SESSION_KEY);
+            if (pl != null)
+            {
+                SystemConfig.gameLogic.playerOperation(msg, pl);
+            }
+        }
+
+        /// <summary>
+        /// A VIP room (handle 10) or game (handle 11) record request goes to AsyncHandleThread.
+        /// </summary>
+        private void recordMsg(int handle, NetMsgBase msg, IoSession session)
+        {
+            Player pl = (Player)session.getAttribute(NetConstant.PLAYER_SESSION_KEY);
+            if (pl != null)
+            {
+                pushHandleMsg(handle, 1, pl, msg, msg.sessionID);
             }
         }
 

@@ -395,8 +395,17 @@ namespace com.jalneza.selnero.handle
             }
         }
 
+        /// <summary>
+        /// Answers a VipRoomRecordMsg (msgObject, its sessionID in msgObject1) with the VIP tables
+        /// the player played to their end.
+        /// </summary>
         private void getVipRoomRecord(CommonDBMsg commonMsg)
         {
+            Player pl = commonMsg.pl;
+            VipRoomRecordAckMsg ack = new VipRoomRecordAckMsg();
+            ack.sessionID = (long)commonMsg.msgObject1;
+            ack.records = playerService.getVipRoomRecords(pl.PlayerID);
+            SystemConfig.gameSocketServer.sendMsg(pl.Session, ack);
         }
 
         private void getVipGameRecord(CommonDBMsg commonMsg)
@@ -409,9 +418,8 @@ namespace com.jalneza.selnero.handle
 
             VipGameRecordAckMsg ack = new VipGameRecordAckMsg();
             long sessionID = (long)commonMsg.msgObject1;
-            // The session id is written onto the request, not onto the ack that is sent, so the
-            // ack leaves with its default sessionID.
-            msg.sessionID = sessionID;
+            ack.sessionID = sessionID;
+            ack.records = playerService.getVipGameRecords(msg.roomID);
             SystemConfig.gameSocketServer.sendMsg(pl.Session, ack);
         }
 
