@@ -67,7 +67,6 @@ namespace com.jalneza.base_Renamed.domain
 		 private int gemNum = 0;
 		 private bool isRobot_Renamed_Field = false;
 		 private int robotlevel = 0;
-		 private int robotLevelSetting;
 		 private int robotgamenum = 0;
 		 private string parentPhone;
 		 private string parentPhones;
@@ -3391,12 +3390,12 @@ namespace com.jalneza.base_Renamed.domain
 	 }
 
 	/// <summary>
-	/// Reads and writes robotLevelSetting, whereas RobotLevel reads the separate robotlevel field.
+	/// The robot's level, the one RobotLevel reads (0 TuoGuan, 1 GeneralMachine).
 	/// </summary>
 	public int Robotlevel
 	{
-		get => robotLevelSetting;
-		set => robotLevelSetting = value;
+		get => robotlevel;
+		set => robotlevel = value;
 	}
 
 		public override String ToString()

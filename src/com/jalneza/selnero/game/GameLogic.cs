@@ -9,6 +9,7 @@ using com.jalneza.selnero.machine;
 using com.jalneza.selnero.msg;
 using mjProtocolclient.selnero;
 using mjProtocolclient.selnero.common;
+using mjProtocolclient.selnero.update;
 
 namespace com.jalneza.selnero.game
 {
@@ -27,6 +28,11 @@ namespace com.jalneza.selnero.game
         /// Gets the prompts meant for robots (they have no session).
         /// </summary>
         public IMachineService machineService = null;
+        /// <summary>
+        /// The table create_machine is filling: the robots it makes for an ordinary room sit
+        /// there rather than at the room's open table.
+        /// </summary>
+        private GameTable fillingTable = null;
 
         public GameLogic(List<GameRoom> roomList, IDBServerPlayerService playerService)
         {
@@ -115,9 +121,46 @@ namespace com.jalneza.selnero.game
             {
                 machineService.newset_machinetime(pl, gt);
             }
-            if (gt.Full)
+            // A table refilled between hands waits for its people to continue.
+            if (gt.Full && (gt.State != 6 || gt.ReadyPlayerNum == gt.MaxPlayer))
             {
                 start_hand(gt);
+            }
+        }
+
+        /// <summary>
+        /// Hands each table where people have waited longer than para 1014 (seconds) without
+        /// filling it to the robot service; the wait starts again when seats stay empty.
+        /// </summary>
+        virtual public void fill_tables_with_robots()
+        {
+            lock (this)
+            {
+                if (machineService == null)
+                    return;
+                SystemConfigPara wait = ((ISystemConfigService)SpringService.getBean("sysConfigService")).getPara(1014);
+                long now = DateService.CurrentUtilDate.Ticks;
+                foreach (GameRoom room in rooms.Values)
+                {
+                    foreach (GameTable gt in new List<GameTable>(room.getPlayingTablesMap().Values))
+                    {
+                        if (gt.Full || gt.PlayerNum == 0 || gt.AllRobot || gt.State == 4 || gt.NewWailtOtherPlayerTime <= 0)
+                            continue;
+                        if (now - gt.NewWailtOtherPlayerTime <= (wait == null ? 0 : wait.ValueInt) * TimeSpan.TicksPerSecond)
+                            continue;
+                        fillingTable = gt;
+                        try
+                        {
+                            machineService.create_machine(room, gt);
+                        }
+                        finally
+                        {
+                            fillingTable = null;
+                        }
+                        if (!gt.Full)
+                            machineService.reset_machinetime_current(gt);
+                    }
+                }
             }
         }
 
@@ -131,7 +174,17 @@ namespace com.jalneza.selnero.game
                     refuse(pl, ErrorCodeConstant.FANGKIA_NOT_FOUND);
                     return;
                 }
-                GameTable gt = room.enterRoom(pl, 0);
+                GameTable gt;
+                if (pl.Robot && fillingTable != null && fillingTable.RoomID == roomID)
+                {
+                    gt = fillingTable;
+                    pl.clear_game_state();
+                    gt.enterTable(pl);
+                }
+                else
+                {
+                    gt = room.enterRoom(pl, 0);
+                }
                 seated(gt, pl);
             }
         }
@@ -733,9 +786,18 @@ namespace com.jalneza.selnero.game
                 gt.LianZhuangNum = gt.LianZhuangNum + 1;
             else
                 gt.moveDealer();
+            foreach (Player p in players)
+            {
+                if (p.Robot)
+                    p.dcRobotgamenum();
+            }
             if (gt.VipTable && gt.VipTableTimeOver)
             {
                 end_vip_table(gt);
+                return;
+            }
+            if (!gt.VipTable && robots_leave(gt))
+            {
                 return;
             }
             gt.set_all_player_state(0);
@@ -787,10 +849,61 @@ namespace com.jalneza.selnero.game
                 playerService.addVipRoomRecord(p.PlayerID, record);
                 p.clearVipTableInfo();
             }
+            free_table(gt);
+        }
+
+        /// <summary>
+        /// The table is taken out of its room and freed; its robots leave the robot service.
+        /// </summary>
+        private void free_table(GameTable gt)
+        {
+            foreach (Player p in gt.getPlayers())
+            {
+                robot_dies(p);
+            }
             GameRoom room = getRoom(gt.RoomID);
             room.getPlayingTablesMap().Remove(gt.TableID);
             room.beforeRecycle(gt);
             gt.feeTable();
+        }
+
+        private void robot_dies(Player p)
+        {
+            if (p.Robot && machineService != null)
+            {
+                int index = p.PlayerIndex;
+                machineService.death_machine(ref index);
+            }
+        }
+
+        /// <summary>
+        /// After a hand at an ordinary table the robots whose hands have run out leave. A table
+        /// left with no person is freed (true); otherwise its people wait for new robots.
+        /// </summary>
+        private bool robots_leave(GameTable gt)
+        {
+            bool left = false;
+            foreach (Player p in new List<Player>(gt.getPlayers()))
+            {
+                if (p.Robot && p.Robotgamenum <= 0)
+                {
+                    gt.removePlayer(p.PlayerID);
+                    gt.addFreePos(p.TablePos);
+                    p.clear_game_state();
+                    robot_dies(p);
+                    left = true;
+                }
+            }
+            if (gt.PlayerNum == 0 || gt.AllRobot)
+            {
+                free_table(gt);
+                return true;
+            }
+            if (left && machineService != null)
+            {
+                machineService.reset_machinetime_current(gt);
+            }
+            return false;
         }
     }
 }

@@ -14,8 +14,8 @@ namespace com.jalneza.selnero.game
 {
     /// <summary>
     /// The game server's message processor: GameSessionHandle hands it every message and session
-    /// event; its own loop thread takes the messages in order into processMsg and runs the
-    /// socket server's heartbeat check on each pass.
+    /// event; its own loop thread takes the messages in order into processMsg and, on each pass,
+    /// runs the socket server's heartbeat check and hands waiting tables to the robots.
     /// </summary>
     public class GameMsgProcessor : BaseMsgProcessor, IMsgReceiver
     {
@@ -84,6 +84,10 @@ namespace com.jalneza.selnero.game
                     if (SystemConfig.gameSocketServer != null)
                     {
                         SystemConfig.gameSocketServer.heartBeatingCheck(false);
+                    }
+                    if (GameServerStart.gameLogic != null)
+                    {
+                        GameServerStart.gameLogic.fill_tables_with_robots();
                     }
                 }
                 catch (Exception ex)

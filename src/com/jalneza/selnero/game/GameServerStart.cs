@@ -6,6 +6,7 @@ using com.jalneza.selnero.common;
 using com.jalneza.selnero.constant;
 using com.jalneza.selnero.domain;
 using com.jalneza.selnero.handle;
+using com.jalneza.selnero.machine.impl;
 using mjProtocolclient.selnero;
 using mjProtocolclient.selnero.update;
 
@@ -13,8 +14,8 @@ namespace com.jalneza.selnero.game
 {
     /// <summary>
     /// The start of the game server: reads the port and server name from config/server.xml,
-    /// creates the settings and player services, the rooms and the game logic, the handler
-    /// threads, the message processor and the socket server, and keeps running.
+    /// creates the settings and player services, the rooms and the game logic, the robots, the
+    /// handler threads, the message processor and the socket server, and keeps running.
     /// </summary>
     public class GameServerStart
     {
@@ -23,6 +24,8 @@ namespace com.jalneza.selnero.game
         public static AsyncHandleThread handleThread;
         public static AsyncOfflineHandleThread offlineThread;
         public static GameLogic gameLogic;
+        public static MachineService machineService;
+        public static MachineThread machineThread;
 
         /// <summary>
         /// The rooms the settings name (paras 2001-2007): roomID is the para id less 2000, the
@@ -58,6 +61,10 @@ namespace com.jalneza.selnero.game
             SpringService.registerBean("playerService", playerService);
             gameLogic = new GameLogic(create_rooms(cfgService), playerService);
             SystemConfig.gameLogic = gameLogic;
+            machineService = new MachineService();
+            gameLogic.machineService = machineService;
+            machineThread = new MachineThread(machineService);
+            machineThread.Start();
             loginThread = new AsyncLoginHandleThread();
             loginThread.Start();
             handleThread = new AsyncHandleThread();

@@ -8,8 +8,9 @@ using com.jalneza.base_Renamed.domain;
 namespace com.jalneza.selnero.machine.impl
 {
     /// <summary>
-    /// Card logic for level-1 robots. The hand-analysis helpers return 0 and the play callbacks
-    /// build replies without sending them.
+    /// Card logic for level-1 robots: each prompt is answered through the game logic. The discard
+    /// is a tile that helps least: a lone tile (no pair, no neighbour) before a tile with only a
+    /// gap neighbour, before one in a pair or a run.
     /// </summary>
     public class GeneralMachine : IMachineCard
     {
@@ -22,12 +23,43 @@ namespace com.jalneza.selnero.machine.impl
         {
         }
 
+        private static List<byte> hand_of(Player pl)
+        {
+            List<byte> cards = new List<byte>();
+            foreach (sbyte c in pl.getCardsInHand())
+                cards.Add((byte)c);
+            return cards;
+        }
+
         public virtual void chu_card(com.jalneza.selnero.domain.GameTable gt, com.jalneza.base_Renamed.domain.Player pl, com.jalneza.selnero.msg.PlayerOperationNotifyMsg msg)
         {
+            PlayerTableOperationMsg ack = new PlayerTableOperationMsg();
+            ack.operation = 0x10;
+            ack.player_table_pos = pl.TablePos;
+            ack.card_value = chupai_call(hand_of(pl), (byte)msg.target_card);
+            SystemConfig.gameLogic.playerOperation(ack, pl);
         }
+
+        /// <summary>
+        /// The tile to discard from handCards. chucard, the tile just drawn, goes first when it is
+        /// lone; then any lone tile, then a tile with only a gap neighbour (such as the 3 of 3 and
+        /// 5), then a tile that is no pair; the first tile when all are pairs.
+        /// </summary>
         public virtual byte chupai_call(System.Collections.Generic.List<byte> handCards, byte chucard)
         {
-            return 0;
+            if (chucard != 0 && card_num_inhand(handCards, chucard) == 1 && remain_cards(handCards, chucard & 0x0F, chucard & 0x0F, 2) == chucard)
+                return chucard;
+            byte card = remain_cards(handCards, 1, 9, 2);
+            if (card == 0)
+                card = remain_cards(handCards, 1, 9, 1);
+            if (card != 0)
+                return card;
+            foreach (byte c in handCards)
+            {
+                if (card_num_inhand(handCards, c) == 1)
+                    return c;
+            }
+            return handCards[0];
         }
         public virtual byte find_sanlian_dui_card(System.Collections.Generic.List<byte> cards)
         {
@@ -46,13 +78,41 @@ namespace com.jalneza.selnero.machine.impl
             return 0;
         }
 
+        /// <summary>
+        /// How many copies of card the cards hold.
+        /// </summary>
         public virtual int card_num_inhand(System.Collections.Generic.List<byte> cards, byte card)
         {
-            return 0;
+            int num = 0;
+            foreach (byte c in cards)
+            {
+                if (c == card)
+                    num++;
+            }
+            return num;
         }
 
+        /// <summary>
+        /// The first tile whose face value is from low to height, held once, with no tile of its
+        /// suit within taget steps of it (taget 2: no neighbour at all; taget 1: no tile next to
+        /// it); 0 when there is none.
+        /// </summary>
         public virtual byte remain_cards(System.Collections.Generic.List<byte> cards, int low, int height, int taget)
         {
+            foreach (byte c in cards)
+            {
+                int face = c & 0x0F;
+                if (face < low || face > height || card_num_inhand(cards, c) != 1)
+                    continue;
+                bool near = false;
+                for (int d = 1; d <= taget; d++)
+                {
+                    if ((face - d >= 1 && card_num_inhand(cards, (byte)(c - d)) > 0) || (face + d <= 9 && card_num_inhand(cards, (byte)(c + d)) > 0))
+                        near = true;
+                }
+                if (!near)
+                    return c;
+            }
             return 0;
         }
 
@@ -72,6 +132,7 @@ namespace com.jalneza.selnero.machine.impl
             ack.operation = 0x02;
             ack.player_table_pos = (pl.TablePos);
             ack.card_value = msg.peng_card_value;
+            SystemConfig.gameLogic.playerOperation(ack, pl);
         }
 
         public virtual void gang_card(com.jalneza.selnero.domain.GameTable gt, com.jalneza.base_Renamed.domain.Player pl, com.jalneza.selnero.msg.PlayerOperationNotifyMsg msg)
@@ -83,6 +144,7 @@ namespace com.jalneza.selnero.machine.impl
             ack.opValue = 0x04000000;
             ack.player_table_pos = (pl.TablePos);
             ack.card_value = msg.peng_card_value & 0xff;
+            SystemConfig.gameLogic.playerOperation(ack, pl);
         }
 
         private int peng_isquanshun(com.jalneza.base_Renamed.domain.Player pl, byte pengcard)
@@ -90,19 +152,49 @@ namespace com.jalneza.selnero.machine.impl
             return pengcard;
         }
 
+        /// <summary>
+        /// The two hand tiles to chi with, low byte first, from the choices v1..v4 (the tile two
+        /// below, one below, one above and two above the discard, 0 where not held): the first
+        /// neighbouring pair that breaks no pair in the hand, else the first neighbouring pair;
+        /// 0 when there is none.
+        /// </summary>
         private int chi_help_call(Player pl, int v1, int v2, int v3, int v4)
         {
             int c = 0;
+            List<byte> cards = hand_of(pl);
+            int[] v = { v1, v2, v3, v4 };
+            for (int i = 0; i < 3; i++)
+            {
+                if (v[i] == 0 || v[i + 1] == 0)
+                    continue;
+                int sel = v[i] | (v[i + 1] << 8);
+                if (card_num_inhand(cards, (byte)v[i]) == 1 && card_num_inhand(cards, (byte)v[i + 1]) == 1)
+                    return sel;
+                if (c == 0)
+                    c = sel;
+            }
             return c;
         }
 
+        /// <summary>
+        /// Takes the chi when a pair of tiles allows it, else passes (cancel).
+        /// </summary>
         public virtual void chi_card(com.jalneza.selnero.domain.GameTable gt, com.jalneza.base_Renamed.domain.Player pl, com.jalneza.selnero.msg.PlayerOperationNotifyMsg msg)
         {
+            int v = msg.chi_card_value;
+            PlayerTableOperationMsg ack = new PlayerTableOperationMsg();
+            ack.player_table_pos = pl.TablePos;
+            ack.card_value = chi_help_call(pl, v & 0xff, (v >> 8) & 0xff, (v >> 16) & 0xff, (v >> 24) & 0xff);
+            ack.operation = ack.card_value != 0 ? 0x01 : 0x80;
+            SystemConfig.gameLogic.playerOperation(ack, pl);
         }
 
+        /// <summary>
+        /// A ready hand is played on by discarding, as chu_card chooses.
+        /// </summary>
         public virtual void ting_card(com.jalneza.selnero.domain.GameTable gt, com.jalneza.base_Renamed.domain.Player pl, com.jalneza.selnero.msg.PlayerOperationNotifyMsg msg)
         {
-
+            chu_card(gt, pl, msg);
         }
     }
 }

@@ -146,8 +146,8 @@ namespace com.jalneza.selnero.machine.impl
         }
 
         /// <summary>
-        /// Prompts are only queued here; thread_deal_msg answers them later. Queue&lt;T&gt; is not
-        /// thread-safe across producers and the consumer.
+        /// Prompts are only queued here; thread_deal_msg answers them later. Producers and the
+        /// consumer hold the queue's lock.
         /// </summary>
         virtual public void post_msg(GameTable gt, Player pl, PlayerOperationNotifyMsg msg)
         {
@@ -155,7 +155,10 @@ namespace com.jalneza.selnero.machine.impl
             mc.gt = gt;
             mc.pl = pl;
             mc.msg = msg;
-            playerOptMsg.Enqueue(mc);
+            lock (playerOptMsg)
+            {
+                playerOptMsg.Enqueue(mc);
+            }
         }
 
         virtual public void thread_deal_msg()
@@ -165,7 +168,11 @@ namespace com.jalneza.selnero.machine.impl
             int num = playerOptMsg.Count > 10 ? 10 : playerOptMsg.Count;
             while (num > 0)
             {
-                MachineCache mc = playerOptMsg.Dequeue();
+                MachineCache mc;
+                lock (playerOptMsg)
+                {
+                    mc = playerOptMsg.Dequeue();
+                }
                 machine_op_card(mc.gt, mc.pl, mc.msg);
                 num--;
             }
@@ -307,8 +314,7 @@ namespace com.jalneza.selnero.machine.impl
         }
         public virtual List<Player> GetMachines()
         {
-            // Always returns null, never the robots held in Machines.
-            return null;
+            return new List<Player>(Machines.Values);
         }
 
         public virtual void machine_peng(GameTable gt, Player pl, PlayerOperationNotifyMsg msg)
@@ -329,6 +335,7 @@ namespace com.jalneza.selnero.machine.impl
 
         public virtual void set_machine_level(Player pl, int level)
         {
+            pl.Robotlevel = level;
         }
     }
 }

@@ -4,20 +4,31 @@ using System;
 namespace com.jalneza.selnero.machine.impl
 {
     /// <summary>
-    /// Robot worker loop; each pass only sleeps for 200000 ticks, that is 20 ms.
+    /// Robot worker loop: each pass answers the robots' queued prompts, then sleeps for 200000
+    /// ticks, that is 20 ms.
     /// </summary>
     public class MachineThread : SupportClass.ThreadClass
     {
+        private static System.Logger logger = System.Logger.getLogger(typeof(MachineThread));
+        private IMachineService machineService;
+
+        public MachineThread(IMachineService machineService)
+        {
+            this.machineService = machineService;
+        }
+
         public override void Run()
         {
             while (true)
             {
                 try
                 {
+                    machineService.thread_deal_msg();
                     System.Threading.Thread.Sleep(new TimeSpan(1000000 * 2 / 10));
                 }
-                catch (System.Exception)
+                catch (System.Exception ex)
                 {
+                    logger.error("MachineThread loop error", ex);
                 }
             }
         }
