@@ -46,8 +46,17 @@ namespace GameServer.Tests
         private NetworkStream stream;
 
         public TestClient()
+            : this("127.0.0.1")
         {
-            tcp = new TcpClient("127.0.0.1", TestServer.Port);
+        }
+
+        /// <summary>
+        /// A client from another loopback address, whose IP the server judges on its own.
+        /// </summary>
+        public TestClient(string localIp)
+        {
+            tcp = new TcpClient(new IPEndPoint(IPAddress.Parse(localIp), 0));
+            tcp.Connect("127.0.0.1", TestServer.Port);
             stream = tcp.GetStream();
         }
 

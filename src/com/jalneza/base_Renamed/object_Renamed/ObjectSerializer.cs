@@ -378,11 +378,12 @@ namespace com.jalneza.base_Renamed.object_Renamed
             {
                 if (this.readMode)
                 {
+                    // Java's Date: milliseconds since 1970 UTC.
                     d_value = this.srcBytes.getDouble();
                     l_value = (long) d_value;
                     if (l_value > 0L)
                     {
-                        value_Renamed = new DateTime(l_value);
+                        value_Renamed = DateTimeOffset.FromUnixTimeMilliseconds(l_value).LocalDateTime;
                     }
                     else
                     {
@@ -391,7 +392,7 @@ namespace com.jalneza.base_Renamed.object_Renamed
                 }
                 else
                 {
-                    l_value = value_Renamed.Ticks;
+                    l_value = value_Renamed == DateTime.MinValue ? 0L : new DateTimeOffset(value_Renamed.ToUniversalTime()).ToUnixTimeMilliseconds();
                     if (l_value > 281474976710655L)
                     {
                         this.srcBytes.putDouble(l_value);

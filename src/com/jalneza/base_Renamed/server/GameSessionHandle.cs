@@ -85,6 +85,14 @@ namespace com.jalneza.base_Renamed.server
             }
         }
 
+        /// <summary>
+        /// Milliseconds since 1970, the unit the windows here are given in (Java's clock).
+        /// </summary>
+        private static long javaMillis(DateTime date)
+        {
+            return (date.Ticks - 621355968000000000L) / TimeSpan.TicksPerMillisecond;
+        }
+
         private bool check_black_ip_list(IoSession session)
         {
             if (this.ipBlackList.Count > 30000)
@@ -102,7 +110,7 @@ namespace com.jalneza.base_Renamed.server
             long ipAddLoginTime = this.ipBlackList[ipAdd];
             DateTime now;
             now = DateService.CurrentUtilDate;
-            long ipLoginInterval = now.Ticks - ipAddLoginTime;
+            long ipLoginInterval = javaMillis(now) - ipAddLoginTime;
             if (ipLoginInterval < 1800000L)
             {
                 logger.info("黑名单ip，终止连接，ip=" + ipAdd);
@@ -183,7 +191,7 @@ namespace com.jalneza.base_Renamed.server
             buf.position(src_position);
             DateTime now;
             now = DateService.CurrentUtilDate;
-            long diff = now.Ticks - timeStemp;
+            long diff = javaMillis(now) - timeStemp;
             return ((diff < 4000L) && (diff >= -4000L));
         }
 
@@ -195,14 +203,14 @@ namespace com.jalneza.base_Renamed.server
             if (count == null)
             {
                 count = new NetMsgCount();
-                count.firstMsgTime = now.Ticks;
+                count.firstMsgTime = javaMillis(now);
                 count.msgMum = 0;
                 this.sessionIDMap.put(session.getId(), count);
             }
             count.msgMum++;
             if (count.msgMum >= 40)
             {
-                long sencondNum = now.Ticks - count.firstMsgTime;
+                long sencondNum = javaMillis(now) - count.firstMsgTime;
                 if (sencondNum < 1000L)
                 {
                     string ipAdd = "";
@@ -215,12 +223,12 @@ namespace com.jalneza.base_Renamed.server
                     }
                     if (ipAdd.Length > 1)
                     {
-                        this.ipBlackList.put(ipAdd, now.Ticks);
+                        this.ipBlackList.put(ipAdd, javaMillis(now));
                     }
                     return false;
                 }
                 count.msgMum = 0;
-                count.firstMsgTime = now.Ticks;
+                count.firstMsgTime = javaMillis(now);
             }
             return true;
         }
@@ -248,7 +256,7 @@ namespace com.jalneza.base_Renamed.server
                         else
                         {
                             NetMsgBase msg = MsgDecoder.decode(buf);
-                            if (msg != null)
+                            if (msg != null && (this.msgFilter == null || this.msgFilter.isMsgPassed(msg)))
                             {
                                 if (10551298 != msg.msgCMD)
                                 {

@@ -34,6 +34,7 @@ namespace com.jalneza.base_Renamed.server
 			sb.Append("\"/>");
 			sb.Append("</cross-domain-policy>");
 			sb.Append("");
+			xmlStr = sb.ToString();
 		}
 		
 		private int prefixLength = DEFAULT_PREFIX_LENGTH;
@@ -94,7 +95,8 @@ namespace com.jalneza.base_Renamed.server
 			
 			if (isSecurityRequest(session, inBuff))
 			{
-				session.write(security);
+				// Flash reads the policy up to its terminating zero byte.
+				session.write(xmlStr + "\0");
 				inBuff.free();
 				return true;
 			}
@@ -149,16 +151,25 @@ namespace com.jalneza.base_Renamed.server
 			return false;
 		}
 		
+		/// <summary>
+		/// True when what a session sends first is the policy request. Only a session's first
+		/// data is looked at; reading it moves the position to the end.
+		/// </summary>
 		private bool isSecurityRequest(IoSession session, IoBuffer in_Renamed)
 		{
 			Object request = session.getAttribute(POLICY);
-			
-			return false;
+			if (request != null)
+			{
+				return false;
+			}
+			String text = getRequest(in_Renamed);
+			session.setAttribute(POLICY, text == null ? "" : text);
+			return text != null && text.StartsWith(security);
 		}
 		
 		private System.String getRequest(IoBuffer in_Renamed)
 		{
-			byte[] b = new byte[in_Renamed.limit()];
+			byte[] b = new byte[in_Renamed.remaining()];
 			
 			in_Renamed.get_Renamed(b);
 			

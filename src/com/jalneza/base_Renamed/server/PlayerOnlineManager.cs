@@ -31,11 +31,8 @@ namespace com.jalneza.base_Renamed.server
 					
 					
 					long currTicks = (System.DateTime.Now.Ticks - 621355968000000000L) / 10000;
-					System.Collections.IEnumerator dicNums = (IEnumerator) serverOnlines.GetEnumerator();
-					while (dicNums.MoveNext())
+					foreach (ServerOnlineNumMsg msg in serverOnlines.Values)
 					{
-						DictionaryEntry entry = (DictionaryEntry) dicNums.Current;
-						ServerOnlineNumMsg msg = (ServerOnlineNumMsg) entry.Value;
 						if ((currTicks - msg.updateTime) > 300000)
 						{
 						}
@@ -135,9 +132,17 @@ namespace com.jalneza.base_Renamed.server
 			}
 		}
 
+		/// <summary>
+		/// The last report of each server, by server index, as a copy.
+		/// </summary>
 		public static HashMap<int, ServerOnlineNumMsg> getServerOnlines()
 		{
-			return null;
+			HashMap<int, ServerOnlineNumMsg> copy = new HashMap<int, ServerOnlineNumMsg>();
+			foreach (System.Collections.Generic.KeyValuePair<int, ServerOnlineNumMsg> entry in serverOnlines)
+			{
+				copy.put(entry.Key, entry.Value);
+			}
+			return copy;
 		}
 	}
 }

@@ -11,9 +11,9 @@ namespace com.jalneza.base_Renamed.msg.luckydraw
 	public class GetPrizeListMsgAck : NetMsgBase
 	{
         /// <summary>
-        /// Starts null rather than empty, and holds a list only once serialize has assigned it.
+        /// Starts empty, so a received list can be read into it.
         /// </summary>
-        public List<Prize> list = null;
+        public List<Prize> list = new List<Prize>();
 		
 		public GetPrizeListMsgAck()
 		{

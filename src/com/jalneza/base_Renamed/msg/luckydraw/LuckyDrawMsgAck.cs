@@ -11,7 +11,7 @@ namespace com.jalneza.base_Renamed.msg.luckydraw
 	public class LuckyDrawMsgAck : NetMsgBase
 	{
 		public int gold = 0;//抽中的奖品价值
-        public List<Prize> prizeList = null;//按照从大到小的嵌套顺序
+        public List<Prize> prizeList = new List<Prize>();//按照从大到小的嵌套顺序
 		
 		public LuckyDrawMsgAck()
 		{
@@ -21,7 +21,7 @@ namespace com.jalneza.base_Renamed.msg.luckydraw
 		override public void  serialize(ObjectSerializer ar)
 		{
 			base.serialize(ar);
-            // gold is sent before the prize list. The list starts null until serialize assigns it.
+            // gold is sent before the prize list.
             gold = ar.sInt(gold);
             prizeList = (List<Prize>)ar.sObjArray(prizeList);
 		}

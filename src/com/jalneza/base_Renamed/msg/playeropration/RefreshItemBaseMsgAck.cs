@@ -8,7 +8,7 @@ namespace com.jalneza.base_Renamed.msg.playeropration
     public class RefreshItemBaseMsgAck : NetMsgBase
     {
 
-        public List<ItemBase> baseItemList = null;
+        public List<ItemBase> baseItemList = new List<ItemBase>();
         public string sellerWXNum = "";
 
         public RefreshItemBaseMsgAck()
@@ -19,7 +19,7 @@ namespace com.jalneza.base_Renamed.msg.playeropration
         public override void serialize(ObjectSerializer ar)
         {
             base.serialize(ar);
-            // The item list comes first, then sellerWXNum. baseItemList starts null, not empty.
+            // The item list comes first, then sellerWXNum.
             baseItemList = (List<ItemBase>)ar.sObjArray(baseItemList);
             sellerWXNum = ar.sString(sellerWXNum);
         }

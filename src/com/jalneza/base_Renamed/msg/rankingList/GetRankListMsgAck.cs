@@ -10,7 +10,7 @@ namespace com.jalneza.base_Renamed.msg.rankingList
         : NetMsgBase
     {
         public int kind = 0;
-        public List<SimplePlayer> list = null;
+        public List<SimplePlayer> list = new List<SimplePlayer>();
 
         public GetRankListMsgAck()
         {

@@ -12,7 +12,7 @@ namespace com.jalneza.base_Renamed.msg.task
         public int taskID;	//鏈変换鍔1.鏃犱换鍔?	2.姣忔棩浠诲姟3.姣忔湀浠诲姟4.杩涢樁浠诲姟5.鎴愬氨浠诲姟
         public int cmd_type = 0;//淇″彿绫诲瀷1-淇濊緟寮哄姵绉嶅瓙
         public string info = "";
-        public System.Collections.Generic.List<PlayerTask> playerTasks = null;
+        public System.Collections.Generic.List<PlayerTask> playerTasks = new List<PlayerTask>();
         /// <summary>
         /// This list is never read or written by the code here.
         /// </summary>
@@ -28,8 +28,6 @@ namespace com.jalneza.base_Renamed.msg.task
             taskID = ar.sInt(taskID);
             cmd_type = ar.sInt(cmd_type);
             info = ar.sString(info);
-            // playerTasks may come back null when the server sends no list, so callers must check
-            // it.
             playerTasks = (List<PlayerTask>)ar.sObjArray(playerTasks);
         }
 
