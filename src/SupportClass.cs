@@ -106,7 +106,7 @@ public class SupportClass
 	/// </summary>
 	public static string FormatDateTime(string pattern, DateTime date)
 	{
-		return pattern == null ? date.ToString() : date.ToString(pattern);
+		return pattern == null ? date.ToString() : date.ToString(pattern, System.Globalization.CultureInfo.InvariantCulture);
 	}
 
 	public static void WriteStackTrace(Exception throwable, System.IO.TextWriter stream)

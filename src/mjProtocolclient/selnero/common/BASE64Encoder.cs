@@ -1,9 +1,13 @@
 namespace mjProtocolclient.selnero.common
 {
     /// <summary>
-    /// Declares no members; being internal, only code in this assembly can name it.
+    /// Bytes to Base64 text; being internal, only code in this assembly can name it.
     /// </summary>
     internal class BASE64Encoder
     {
+        public virtual string encode(byte[] data)
+        {
+            return System.Convert.ToBase64String(data);
+        }
     }
 }

@@ -99,9 +99,12 @@ namespace com.jalneza.base_Renamed.common
 			if (str == null) return false;
 			return regex(str, "^[1-9]\\d*|0$");
 		}
+		/// <summary>
+		/// True when the whole value matches the pattern (Java's String.matches).
+		/// </summary>
 		static public bool regex(string value,string regex)
 		{
-            return false;
+            return System.Text.RegularExpressions.Regex.IsMatch(value, "^(?:" + regex + ")$");
 		}
 		
 		
@@ -112,7 +115,8 @@ namespace com.jalneza.base_Renamed.common
 		/// </param>
 		public static bool hasEmoji(String str)
 		{
-            return false;
+            // Emoji lie outside the basic plane, so in UTF-16 they take a surrogate pair.
+            return str != null && System.Text.RegularExpressions.Regex.IsMatch(str, "[\uD800-\uDBFF][\uDC00-\uDFFF]");
 		}
 		
 		/// <summary> 去除昵称表情
@@ -122,7 +126,8 @@ namespace com.jalneza.base_Renamed.common
 		/// </param>
 		public static System.String filterOffUtf8Mb4(System.String text)
 		{
-            return "filterOffUtf8Mb4 error";
+            // The characters that take four bytes in UTF-8 are the surrogate pairs of UTF-16.
+            return text == null ? null : System.Text.RegularExpressions.Regex.Replace(text, "[\uD800-\uDBFF][\uDC00-\uDFFF]", "");
 	}
 }
 }

@@ -484,11 +484,12 @@ namespace com.jalneza.base_Renamed.domain
 
 		public virtual List<ItemOpStaBase> getItemStaList()
 		{
-			return null;
+			return itemStaList;
 		}
 
 		public virtual void setItemStaList(List<ItemOpStaBase> itemStaList)
 		{
+			this.itemStaList = itemStaList;
 		}
 
 	}

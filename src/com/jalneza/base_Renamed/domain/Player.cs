@@ -2437,9 +2437,19 @@ namespace com.jalneza.base_Renamed.domain
 		 }
 		 return rv;
 	 }
+	 /// <summary>
+	 /// The hand's tiles of suit cc (0, 16 or 32), in hand order.
+	 /// </summary>
 	 public virtual List<byte> getCardsByColor(int cc)
 	 {
-		 return null;
+		 List<byte> cards = new List<byte>();
+		 for (int i = 0; i < cardsInHand.Count; i++)
+		 {
+		 	byte c = (byte)cardsInHand[i];
+		 	if ((c & 112) == cc)
+		 		cards.Add(c);
+		 }
+		 return cards;
 	 }
 
 	 public virtual void addCardBefore(ref sbyte b)
@@ -2852,11 +2862,12 @@ namespace com.jalneza.base_Renamed.domain
 
 	 public virtual void setItems(List<PlayerItem> items)
 	 {
+		 this.items = items;
 	 }
 
 	 public virtual List<AttackInfo> getAttackInfos()
 	 {
-		 return null;
+		 return attackInfos;
 	 }
 
 	public void setAttackInfos(List<AttackInfo> attackInfos)
@@ -3001,6 +3012,7 @@ namespace com.jalneza.base_Renamed.domain
 
 	public virtual void setCardsInHand(List<sbyte> cardsInHand)
 	{
+		this.cardsInHand = cardsInHand;
 	}
 
 	 public virtual bool has3CardsInHand()
@@ -3355,11 +3367,12 @@ namespace com.jalneza.base_Renamed.domain
 
 	 public virtual List<sbyte> getZhongMa()
 	 {
-		 return null;
+		 return zhongMa;
 	 }
 
 	 public virtual void setZhongMa(List<sbyte> zhongMa)
 	 {
+		 this.zhongMa = zhongMa;
 	 }
 
 	 /// <summary>
@@ -3378,11 +3391,12 @@ namespace com.jalneza.base_Renamed.domain
 	 }
 	 public virtual List<sbyte> getTotalZhongMa()
 	 {
-		 return null;
+		 return totalZhongMa;
 	 }
 
 	 public virtual void setTotalZhongMa(List<sbyte> totalZhongMa)
 	 {
+		 this.totalZhongMa = totalZhongMa;
 	 }
 	 public virtual void clearOldHorse()
 	 {

@@ -17,7 +17,6 @@ namespace com.jalneza.selnero.common
         }
         private void InitBlock()
         {
-            this.menuMap = menuMap;
         }
         virtual public string SessionId
         {
@@ -89,11 +88,12 @@ namespace com.jalneza.selnero.common
 
         public virtual HashMap<string, bool> getMenuMap()
         {
-            return null;
+            return menuMap;
         }
 
         public virtual void setMenuMap(HashMap<string, bool> menuMap)
         {
+            this.menuMap = menuMap;
         }
     }
 }

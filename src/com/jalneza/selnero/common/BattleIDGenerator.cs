@@ -5,9 +5,23 @@ namespace com.jalneza.selnero.common
     public class BattleIDGenerator
     {
 
+        private static long lastId = 0;
+
+        /// <summary>
+        /// A new id each call: the time in milliseconds times 1000 plus a counter, so ids also
+        /// grow with time.
+        /// </summary>
         public static string generateId()
         {
-            return "";
+            long now = (DateTime.Now.Ticks - 621355968000000000L) / 10000L * 1000L;
+            long id;
+            long last;
+            do
+            {
+                last = System.Threading.Interlocked.Read(ref lastId);
+                id = now > last ? now : last + 1;
+            } while (System.Threading.Interlocked.CompareExchange(ref lastId, id, last) != last);
+            return id.ToString();
         }
 
         /// <summary>

@@ -7,13 +7,20 @@ namespace com.jalneza.selnero.common
     /// </summary>
     public class CacheService
     {
+        private static System.Collections.Concurrent.ConcurrentDictionary<string, Object> cache = new System.Collections.Concurrent.ConcurrentDictionary<string, Object>();
+
         public static void  putToCache(string key, Object content)
         {
+            cache[key] = content;
         }
 
+        /// <summary>
+        /// What was put under key, or null.
+        /// </summary>
         public static Object getFromCache(string key)
         {
-            return null;
+            Object content;
+            return cache.TryGetValue(key, out content) ? content : null;
         }
     }
 

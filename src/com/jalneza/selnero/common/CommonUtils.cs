@@ -4,8 +4,23 @@ namespace com.jalneza.selnero.common
     public class CommonUtils
     {
 
+        /// <summary>
+        /// Copies each readable property of orig that is not null onto the writable property of
+        /// the same name and type on dest.
+        /// </summary>
         public static void copyPropertiesExtNull(Object dest, Object orig)
         {
+            foreach (System.Reflection.PropertyInfo from in orig.GetType().GetProperties())
+            {
+                if (!from.CanRead || from.GetIndexParameters().Length > 0)
+                    continue;
+                System.Reflection.PropertyInfo to = dest.GetType().GetProperty(from.Name);
+                if (to == null || !to.CanWrite || !to.PropertyType.IsAssignableFrom(from.PropertyType))
+                    continue;
+                object value = from.GetValue(orig);
+                if (value != null)
+                    to.SetValue(dest, value);
+            }
         }
 
         /// <summary>

@@ -115,7 +115,7 @@ namespace com.jalneza.selnero.common
         {
             get
             {
-                return new System.Globalization.GregorianCalendar().MaxSupportedDateTime.Day;
+                return new System.Globalization.GregorianCalendar().GetDaysInMonth(CurrentYear, CurrentMonth + 1);
             }
 
         }
@@ -179,7 +179,7 @@ namespace com.jalneza.selnero.common
         {
             get
             {
-                return SupportClass.FormatDateTime(null, CurrentUtilDate);
+                return SupportClass.FormatDateTime("yyyy-MM-dd", CurrentUtilDate);
             }
         }
 
@@ -191,7 +191,7 @@ namespace com.jalneza.selnero.common
         {
             get
             {
-                return SupportClass.FormatDateTime(null, CurrentUtilDate);
+                return SupportClass.FormatDateTime("yyyyMMdd", CurrentUtilDate);
 
             }
         }
@@ -221,6 +221,7 @@ namespace com.jalneza.selnero.common
             {
                 System.Globalization.GregorianCalendar now = new System.Globalization.GregorianCalendar();
                 SupportClass.CalendarManager.manager.Set(now, 5, 1);
+                SupportClass.CalendarManager.manager.Set(now, 2, SupportClass.CalendarManager.manager.Get(now, 2) - 1);
                 SupportClass.CalendarManager.manager.Set(now, 11, 0);
                 SupportClass.CalendarManager.manager.Set(now, 12, 0);
                 SupportClass.CalendarManager.manager.Set(now, 13, 0);
@@ -236,7 +237,8 @@ namespace com.jalneza.selnero.common
             get
             {
                 System.Globalization.GregorianCalendar now = new System.Globalization.GregorianCalendar();
-                SupportClass.CalendarManager.manager.Set(now, 5, 1);
+                // Day 0 of this month is the last day of the month before.
+                SupportClass.CalendarManager.manager.Set(now, 5, 0);
                 SupportClass.CalendarManager.manager.Set(now, 11, 23);
                 SupportClass.CalendarManager.manager.Set(now, 12, 59);
                 SupportClass.CalendarManager.manager.Set(now, 13, 59);
@@ -253,6 +255,8 @@ namespace com.jalneza.selnero.common
             {
                 System.Globalization.GregorianCalendar now = new System.Globalization.GregorianCalendar();
                 SupportClass.CalendarManager.manager.Set(now, 5, 1);
+                SupportClass.CalendarManager.manager.Set(now, 2, SupportClass.CalendarManager.manager.Get(now, 2) + 1);
+                SupportClass.CalendarManager.manager.Set(now, 5, 0);
                 SupportClass.CalendarManager.manager.Set(now, 11, 23);
                 SupportClass.CalendarManager.manager.Set(now, 12, 59);
                 SupportClass.CalendarManager.manager.Set(now, 13, 59);
@@ -281,12 +285,12 @@ namespace com.jalneza.selnero.common
             get
             {
                 System.DateTime currentDate = CurrentUtilDate;
-                System.DateTime dealDate = System.DateTime.MinValue;
                 System.Globalization.Calendar c = new System.Globalization.GregorianCalendar();
+                SupportClass.CalendarManager.manager.SetDateTime(c, currentDate);
                 SupportClass.CalendarManager.manager.Set(c, 11, 5);
                 SupportClass.CalendarManager.manager.Set(c, 12, 30);
                 SupportClass.CalendarManager.manager.Set(c, 13, 0);
-                return dealDate;
+                return SupportClass.CalendarManager.manager.GetDateTime(c);
             }
         }
         /// <summary>
@@ -297,12 +301,12 @@ namespace com.jalneza.selnero.common
             get
             {
                 System.DateTime currentDate = CurrentUtilDate;
-                System.DateTime dealDate = System.DateTime.MinValue;
                 System.Globalization.Calendar c = new System.Globalization.GregorianCalendar();
+                SupportClass.CalendarManager.manager.SetDateTime(c, currentDate);
                 SupportClass.CalendarManager.manager.Set(c, 11, 5);
                 SupportClass.CalendarManager.manager.Set(c, 12, 30);
                 SupportClass.CalendarManager.manager.Set(c, 13, 0);
-                return dealDate;
+                return SupportClass.CalendarManager.manager.GetDateTime(c);
             }
         }
 
@@ -336,9 +340,8 @@ namespace com.jalneza.selnero.common
                 string timestr2 = "";
                 System.Globalization.Calendar c = new System.Globalization.GregorianCalendar();
                 SupportClass.CalendarManager.manager.SetDateTime(c, dateTime);
-                // The inner parentheses add the five ints before any text is built, so the result
-                // is their sum: 2024, 2, 7, 14 and 5 give "2052".
-                timestr2 = "" + (SupportClass.CalendarManager.manager.Get(c, 1) + SupportClass.CalendarManager.manager.Get(c, 2) + SupportClass.CalendarManager.manager.Get(c, 5) + SupportClass.CalendarManager.manager.Get(c, 11) + SupportClass.CalendarManager.manager.Get(c, 12));
+                // The five fields are joined as text: 2024, 2, 7, 14 and 5 give "202427145".
+                timestr2 = "" + SupportClass.CalendarManager.manager.Get(c, 1) + SupportClass.CalendarManager.manager.Get(c, 2) + SupportClass.CalendarManager.manager.Get(c, 5) + SupportClass.CalendarManager.manager.Get(c, 11) + SupportClass.CalendarManager.manager.Get(c, 12);
                 return timestr2;
             }
         }
@@ -351,10 +354,9 @@ namespace com.jalneza.selnero.common
             get
             {
                 System.DateTime nowDateTime = CurrentUtilDate;
-                // This is the remainder of the 100 ns tick count, in the range 0 to 999, so it has
-                // at most three digits.
-                string dateMsStr = Convert.ToString(nowDateTime.Ticks % ((long)1000));
-                int size = dateMsStr.Length - 3;
+                // The millisecond, 0 to 999, left-padded to three digits.
+                string dateMsStr = Convert.ToString(nowDateTime.Millisecond);
+                int size = 3 - dateMsStr.Length;
                 while (size > 0)
                 {
                     dateMsStr = "0" + dateMsStr;
@@ -393,7 +395,7 @@ namespace com.jalneza.selnero.common
         public static string getCurrentDateAsStringCustom(string formatStr)
         {
             System.DateTime d = CurrentUtilDate;
-            return SupportClass.FormatDateTime(null, d);
+            return SupportClass.FormatDateTime(formatStr, d);
         }
 
         /// <summary>
@@ -453,7 +455,7 @@ namespace com.jalneza.selnero.common
             {
                 // Unparseable text gives the current time instead of an exception. A null still
                 // throws ArgumentNullException, which is not caught.
-                return System.DateTime.Parse(dateStr);
+                return System.DateTime.ParseExact(dateStr, formatStr, System.Globalization.CultureInfo.InvariantCulture);
             }
             catch (System.FormatException)
             {
@@ -467,11 +469,11 @@ namespace com.jalneza.selnero.common
         /// <returns></returns>
         public static string parseDateToString(ref System.DateTime date)
         {
-            return SupportClass.FormatDateTime(null, date);
+            return SupportClass.FormatDateTime("yyyy-MM-dd", date);
         }
         public static string parseDateToHourMinuteString(ref System.DateTime date)
         {
-            return SupportClass.FormatDateTime(null, date);
+            return SupportClass.FormatDateTime("HH:mm", date);
         }
 
         /// <summary>
@@ -495,6 +497,8 @@ namespace com.jalneza.selnero.common
         {
             try
             {
+                // Written in the format and read back, so what the format leaves out is dropped.
+                return System.DateTime.ParseExact(SupportClass.FormatDateTime(formatStr, date), formatStr, System.Globalization.CultureInfo.InvariantCulture);
             }
             catch (System.FormatException e)
             {
@@ -509,7 +513,7 @@ namespace com.jalneza.selnero.common
         /// <returns></returns>
         public static string getDateFormatStr(ref System.DateTime date, string formatStr)
         {
-            return SupportClass.FormatDateTime(null, date);
+            return SupportClass.FormatDateTime(formatStr, date);
         }
 
         /// <summary>
@@ -523,6 +527,7 @@ namespace com.jalneza.selnero.common
         {
             System.Globalization.Calendar instance = new System.Globalization.GregorianCalendar();
             SupportClass.CalendarManager.manager.SetDateTime(instance, date);
+            SupportClass.CalendarManager.manager.Set(instance, 5, SupportClass.CalendarManager.manager.Get(instance, 5) + days);
             return SupportClass.CalendarManager.manager.GetDateTime(instance);
         }
         /// <summary>
@@ -536,6 +541,7 @@ namespace com.jalneza.selnero.common
         {
             System.Globalization.Calendar instance = new System.Globalization.GregorianCalendar();
             SupportClass.CalendarManager.manager.SetDateTime(instance, date);
+            SupportClass.CalendarManager.manager.Set(instance, 12, SupportClass.CalendarManager.manager.Get(instance, 12) + minute);
             return SupportClass.CalendarManager.manager.GetDateTime(instance);
         }
 
@@ -550,6 +556,7 @@ namespace com.jalneza.selnero.common
         {
             System.Globalization.Calendar instance = new System.Globalization.GregorianCalendar();
             SupportClass.CalendarManager.manager.SetDateTime(instance, date);
+            SupportClass.CalendarManager.manager.Set(instance, 13, SupportClass.CalendarManager.manager.Get(instance, 13) + second);
             return SupportClass.CalendarManager.manager.GetDateTime(instance);
         }
         /**
@@ -559,7 +566,7 @@ namespace com.jalneza.selnero.common
         */
         public static int distanceNowDay(ref System.DateTime dueDate)
         {
-            return (int)((System.DateTime.Now.Ticks - dueDate.Ticks) / 1000 / 60 / 60 / 24);
+            return (int)((System.DateTime.Now.Ticks - dueDate.Ticks) / TimeSpan.TicksPerDay);
         }
 
         /**
@@ -571,7 +578,7 @@ namespace com.jalneza.selnero.common
         {
             System.DateTime dateTimeNow = System.DateTime.Now;
             double difference = dueDate.Ticks - dateTimeNow.Ticks;
-            double distanceNowDay = difference / 1000 / 60 / 60 / 24;
+            double distanceNowDay = difference / TimeSpan.TicksPerDay;
             return distanceNowDay;
         }
 
@@ -583,7 +590,7 @@ namespace com.jalneza.selnero.common
         /// <returns></returns>
         public static int MinuteBetween(ref System.DateTime earlyDay, ref System.DateTime lateDay)
         {
-            return (int)((lateDay.Ticks - earlyDay.Ticks) / 1000 / 60);
+            return (int)((lateDay.Ticks - earlyDay.Ticks) / TimeSpan.TicksPerMinute);
         }
         /// <summary>
         /// 距离当前日期(秒数)  修正
@@ -592,7 +599,7 @@ namespace com.jalneza.selnero.common
         /// <returns></returns>
         public static int distanceNowSecond(ref System.DateTime date)
         {
-            return (int)(((System.DateTime.Now.Ticks - 621355968000000000L) / 10000 - date.Ticks) / 1000);
+            return (int)((System.DateTime.Now.Ticks - date.Ticks) / TimeSpan.TicksPerSecond);
         }
         /// <summary>
         /// 获得指定日期所在月份的第一天
@@ -607,7 +614,7 @@ namespace com.jalneza.selnero.common
             SupportClass.CalendarManager.manager.Set(c, 12, 0);
             SupportClass.CalendarManager.manager.Set(c, 13, 0);
 
-            return date;
+            return SupportClass.CalendarManager.manager.GetDateTime(c);
         }
 
         /// <summary>
@@ -618,12 +625,15 @@ namespace com.jalneza.selnero.common
             System.Globalization.Calendar c = new System.Globalization.GregorianCalendar();
             SupportClass.CalendarManager.manager.SetDateTime(c, date);
             SupportClass.CalendarManager.manager.Set(c, 5, 1);
+            // Day 0 of the next month is the last day of this one.
+            SupportClass.CalendarManager.manager.Set(c, 2, SupportClass.CalendarManager.manager.Get(c, 2) + 1);
+            SupportClass.CalendarManager.manager.Set(c, 5, 0);
 
             SupportClass.CalendarManager.manager.Set(c, 11, 23);
             SupportClass.CalendarManager.manager.Set(c, 12, 59);
             SupportClass.CalendarManager.manager.Set(c, 13, 59);
 
-            return date;
+            return SupportClass.CalendarManager.manager.GetDateTime(c);
         }
         /// <summary>
         /// 计算日期之间的天数
@@ -663,7 +673,7 @@ namespace com.jalneza.selnero.common
         public static bool isSameDay(ref System.DateTime d1, ref System.DateTime d2)
         {
             // Two dates count as the same exactly when their formatted text is equal.
-            if (SupportClass.FormatDateTime(null, d1).Equals(SupportClass.FormatDateTime(null, d2)))
+            if (SupportClass.FormatDateTime("yyyy-MM-dd", d1).Equals(SupportClass.FormatDateTime("yyyy-MM-dd", d2)))
                 return true;
 
             return false;
@@ -677,6 +687,7 @@ namespace com.jalneza.selnero.common
         {
             System.Globalization.Calendar instance = new System.Globalization.GregorianCalendar();
             SupportClass.CalendarManager.manager.SetDateTime(instance, CurrentUtilDate);
+            SupportClass.CalendarManager.manager.Set(instance, 12, SupportClass.CalendarManager.manager.Get(instance, 12) + minute);
             SupportClass.CalendarManager.manager.Set(instance, 13, 0);
             return SupportClass.CalendarManager.manager.GetDateTime(instance);
         }
@@ -724,6 +735,8 @@ namespace com.jalneza.selnero.common
             // 获取一个Calendar的实例
             System.Globalization.GregorianCalendar calendar = new System.Globalization.GregorianCalendar();
             SupportClass.CalendarManager.manager.SetDateTime(calendar, nowTime);
+            // unit is the calendar field moved (2 month, 5 day, ...), offset how far.
+            SupportClass.CalendarManager.manager.Set(calendar, unit, SupportClass.CalendarManager.manager.Get(calendar, unit) + offset);
             return SupportClass.CalendarManager.manager.GetDateTime(calendar);
         }
         /**
@@ -846,6 +859,7 @@ namespace com.jalneza.selnero.common
             string timestr2 = "";
             System.Globalization.Calendar c = new System.Globalization.GregorianCalendar();
             SupportClass.CalendarManager.manager.SetDateTime(c, date);
+            timestr2 = "" + SupportClass.CalendarManager.manager.Get(c, 1) + SupportClass.CalendarManager.manager.Get(c, 2) + SupportClass.CalendarManager.manager.Get(c, 5) + SupportClass.CalendarManager.manager.Get(c, 11) + SupportClass.CalendarManager.manager.Get(c, 12);
             return timestr2;
         }
 
@@ -855,7 +869,7 @@ namespace com.jalneza.selnero.common
         /// <returns></returns>
         public static string getCurrentDate2AsStringByDate(ref System.DateTime date)
         {
-            return SupportClass.FormatDateTime(null, date);
+            return SupportClass.FormatDateTime("yyyyMMdd", date);
         }
 
     }

@@ -8,14 +8,18 @@ using mjProtocolclient.selnero.common;
 		}
 		public const string aliPayPassKey = "<ALIPAY_PASS_KEY>";
 		private const string DES = "DES";
+		/// <summary>
+		/// DES (ECB, PKCS5 padding) with the first eight bytes of key; the result as Base64.
+		/// </summary>
 		public static string encrypt(string data, string key)
 		{
-            return "";
+            byte[] bt = encrypt(SupportClass.ToByteArray(data), SupportClass.ToByteArray(key));
+            return new BASE64Encoder().encode(bt);
         }
 		
 		public static byte[] encryptToByte(string data, string key)
 		{
-            return null;
+            return encrypt(SupportClass.ToByteArray(data), SupportClass.ToByteArray(key));
 		}
 		
 		public static string decrypt(string data, string key)
@@ -34,9 +38,8 @@ using mjProtocolclient.selnero.common;
 			SupportClass.SecureRandomSupport sr = new SupportClass.SecureRandomSupport();
 			System.Security.Cryptography.DESCryptoServiceProvider dks = SupportClass.CreateDES(SupportClass.ToByteArray(key), 0);
 			
-			System.Security.Cryptography.SymmetricAlgorithm desKey = System.Security.Cryptography.SymmetricAlgorithm.Create(DES);
-			desKey.GenerateKey();
-			SupportClass.CryptoSupport cipher = new SupportClass.CryptoSupport("DES/CBC/NoPadding");
+			SupportClass.CryptoSupport cipher = new SupportClass.CryptoSupport(DES);
+			cipher.Init(true, dks);
 			return cipher.CryptoDoFinal(data);
 		}
 		
@@ -45,9 +48,8 @@ using mjProtocolclient.selnero.common;
 			SupportClass.SecureRandomSupport sr = new SupportClass.SecureRandomSupport();
 			System.Security.Cryptography.DESCryptoServiceProvider dks = SupportClass.CreateDES(SupportClass.ToByteArray(key), 0);
 			
-			System.Security.Cryptography.SymmetricAlgorithm desKey = System.Security.Cryptography.SymmetricAlgorithm.Create(DES);
-			desKey.GenerateKey();
             SupportClass.CryptoSupport cipher = new SupportClass.CryptoSupport(DES);
+            cipher.Init(false, dks);
             return cipher.CryptoDoFinal(data);
         }
     }

@@ -8,7 +8,7 @@ namespace com.jalneza.selnero.common
 	{
 		private static Logger logger = Logger.getLogger(typeof(FileUtil));
 		//改成根据自己需要存储数据的文件位置设置！
-		private static readonly string PROPERTY_FILE = "";
+		private static readonly string PROPERTY_FILE = System.IO.Path.Combine(AppContext.BaseDirectory, ConfigurationService.getProperty("propertyFile"));
 		
 		/// <summary>
 		/// 取授权码后自动生成。
@@ -32,7 +32,7 @@ namespace com.jalneza.selnero.common
 				//转整型加1再存储
 				int newnum = System.Int32.Parse(num.Trim()) + 1;
 				writer = new StreamWriter(new StreamWriter(new System.IO.FileInfo(PROPERTY_FILE).FullName, false, System.Text.Encoding.Default).BaseStream, new StreamWriter(new System.IO.FileInfo(PROPERTY_FILE).FullName, false, System.Text.Encoding.Default).Encoding);
-				writer.Write((char) newnum);
+				writer.Write(newnum);
 				writer.Close();
 				
 				//返回对应的索引数字

@@ -15,7 +15,7 @@ namespace com.jalneza.selnero.common
 		{
 			if (rb == null)
 			{
-				rb = ResourceManager.CreateFileBasedResourceManager(CONFIG_FILE, "",null);
+				rb = ResourceManager.CreateFileBasedResourceManager(CONFIG_FILE, AppContext.BaseDirectory, null);
 			}
 			return rb.GetString(key);
 		}

@@ -20,8 +20,7 @@ namespace com.jalneza.selnero.domain.oss
 		
 		private void  InitBlock()
 		{
-		    // This assigns the field to itself, so the role list is still null after construction.
-		    this.ossRoleList = ossRoleList;
+		    this.ossRoleList = new List<OssRole>();
 		}
 
 		private string realnames;
@@ -155,19 +154,14 @@ namespace com.jalneza.selnero.domain.oss
 
 	    private List<OssRole> ossRoleList;
 
-	    /// <summary>
-	    /// Always returns null, whatever was passed to setOssRoleList.
-	    /// </summary>
 	    public virtual List<OssRole> getOssRoleList()
 	    {
-	        return null;
+	        return ossRoleList;
 	    }
 
-	    /// <summary>
-	    /// The argument is discarded and ossRoleList is never written here.
-	    /// </summary>
 	    public virtual void setOssRoleList(List<OssRole> ossRoleList)
 	    {
+	        this.ossRoleList = ossRoleList;
 	    }
 
         /// <summary>
