@@ -8,7 +8,8 @@ namespace System
     /// <summary>
     /// MINA's IoBuffer over a byte array: data is read and written at position, limit ends the
     /// data and capacity is the array's size. A write past the limit moves the limit and grows the
-    /// array as needed. Values are little-endian; a read past the limit throws.
+    /// array as needed (so a write takes its place before it touches the array, which growing
+    /// replaces). Values are little-endian; a read past the limit throws.
     /// </summary>
     public class IoBuffer
     {
@@ -73,7 +74,8 @@ namespace System
 
         public void putInt16(UInt16 value)
         {
-            BinaryPrimitives.WriteUInt16LittleEndian(mBuffer.AsSpan(forWrite(2)), value);
+            int at = forWrite(2);
+            BinaryPrimitives.WriteUInt16LittleEndian(mBuffer.AsSpan(at), value);
         }
         public int getInt16()
         {
@@ -208,7 +210,8 @@ namespace System
 
         public void putInt(int value)
         {
-            BinaryPrimitives.WriteInt32LittleEndian(mBuffer.AsSpan(forWrite(4)), value);
+            int at = forWrite(4);
+            BinaryPrimitives.WriteInt32LittleEndian(mBuffer.AsSpan(at), value);
         }
 
         public byte get_Renamed()
@@ -218,7 +221,8 @@ namespace System
 
         public void put(byte value)
         {
-            mBuffer[forWrite(1)] = value;
+            int at = forWrite(1);
+            mBuffer[at] = value;
         }
         public void put(byte[] a)
         {
@@ -227,7 +231,8 @@ namespace System
 
         public void put(byte[] a, int data_offset, int data_size)
         {
-            Array.Copy(a, data_offset, mBuffer, forWrite(data_size), data_size);
+            int at = forWrite(data_size);
+            Array.Copy(a, data_offset, mBuffer, at, data_size);
         }
 
         public long getLong()
@@ -237,7 +242,8 @@ namespace System
 
         public void putLong(long value)
         {
-            BinaryPrimitives.WriteInt64LittleEndian(mBuffer.AsSpan(forWrite(8)), value);
+            int at = forWrite(8);
+            BinaryPrimitives.WriteInt64LittleEndian(mBuffer.AsSpan(at), value);
         }
         public double getDouble()
         {
@@ -246,7 +252,8 @@ namespace System
 
         public void putDouble(double value)
         {
-            BinaryPrimitives.WriteDoubleLittleEndian(mBuffer.AsSpan(forWrite(8)), value);
+            int at = forWrite(8);
+            BinaryPrimitives.WriteDoubleLittleEndian(mBuffer.AsSpan(at), value);
         }
 
         public float getFloat()
@@ -256,7 +263,8 @@ namespace System
 
         public void putFloat(float value)
         {
-            BinaryPrimitives.WriteSingleLittleEndian(mBuffer.AsSpan(forWrite(4)), value);
+            int at = forWrite(4);
+            BinaryPrimitives.WriteSingleLittleEndian(mBuffer.AsSpan(at), value);
         }
 
         public ByteOrder order()

@@ -54,12 +54,13 @@ namespace GameServer.Tests
         [Fact]
         public void EncodedMessageDecodesToTheSameClass()
         {
+            // Long enough to make the frame grow past its first 256 bytes.
             LinkValidationMsg msg = new LinkValidationMsg();
-            msg.checkKey = "key";
+            msg.checkKey = new string('k', 250);
             msg.linkName = "name";
             NetMsgBase back = MsgDecoder.decode(MsgEncoder.encode(msg));
             LinkValidationMsg link = Assert.IsType<LinkValidationMsg>(back);
-            Assert.Equal("key", link.checkKey);
+            Assert.Equal(msg.checkKey, link.checkKey);
             Assert.Equal("name", link.linkName);
         }
     }
