@@ -219,7 +219,7 @@ namespace com.jalneza.selnero.game
             }
         }
 
-        private void pushHandleMsg(int handle, int opertaion, Player pl, object msgObject, object msgObject1)
+        private static CommonDBMsg db_msg(int handle, int opertaion, Player pl, object msgObject, object msgObject1)
         {
             CommonDBMsg dbMsg = new CommonDBMsg();
             dbMsg.handle = handle;
@@ -227,17 +227,17 @@ namespace com.jalneza.selnero.game
             dbMsg.pl = pl;
             dbMsg.msgObject = msgObject;
             dbMsg.msgObject1 = msgObject1;
-            AsyncHandleThread.pushDBMsg(dbMsg);
+            return dbMsg;
+        }
+
+        private void pushHandleMsg(int handle, int opertaion, Player pl, object msgObject, object msgObject1)
+        {
+            AsyncHandleThread.pushDBMsg(db_msg(handle, opertaion, pl, msgObject, msgObject1));
         }
 
         private void pushLoginMsg(int opertaion, NetMsgBase msg, IoSession session)
         {
-            CommonDBMsg dbMsg = new CommonDBMsg();
-            dbMsg.handle = 1;
-            dbMsg.opertaion = opertaion;
-            dbMsg.msgObject = msg;
-            dbMsg.msgObject1 = session;
-            AsyncLoginHandleThread.pushDBMsg(dbMsg);
+            AsyncLoginHandleThread.pushDBMsg(db_msg(1, opertaion, null, msg, session));
         }
     }
 }
