@@ -310,17 +310,6 @@ namespace com.jalneza.selnero.game
             ask_to_discard(gt, dealer, (byte)hand[hand.Count - 1]);
         }
 
-        private static int count(List<sbyte> hand, byte card)
-        {
-            int n = 0;
-            foreach (sbyte c in hand)
-            {
-                if ((byte)c == card)
-                    n++;
-            }
-            return n;
-        }
-
         /// <summary>
         /// True when the tiles are four sets (or fewer, with melds laid down) and a pair: for the
         /// smallest tile left, three of a kind or a run must take it.
@@ -405,21 +394,6 @@ namespace com.jalneza.selnero.game
         }
 
         /// <summary>
-        /// The tile pl could make a kong of on its own turn (four in hand, or one added to a
-        /// peng), or 0.
-        /// </summary>
-        private static byte own_kong(Player pl)
-        {
-            List<sbyte> hand = pl.getCardsInHand();
-            foreach (sbyte c in hand)
-            {
-                if (count(hand, (byte)c) == 4 || pl.hasPeng(c))
-                    return (byte)c;
-            }
-            return 0;
-        }
-
-        /// <summary>
         /// pl's turn: it is asked to discard, and to win or make a kong when it can. target_card
         /// is the tile it drew, peng_card_value the kong tile.
         /// </summary>
@@ -434,7 +408,8 @@ namespace com.jalneza.selnero.game
             {
                 notify.operation |= GameConstant.MAHJONG_OPERTAION_HU;
             }
-            byte kong = own_kong(pl);
+            // A tile held four times, or once beside its peng.
+            byte kong = (byte)pl.has4Cards(0);
             if (kong != 0 && gt.CardLeftNum > 0)
             {
                 notify.operation |= pl.hasPeng(kong) ? GameConstant.MAHJONG_OPERTAION_BU_GANG : GameConstant.MAHJONG_OPERTAION_AN_GANG;
@@ -527,13 +502,13 @@ namespace com.jalneza.selnero.game
             }
             else if ((msg.operation & ANY_GANG) != 0 && (msg.operation & ~ANY_GANG) == 0)
             {
-                if (count(hand, card) == 4)
+                if (pl.getXCardNumInHand(card) == 4)
                 {
                     for (int i = 0; i < 4; i++)
                         pl.removeCardInHand(card);
                     pl.addCardDown(card, card, card, CardDown.SHUN_GANG);
                 }
-                else if (count(hand, card) == 1 && pl.hasPeng((sbyte)card))
+                else if (pl.getXCardNumInHand(card) == 1 && pl.hasPeng((sbyte)card))
                 {
                     pl.removeCardInHand(card);
                     pl.bu_gang(card);
@@ -601,7 +576,7 @@ namespace com.jalneza.selnero.game
                 Player other = players[(from + k) % players.Count];
                 List<sbyte> hand = other.getCardsInHand();
                 MahjongCheckResult r = new MahjongCheckResult();
-                int n = count(hand, card);
+                int n = other.getXCardNumInHand(card);
                 if (is_hu(hand, card))
                     r.opertaion |= GameConstant.MAHJONG_OPERTAION_HU;
                 if (n == 3 && gt.CardLeftNum > 0)
@@ -706,7 +681,7 @@ namespace com.jalneza.selnero.game
             {
                 int c1 = msg.card_value & 0xFF;
                 int c2 = (msg.card_value >> 8) & 0xFF;
-                if (!r.chi_check(c1, c2) || count(pl.getCardsInHand(), (byte)c1) == 0 || count(pl.getCardsInHand(), (byte)c2) == 0)
+                if (!r.chi_check(c1, c2) || !pl.hasCardInHand(c1) || !pl.hasCardInHand(c2))
                     return false;
                 pl.removeCardInHand(c1);
                 pl.removeCardInHand(c2);
