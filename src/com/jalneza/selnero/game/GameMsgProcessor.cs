@@ -127,7 +127,7 @@ namespace com.jalneza.selnero.game
                     recordMsg(11, msg, session);
                     break;
                 case 12779603: // MobileCodeMsg
-                    pushHandleMsg(1, 8, (Player)session.getAttribute(NetConstant.PLAYER_SESSION_KEY), msg, session);
+                    pushHandleMsg(1, 8, logged_in(session), msg, session);
                     break;
                 default:
                     logger.error("gameMsgProcess, unknown msg cmd=" + msg.msgCMD);
@@ -140,7 +140,7 @@ namespace com.jalneza.selnero.game
         /// </summary>
         private void vipRoomMsg(NetMsgBase msg, IoSession session)
         {
-            Player pl = (Player)session.getAttribute(NetConstant.PLAYER_SESSION_KEY);
+            Player pl = logged_in(session);
             if (pl == null)
             {
                 return;
@@ -157,7 +157,7 @@ namespace com.jalneza.selnero.game
 
         private void tableOperation(PlayerTableOperationMsg msg, IoSession session)
         {
-            Player pl = (Player)session.getAttribute(NetConstant.PLAYER_SESSION_KEY);
+            Player pl = logged_in(session);
             if (pl != null)
             {
                 SystemConfig.gameLogic.playerOperation(msg, pl);
@@ -169,7 +169,7 @@ namespace com.jalneza.selnero.game
         /// </summary>
         private void recordMsg(int handle, NetMsgBase msg, IoSession session)
         {
-            Player pl = (Player)session.getAttribute(NetConstant.PLAYER_SESSION_KEY);
+            Player pl = logged_in(session);
             if (pl != null)
             {
                 pushHandleMsg(handle, 1, pl, msg, msg.sessionID);
@@ -181,7 +181,7 @@ namespace com.jalneza.selnero.game
         /// </summary>
         private void friendOprate(FriendOprateMsg msg, IoSession session)
         {
-            Player pl = (Player)session.getAttribute(NetConstant.PLAYER_SESSION_KEY);
+            Player pl = logged_in(session);
             if (pl == null)
             {
                 return;
@@ -212,11 +212,19 @@ namespace com.jalneza.selnero.game
         /// </summary>
         protected internal override void playerLinkBroken(LinkBrokenMsg msg, IoSession session)
         {
-            Player pl = (Player)session.getAttribute(NetConstant.PLAYER_SESSION_KEY);
+            Player pl = logged_in(session);
             if (pl != null)
             {
                 pushHandleMsg(1, 6, pl, msg, session);
             }
+        }
+
+        /// <summary>
+        /// The player logged in on the session (post_login_succ sets it), or null.
+        /// </summary>
+        private static Player logged_in(IoSession session)
+        {
+            return (Player)session.getAttribute(NetConstant.PLAYER_SESSION_KEY);
         }
 
         private static CommonDBMsg db_msg(int handle, int opertaion, Player pl, object msgObject, object msgObject1)
