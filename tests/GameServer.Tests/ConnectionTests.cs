@@ -7,6 +7,8 @@ using com.jalneza.base_Renamed.msg.system;
 using com.jalneza.base_Renamed.networkbase;
 using com.jalneza.base_Renamed.object_Renamed;
 using com.jalneza.base_Renamed.server;
+using com.jalneza.selnero.common;
+using mjProtocolclient.selnero;
 using Xunit;
 
 namespace GameServer.Tests
@@ -51,6 +53,53 @@ namespace GameServer.Tests
             Assert.Equal(5, back.Count);
             Assert.Equal("prize3", ((Prize)back[3]).PrizeName);
             Assert.Equal(40, ((Prize)back[4]).Count);
+
+            // Alike objects pack more than tenfold and still all come back.
+            for (int i = 5; i < 2000; i++)
+                prizes.Add(prizes[i % 5]);
+            back = (System.Collections.IList)ObjectSerializer.decompressObjArray(ObjectSerializer.compressObjArray(prizes));
+            Assert.Equal(2000, back.Count);
+            Assert.Equal("prize4", ((Prize)back[1999]).PrizeName);
+        }
+
+        private class NoHeartBeats : DefaultMsgFilter
+        {
+            public override bool isMsgPassed(NetMsgBase msg)
+            {
+                return !(msg is HeartBeatingMsg);
+            }
+        }
+
+        [Fact]
+        public void TypedSendsReachThatTypeOnlyAndAResetKeepsTheFilter()
+        {
+            int port = TestServer.Port;
+            GameSocketServer server = SystemConfig.gameSocketServer;
+            using (TestClient a = new TestClient())
+            using (TestClient b = new TestClient())
+            {
+                string accountA = AccountTests.NewAccount();
+                AccountTests.Register(a, accountA);
+                AccountTests.Register(b, AccountTests.NewAccount());
+                ((IDBServerPlayerService)SpringService.getBean("playerService")).getPlayerByAccount(accountA).PlayerType = 7;
+                server.sendMsgToTypePlayer(new ScrollMsg(), 7);
+                Assert.NotNull(a.Receive<ScrollMsg>(2000));
+                Assert.Null(b.Receive<ScrollMsg>(1000));
+            }
+            server.MsgFilterProc = new NoHeartBeats();
+            try
+            {
+                server.resetSocket();
+                using (TestClient c = new TestClient())
+                {
+                    c.Send(new HeartBeatingMsg());
+                    Assert.Null(c.Receive<HeartBeatingAckMsg>(1500));
+                }
+            }
+            finally
+            {
+                server.MsgFilterProc = null;
+            }
         }
 
         [Fact]

@@ -124,14 +124,21 @@ namespace com.jalneza.base_Renamed.object_Renamed
                 decompressor.setInput(inBytes, 0, len);
                 IoBuffer desbytes = IoBuffer.allocate(len * 10);
                 desbytes.order(GameConstant.GAME_ENCODER_ENDIAN);
-                byte[] tempbytes = desbytes.array();
-                int resultLength = decompressor.inflate(tempbytes);
+                byte[] tempbytes = new byte[len * 10];
+                int resultLength;
+                // Inflate until all is out: the packed bytes may grow more than tenfold.
+                while ((resultLength = decompressor.inflate(tempbytes)) > 0)
+                {
+                    desbytes.put(tempbytes, 0, resultLength);
+                }
                 decompressor.end();
+                desbytes.flip();
                 new ObjectSerializer(true, desbytes).sObjArray(arrayList);
             }
             catch (Exception ex)
             {
                 logger.error("decompressObjArray failed," + ex);
+                return null;
             }
             return arrayList;
         }
@@ -151,9 +158,11 @@ namespace com.jalneza.base_Renamed.object_Renamed
             try
             {
                 Type c = Type.GetType(GetSafeName(className));
-                if (c == null)
+                // Only a BaseObject is built: any other named type is refused before its constructor runs.
+                if (c == null || !typeof(BaseObject).IsAssignableFrom(c))
                 {
-                    logger.error("class Type not found:Type is null " + className);
+                    logger.error("class Type not found or not a BaseObject: " + className);
+                    return null;
                 }
                 obj = (BaseObject) Activator.CreateInstance(c);
             }

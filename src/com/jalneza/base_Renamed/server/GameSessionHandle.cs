@@ -93,6 +93,7 @@ namespace com.jalneza.base_Renamed.server
             return (date.Ticks - 621355968000000000L) / TimeSpan.TicksPerMillisecond;
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private bool check_black_ip_list(IoSession session)
         {
             if (this.ipBlackList.Count > 30000)
@@ -134,6 +135,10 @@ namespace com.jalneza.base_Renamed.server
             if (!isGameLogicServer)
             {
                 logger.info("sessionClosed ip-" + session.getRemoteAddress() + ",session id=" + session.getId());
+            }
+            lock (this)
+            {
+                this.sessionIDMap.remove(session.getId());
             }
             if (this.msgProc != null)
             {
@@ -195,6 +200,7 @@ namespace com.jalneza.base_Renamed.server
             return ((diff < 4000L) && (diff >= -4000L));
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private bool msgFrequencyCheck(IoSession session)
         {
             DateTime now;
@@ -241,7 +247,10 @@ namespace com.jalneza.base_Renamed.server
                 {
                     object remoteAddr = session.getRemoteAddress();
                     logger.info("异常断开消息过于频繁的连接，ip=" + remoteAddr);
-                    this.sessionIDMap.remove(session.getId());
+                    lock (this)
+                    {
+                        this.sessionIDMap.remove(session.getId());
+                    }
                     session.close();
                 }
                 else

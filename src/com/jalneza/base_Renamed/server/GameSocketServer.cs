@@ -11,6 +11,8 @@ using mjProtocolclient;
 using mjProtocolclient.@base;
 using com.jalneza.base_Renamed.networkbase;
 using com.jalneza.base_Renamed.msg.system;
+using com.jalneza.base_Renamed.constant;
+using com.jalneza.base_Renamed.domain;
 
 
 
@@ -117,8 +119,12 @@ namespace com.jalneza.base_Renamed.server
 		/// <summary>初始化 *</summary>
 		public virtual void  initScoket()
 		{
+			// A rebuilt socket keeps the message filter and the MD5 setting of the one before.
+			bool needMd5Check = gs_sh != null && gs_sh.NeedMd5Check;
 			gs_sh = new GameSessionHandle();
 			gs_sh.MsgProc = msgProc;
+			gs_sh.MsgFilter = msgFilterProc;
+			gs_sh.NeedMd5Check = needMd5Check;
 			
 			acceptor.setHandler(gs_sh);
 			acceptor.getFilterChain().addLast("codec", new mjProtocolclient.@base.server.ProtocolCodecFilter(new MyPrefixedStringCodecFactory(System.Charset.forName("UTF-8"))));
@@ -141,6 +147,7 @@ namespace com.jalneza.base_Renamed.server
 			catch (System.IO.IOException e)
 			{
 				logger.error(System.String.Concat("init socket failed,port=", gameSocketPort), e);
+				throw;
 			}
 		}
 		
@@ -288,7 +295,9 @@ namespace com.jalneza.base_Renamed.server
 						{
 							IoSession session = (IoSession)it.Current;
 							IoSession ioSession = (IoSession)session;
-							if (ioSession != null && !ioSession.isClosing() && ioSession.isConnected())
+							// Only the sessions of logged-in players of that type.
+							Player pl = (Player)ioSession.getAttribute(NetConstant.PLAYER_SESSION_KEY);
+							if (ioSession != null && !ioSession.isClosing() && ioSession.isConnected() && pl != null && pl.PlayerType == playerType)
 							{
 								//按照自己规定的格式往通道里写字节
 								IoBuffer output = MsgEncoder.encode(msg);

@@ -120,13 +120,14 @@ namespace com.jalneza.base_Renamed.server
 					preHourse = currentHour;
 					currentHour = hour;
 				}
-				else if ((currentHour == 23) && (hour == 0))
+				else
 				{
+					// Past midnight, or more than an hour without an update.
 					maxOnlinePreHourseDay = maxOnlineHourseDay;
 					maxOnlineHourseDay = 0;
 					
-					preHourse = 23;
-					currentHour = 0;
+					preHourse = currentHour;
+					currentHour = hour;
 				}
 				ct = (System.DateTime.Now.Ticks - 621355968000000000L) / 10000;
 			}
