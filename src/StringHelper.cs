@@ -36,9 +36,11 @@ public class StringHelper
         sb.AppendFormat(" {0}:{1}={2}, ", _t.Name, pname, obj);
 
 
+        // Any other value type (an enum, a char, ...) is written as a value too: its static fields
+        // hold values of its own type and would be walked without end.
         if (_t == typeof(string) || _t == typeof(int) || _t == typeof(Boolean) || _t == typeof(byte) ||
             _t == typeof(sbyte) ||
-              _t == typeof(DateTime) || _t == typeof(long) || _t == typeof(double) || _t == typeof(float) || _t == typeof(decimal) || _t == typeof(double))
+              _t == typeof(DateTime) || _t == typeof(long) || _t == typeof(double) || _t == typeof(float) || _t == typeof(decimal) || _t == typeof(double) || _t.IsValueType)
         {
             return string.Format(" {0}={1}， ", levelstr + pname, obj);
         }
@@ -137,7 +139,7 @@ public class StringHelper
     {
         System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(T));
         System.IO.MemoryStream memStream = new System.IO.MemoryStream();
-        System.Xml.XmlTextWriter xmlWriter = new System.Xml.XmlTextWriter(memStream, System.Text.Encoding.UTF8);
+        System.Xml.XmlTextWriter xmlWriter = new System.Xml.XmlTextWriter(memStream, new System.Text.UTF8Encoding(false));
 
         System.Xml.Serialization.XmlSerializerNamespaces namespaces = new System.Xml.Serialization.XmlSerializerNamespaces();
         namespaces.Add("", "");

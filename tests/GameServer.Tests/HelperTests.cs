@@ -20,8 +20,9 @@ namespace GameServer.Tests
             Assert.Equal(new DateTime(2023, 2, 28, 23, 59, 59), DateService.getMonthLastDay(ref plain));
             DateTime jan31 = new DateTime(2023, 1, 31, 8, 0, 0);
             Assert.Equal(new DateTime(2023, 3, 2, 8, 0, 0), DateService.dateIncreaseByDay(ref jan31, 30));
-            Assert.Equal(DateService.CurrentMonthFirstDay.AddMonths(1).AddSeconds(-1), DateService.LastDayOfThisMonth);
-            Assert.Equal(DateService.CurrentMonthFirstDay.AddMonths(-1), DateService.FirstDayOfLastMonth);
+            // To the second: each reading keeps the milliseconds of its own moment.
+            Assert.Equal(DateService.CurrentMonthFirstDay.AddMonths(1).AddSeconds(-1).ToString("s"), DateService.LastDayOfThisMonth.ToString("s"));
+            Assert.Equal(DateService.CurrentMonthFirstDay.AddMonths(-1).ToString("s"), DateService.FirstDayOfLastMonth.ToString("s"));
             Assert.Equal(DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month), DateService.CurrentMaxDayNum);
         }
 
@@ -72,6 +73,8 @@ namespace GameServer.Tests
             Assert.Equal("1 & 2", xml["total"]);
             Dictionary<string, object> map = new Dictionary<string, object> { { "a", 1 }, { "b", "x<y" } };
             Assert.Equal("<xml><a>1</a><b>x&lt;y</b></xml>", JSONService.ObjectToXmlStr(null, map));
+            Assert.Equal('<', new StringHelper().ScriptSerializeToXML("hi")[0]);
+            Assert.Equal(" day=Monday， ", StringHelper.ObjectToString("day", DayOfWeek.Monday, 0));
         }
 
         [Fact]

@@ -202,7 +202,7 @@ namespace com.jalneza.base_Renamed.common
 		public virtual void  newFolder(String folderPath)
 		{
             // FileInfo is used only to resolve the path to a full path. Any exception is written
-            // to the console and not passed to the caller.
+            // to the console and then passed on to the caller.
             String txt = folderPath.ToString();
 			System.IO.FileInfo myFolder = new System.IO.FileInfo(txt);
 			try
@@ -221,6 +221,7 @@ namespace com.jalneza.base_Renamed.common
 			{
 				System.Console.Out.WriteLine("新建目录操作出错");
 				SupportClass.WriteStackTrace(e, Console.Error);
+				throw;
 			}
 		}
 		

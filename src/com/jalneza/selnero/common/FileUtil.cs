@@ -24,14 +24,14 @@ namespace com.jalneza.selnero.common
 			try
 			{
 				//从存储数据的文件里取出出数据
-				reader = new StreamReader(new StreamReader(new System.IO.FileInfo(PROPERTY_FILE).FullName, System.Text.Encoding.Default).BaseStream, new StreamReader(new System.IO.FileInfo(PROPERTY_FILE).FullName, System.Text.Encoding.Default).CurrentEncoding);
+				reader = new StreamReader(new System.IO.FileInfo(PROPERTY_FILE).FullName, System.Text.Encoding.Default);
 				//只有一行数据
 				System.String num = reader.ReadLine();
 				reader.Close();
 				
 				//转整型加1再存储
 				int newnum = System.Int32.Parse(num.Trim()) + 1;
-				writer = new StreamWriter(new StreamWriter(new System.IO.FileInfo(PROPERTY_FILE).FullName, false, System.Text.Encoding.Default).BaseStream, new StreamWriter(new System.IO.FileInfo(PROPERTY_FILE).FullName, false, System.Text.Encoding.Default).Encoding);
+				writer = new StreamWriter(new System.IO.FileInfo(PROPERTY_FILE).FullName, false, System.Text.Encoding.Default);
 				writer.Write(newnum);
 				writer.Close();
 				
