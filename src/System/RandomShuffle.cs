@@ -28,15 +28,12 @@ namespace System
         /// 
         public static List<T> Shuffle<T>(List<T> list)
         {
-            // A new time-seeded Random is made on each call, so two calls in quick succession can
-            // produce the same order.
             Random EachRam = new Random();
             for (int i = 0; i < list.Count; i++)
             {
-                // Swapping with any index in the whole range, rather than only with indices from i
-                // onward, makes some orders more likely than others. The list is changed in place,
-                // and the same object is returned.
-                int n = EachRam.Next(0, list.Count);
+                // Each place takes an item from itself onward, so every order is as likely. The
+                // list is changed in place, and the same object is returned.
+                int n = EachRam.Next(i, list.Count);
                 T temp = list[i]; list[i] = list[n]; list[n] = temp;
             }
             return list;
@@ -48,11 +45,11 @@ namespace System
         /// <returns>鎵撲贡鍚庣殑椤哄簭</returns>
         public static List<T> ShuffleEx<T>(List<T> list)
         {
-            // The seed is the provider object's hash code, not random bytes from it.
-            Random EachRam = new Random(new RNGCryptoServiceProvider().GetHashCode());
+            // The seed is drawn from the cryptographic generator.
+            Random EachRam = new Random(RandomNumberGenerator.GetInt32(int.MaxValue));
             for (int i = 0; i < list.Count; i++)
             {
-                int n = EachRam.Next(0, list.Count);
+                int n = EachRam.Next(i, list.Count);
                 T temp = list[i]; list[i] = list[n]; list[n] = temp;
             }
             return list;
@@ -77,10 +74,12 @@ namespace System
                 int num = (byteArray[0] << 24) | (byteArray[1] << 16)
                           | (byteArray[2] << 8) | byteArray[3];
                 // In C#, % keeps the sign of the dividend, so -7 % 5 is -2. The sign flip below
-                // makes that index 2.
-                int randomNum = num % list.Count;
+                // makes that 2. The swap takes an item from place i onward, so every order is as
+                // likely.
+                int randomNum = num % (list.Count - i);
                 if (randomNum < 0)
                     randomNum *= -1;
+                randomNum += i;
                 T swap = list[i];
                 list[i] = list[randomNum];
                 list[randomNum] = swap;

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using com.jalneza.base_Renamed.domain;
 using com.jalneza.base_Renamed.networkbase;
@@ -126,6 +127,10 @@ namespace GameServer.Tests
                 gt.removePlayer(players[i].PlayerID);
                 gt.addFreePos(players[i].TablePos);
             }
+            // Two left: the one on the higher seat (2 or 3) is still found by its seat.
+            Player high = players[2].TablePos > players[3].TablePos ? players[2] : players[3];
+            Assert.Same(high, gt.getPlayerAtIndex(high.TablePos));
+            Assert.Same(high, gt.getPlayerByOffset((high.TablePos + 3) % 4, 1));
             gt.enterTable(players[1]);
             gt.enterTable(players[0]);
             gt.re_position();
@@ -166,6 +171,25 @@ namespace GameServer.Tests
             Assert.Same(gt, room.getVipTableByVipTableID(gt.VipTableID));
             Assert.Same(gt, room.getTable(gt.TableID, false));
             Assert.Null(room.getVipTableByVipTableID(gt.VipTableID + 1));
+            room.beforeRecycle(gt);
+            Assert.Null(room.getTable(gt.TableID, false));
+        }
+
+        [Fact]
+        public void ShufflesGiveEveryOrderAsOften()
+        {
+            foreach (Func<List<int>, List<int>> shuffle in new Func<List<int>, List<int>>[] { RandomShuffle.Shuffle, RandomShuffle.ShufflePro })
+            {
+                Dictionary<string, int> counts = new Dictionary<string, int>();
+                for (int i = 0; i < 30000; i++)
+                {
+                    string order = string.Join("", shuffle(new List<int> { 0, 1, 2 }));
+                    counts[order] = counts.GetValueOrDefault(order) + 1;
+                }
+                Assert.Equal(6, counts.Count);
+                foreach (int n in counts.Values)
+                    Assert.InRange(n, 4700, 5300);
+            }
         }
     }
 }

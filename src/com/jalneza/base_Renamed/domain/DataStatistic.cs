@@ -395,14 +395,13 @@ namespace com.jalneza.base_Renamed.domain
 		}
 
 		/// <summary>
-		/// Appends to dataStr rather than replacing it. Calling this twice gives a string that
-		/// deCodeData no longer splits into 7 fields.
+		/// Replaces dataStr with the encoded counters and items.
 		/// </summary>
 		public virtual void enCodeData()
 		{
 			// Format is seven "_"-separated counters, then "#", then "id_num--" per item. For
 			// example, "60_1_2_3_4_5_6#7_2--8_1--".
-			dataStr = dataStr + onlineMinTotal + "_";
+			dataStr = onlineMinTotal + "_";
 			dataStr = dataStr + numOnlineMin_5 + "_";
 			dataStr = dataStr + numOnlineMin_5_30 + "_";
 			dataStr = dataStr + numOnlineMin_30_60 + "_";

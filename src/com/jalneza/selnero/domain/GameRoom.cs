@@ -271,11 +271,12 @@ namespace com.jalneza.selnero.domain
 		}
 		
 		/// <summary>
-		/// Drops the open-table reference when that table is recycled, so no one joins a recycled
-		/// table. Its map entry is not removed here.
+		/// Takes the table out of the room's map and drops the open-table reference when that
+		/// table is recycled, so no one joins a recycled table.
 		/// </summary>
 		virtual public void  beforeRecycle(GameTable gt)
 		{
+			playingTablesMap.Remove(gt.TableID);
 			if (workingTable != null && workingTable.TableID.Equals(gt.TableID))
 			{
 				workingTable = null;

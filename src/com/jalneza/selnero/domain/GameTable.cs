@@ -1688,9 +1688,8 @@ namespace com.jalneza.selnero.domain
 				idx += 4;
 			if (idx >= 4)
 				idx -= 4;
-			// A seat number at or above the player count returns null. With 3 players this is true
-			// even when seat 3 is occupied.
-			if (idx >= players.Count || idx < 0)
+			// Seats are numbered 0 to 3 whatever the player count; an empty seat returns null.
+			if (idx >= 4 || idx < 0)
 			{
 				return null;
 			}
@@ -1708,9 +1707,9 @@ namespace com.jalneza.selnero.domain
 		
 		public virtual Player getPlayerAtIndex(int idx)
 		{
-			// The index is treated as a seat number, and it is bounded by the player count in the
+			// The index is treated as a seat number, and it is bounded by the four seats in the
 			// same way.
-			if (idx >= players.Count || idx < 0)
+			if (idx >= 4 || idx < 0)
 			{
 				return null;
 			}

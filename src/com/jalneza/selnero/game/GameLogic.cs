@@ -837,7 +837,6 @@ namespace com.jalneza.selnero.game
                 robot_dies(p);
             }
             GameRoom room = getRoom(gt.RoomID);
-            room.getPlayingTablesMap().Remove(gt.TableID);
             room.beforeRecycle(gt);
             gt.feeTable();
         }
