@@ -296,7 +296,7 @@ namespace com.jalneza.base_Renamed.server
 							IoSession session = (IoSession)it.Current;
 							IoSession ioSession = (IoSession)session;
 							// Only the sessions of logged-in players of that type.
-							Player pl = (Player)ioSession.getAttribute(NetConstant.PLAYER_SESSION_KEY);
+							Player pl = ioSession == null ? null : (Player)ioSession.getAttribute(NetConstant.PLAYER_SESSION_KEY);
 							if (ioSession != null && !ioSession.isClosing() && ioSession.isConnected() && pl != null && pl.PlayerType == playerType)
 							{
 								//按照自己规定的格式往通道里写字节

@@ -112,23 +112,12 @@ namespace com.jalneza.base_Renamed.server
 				
 				if (hour == currentHour)
 					return ;
-				if ((hour - currentHour) == 1)
-				{
-					maxOnlinePreHourseDay = maxOnlineHourseDay;
-					maxOnlineHourseDay = 0;
-					
-					preHourse = currentHour;
-					currentHour = hour;
-				}
-				else
-				{
-					// Past midnight, or more than an hour without an update.
-					maxOnlinePreHourseDay = maxOnlineHourseDay;
-					maxOnlineHourseDay = 0;
-					
-					preHourse = currentHour;
-					currentHour = hour;
-				}
+				// The next hour, past midnight, or more than an hour without an update.
+				maxOnlinePreHourseDay = maxOnlineHourseDay;
+				maxOnlineHourseDay = 0;
+				
+				preHourse = currentHour;
+				currentHour = hour;
 				ct = (System.DateTime.Now.Ticks - 621355968000000000L) / 10000;
 			}
 		}
