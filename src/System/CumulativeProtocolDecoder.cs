@@ -19,14 +19,14 @@ namespace System
     {
         private IoBuffer buffer = null;
 
-        protected internal abstract bool doDecode(IoSession session, IoBuffer inBuff, ProtocolDecoderOutput out_Renamed);
+        protected internal abstract bool doDecode(IoSession session, IoBuffer inBuff, ProtocolDecoderOutput output);
 
         public virtual void decode(IoSession session, IoBuffer input, ProtocolDecoderOutput output)
         {
             if (buffer != null && buffer.remaining() > 0)
             {
                 byte[] rest = new byte[buffer.remaining()];
-                buffer.get_Renamed(rest);
+                buffer.get(rest);
                 IoBuffer joined = IoBuffer.allocate(rest.Length + input.remaining());
                 joined.put(rest);
                 joined.put(input.array(), input.position(), input.remaining());

@@ -28,7 +28,7 @@ namespace System
             return t;
         }
 
-        internal T2 get_Renamed(T1 objKey)
+        internal T2 get(T1 objKey)
         {
             T2 t;
             this.TryGetValue(objKey, out t);
@@ -39,7 +39,7 @@ namespace System
         {
             get
             {
-                return get_Renamed(key);
+                return get(key);
             }
             set
             {

@@ -168,7 +168,7 @@ namespace System
             return remaining() - prefixLength >= dataLength;
         }
 
-        public void get_Renamed(byte[] bytes, int offset, int count)
+        public void get(byte[] bytes, int offset, int count)
         {
             Array.Copy(mBuffer, forRead(count), bytes, offset, count);
         }
@@ -178,9 +178,9 @@ namespace System
             return lim;
         }
 
-        public void get_Renamed(byte[] bytes)
+        public void get(byte[] bytes)
         {
-            get_Renamed(bytes, 0, bytes.Length);
+            get(bytes, 0, bytes.Length);
         }
 
         public void setAutoShrink(bool p)
@@ -214,7 +214,7 @@ namespace System
             BinaryPrimitives.WriteInt32LittleEndian(mBuffer.AsSpan(at), value);
         }
 
-        public byte get_Renamed()
+        public byte get()
         {
             return mBuffer[forRead(1)];
         }

@@ -12,43 +12,43 @@ namespace com.jalneza.base_Renamed.common
 		/// <summary>
 		/// Null becomes the empty string.
 		/// </summary>
-		public static System.String valueOf(System.Object object_Renamed)
+		public static System.String valueOf(System.Object obj)
 		{
-			return valueOf(object_Renamed, "");
+			return valueOf(obj, "");
 		}
 		
 		/// <summary>
-		/// 如果object_Renamed为null，则返回指定的默认值，否则返回其.toString()。
+		/// 如果obj为null，则返回指定的默认值，否则返回其.toString()。
 		/// </summary>
-		/// <param name="object">The object_Renamed.</param>
-		/// <param name="defaultEmptyValue">The default empty_Renamed value.</param>
-		/// <returns>if null, the default empty_Renamed string, else its toString()
+		/// <param name="obj">The object.</param>
+		/// <param name="defaultEmptyValue">The default empty value.</param>
+		/// <returns>if null, the default empty string, else its toString()
 		/// value</returns>
-		public static System.String valueOf(System.Object object_Renamed, System.String defaultEmptyValue)
+		public static System.String valueOf(System.Object obj, System.String defaultEmptyValue)
 		{
-			if (object_Renamed == null)
+			if (obj == null)
 			{
 				return defaultEmptyValue;
 			}
-			return System.Convert.ToString(object_Renamed);
+			return System.Convert.ToString(obj);
 		}
 		
 		/// <summary>
 		/// True for null and for any object whose string form is "". Whitespace does not count as
 		/// empty.
 		/// </summary>
-		public static bool isEmptyOrNull(System.Object object_Renamed)
+		public static bool isEmptyOrNull(System.Object obj)
 		{
-			if (valueOf(object_Renamed).Equals(""))
+			if (valueOf(obj).Equals(""))
 			{
 				return true;
 			}
 			return false;
 		}
 		
-		public static bool isNotEmptyOrNull(System.Object object_Renamed)
+		public static bool isNotEmptyOrNull(System.Object obj)
 		{
-			return !isEmptyOrNull(object_Renamed);
+			return !isEmptyOrNull(obj);
 		}
 		
 		/// <summary> BuildSqlIds

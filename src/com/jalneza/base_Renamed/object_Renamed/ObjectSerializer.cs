@@ -66,7 +66,7 @@ namespace com.jalneza.base_Renamed.object_Renamed
             srcbytes.limit(capacitySrc);
             srcbytes.capacity(capacitySrc);
             srcbytes.position(0);
-            srcbytes.get_Renamed(bytes, 0, capacitySrc);
+            srcbytes.get(bytes, 0, capacitySrc);
             Deflater compresser = new Deflater();
             compresser.setInput(bytes);
             compresser.finish();
@@ -78,7 +78,7 @@ namespace com.jalneza.base_Renamed.object_Renamed
             desbytes.limit(capacity);
             desbytes.capacity(capacity);
             desbytes.position(0);
-            desbytes.get_Renamed(newBytes, 0, capacity);
+            desbytes.get(newBytes, 0, capacity);
             Console.Out.WriteLine("len=" + newBytes.Length);
             return newBytes;
         }
@@ -94,7 +94,7 @@ namespace com.jalneza.base_Renamed.object_Renamed
             srcbytes.limit(capacitySrc);
             srcbytes.capacity(capacitySrc);
             srcbytes.position(0);
-            srcbytes.get_Renamed(bytes, 0, capacitySrc);
+            srcbytes.get(bytes, 0, capacitySrc);
             Deflater compresser = new Deflater();
             compresser.setInput(bytes);
             compresser.finish();
@@ -106,7 +106,7 @@ namespace com.jalneza.base_Renamed.object_Renamed
             desbytes.limit(capacity);
             desbytes.capacity(capacity);
             desbytes.position(0);
-            desbytes.get_Renamed(newBytes, 0, capacity);
+            desbytes.get(newBytes, 0, capacity);
             return newBytes;
         }
 
@@ -173,47 +173,47 @@ namespace com.jalneza.base_Renamed.object_Renamed
             return obj;
         }
 
-        public virtual int sInt(int value_Renamed)
+        public virtual int sInt(int value)
         {
             try
             {
                 if (this.readMode)
                 {
-                    value_Renamed = this.srcBytes.getInt();
+                    value = this.srcBytes.getInt();
                 }
                 else
                 {
-                    this.srcBytes.putInt(value_Renamed);
+                    this.srcBytes.putInt(value);
                 }
             }
             catch (Exception ex)
             {
                 logger.error("serialize int failed", ex);
             }
-            return value_Renamed;
+            return value;
         }
 
-        public virtual byte sByte(byte value_Renamed)
+        public virtual byte sByte(byte value)
         {
             try
             {
                 if (this.readMode)
                 {
-                    value_Renamed = this.srcBytes.get_Renamed();
+                    value = this.srcBytes.get();
                 }
                 else
                 {
-                    this.srcBytes.put(value_Renamed);
+                    this.srcBytes.put(value);
                 }
             }
             catch (Exception ex)
             {
                 logger.error("serialize int failed", ex);
             }
-            return value_Renamed;
+            return value;
         }
 
-        public virtual byte[] sBytes(byte[] value_Renamed)
+        public virtual byte[] sBytes(byte[] value)
         {
             try
             {
@@ -223,25 +223,25 @@ namespace com.jalneza.base_Renamed.object_Renamed
                     Length = this.srcBytes.getInt();
                     if (Length > 0)
                     {
-                        value_Renamed = new byte[Length];
-                        this.srcBytes.get_Renamed(value_Renamed, 0, Length);
+                        value = new byte[Length];
+                        this.srcBytes.get(value, 0, Length);
                     }
                     else
                     {
-                        value_Renamed = null;
+                        value = null;
                     }
                 }
                 else
                 {
                     Length = 0;
-                    if (value_Renamed != null)
+                    if (value != null)
                     {
-                        Length = value_Renamed.Length;
+                        Length = value.Length;
                     }
                     this.srcBytes.putInt(Length);
-                    if (value_Renamed != null)
+                    if (value != null)
                     {
-                        this.srcBytes.put(value_Renamed);
+                        this.srcBytes.put(value);
                     }
                 }
             }
@@ -249,10 +249,10 @@ namespace com.jalneza.base_Renamed.object_Renamed
             {
                 logger.error("serialize int failed", ex);
             }
-            return value_Renamed;
+            return value;
         }
 
-        public virtual byte[] sBytesWithOffsetAndSize(byte[] value_Renamed, int data_offset, int data_size)
+        public virtual byte[] sBytesWithOffsetAndSize(byte[] value, int data_offset, int data_size)
         {
             try
             {
@@ -262,25 +262,25 @@ namespace com.jalneza.base_Renamed.object_Renamed
                     Length = this.srcBytes.getInt();
                     if (Length > 0)
                     {
-                        value_Renamed = new byte[Length];
-                        this.srcBytes.get_Renamed(value_Renamed, 0, Length);
+                        value = new byte[Length];
+                        this.srcBytes.get(value, 0, Length);
                     }
                     else
                     {
-                        value_Renamed = null;
+                        value = null;
                     }
                 }
                 else
                 {
                     Length = data_size;
-                    if ((((value_Renamed == null) || (data_size > value_Renamed.Length)) || (data_offset >= value_Renamed.Length)))
+                    if ((((value == null) || (data_size > value.Length)) || (data_offset >= value.Length)))
                     {
                         Length = 0;
                     }
                     this.srcBytes.putInt(Length);
-                    if ((value_Renamed != null) && (Length > 0))
+                    if ((value != null) && (Length > 0))
                     {
-                        this.srcBytes.put(value_Renamed, data_offset, data_size);
+                        this.srcBytes.put(value, data_offset, data_size);
                     }
                 }
             }
@@ -288,30 +288,30 @@ namespace com.jalneza.base_Renamed.object_Renamed
             {
                 logger.error("serialize int failed", ex);
             }
-            return value_Renamed;
+            return value;
         }
 
-        public virtual long sLong(long value_Renamed)
+        public virtual long sLong(long value)
         {
             try
             {
                 if (this.readMode)
                 {
-                    value_Renamed = this.srcBytes.getLong();
+                    value = this.srcBytes.getLong();
                 }
                 else
                 {
-                    this.srcBytes.putLong(value_Renamed);
+                    this.srcBytes.putLong(value);
                 }
             }
             catch (Exception ex)
             {
                 logger.error("serialize long failed", ex);
             }
-            return value_Renamed;
+            return value;
         }
 
-        public virtual long sBigIntAsDouble(long value_Renamed)
+        public virtual long sBigIntAsDouble(long value)
         {
             try
             {
@@ -319,67 +319,67 @@ namespace com.jalneza.base_Renamed.object_Renamed
                 if (this.readMode)
                 {
                     d_value = this.srcBytes.getDouble();
-                    value_Renamed = (long) d_value;
+                    value = (long) d_value;
                 }
-                else if (value_Renamed > 281474976710655L)
+                else if (value > 281474976710655L)
                 {
                     this.srcBytes.putDouble(d_value);
-                    logger.error("sBigIntAsDouble failed,too big:" + value_Renamed);
+                    logger.error("sBigIntAsDouble failed,too big:" + value);
                 }
                 else
                 {
-                    d_value = (double) value_Renamed;
-                    this.srcBytes.putDouble(value_Renamed);
+                    d_value = (double) value;
+                    this.srcBytes.putDouble(value);
                 }
             }
             catch (Exception ex)
             {
                 logger.error("serialize long failed", ex);
             }
-            return value_Renamed;
+            return value;
         }
 
-        public virtual double sDouble(double value_Renamed)
+        public virtual double sDouble(double value)
         {
             try
             {
                 if (this.readMode)
                 {
-                    value_Renamed = this.srcBytes.getDouble();
+                    value = this.srcBytes.getDouble();
                 }
                 else
                 {
-                    this.srcBytes.putDouble(value_Renamed);
+                    this.srcBytes.putDouble(value);
                 }
             }
             catch (Exception ex)
             {
                 logger.error("serialize long failed", ex);
             }
-            return value_Renamed;
+            return value;
         }
 
-        public virtual float sFloat(float value_Renamed)
+        public virtual float sFloat(float value)
         {
             try
             {
                 if (this.readMode)
                 {
-                    value_Renamed = this.srcBytes.getFloat();
+                    value = this.srcBytes.getFloat();
                 }
                 else
                 {
-                    this.srcBytes.putFloat(value_Renamed);
+                    this.srcBytes.putFloat(value);
                 }
             }
             catch (Exception ex)
             {
                 logger.error("serialize long failed", ex);
             }
-            return value_Renamed;
+            return value;
         }
 
-        public virtual DateTime sDate(ref DateTime value_Renamed)
+        public virtual DateTime sDate(ref DateTime value)
         {
             double d_value = 0.0;
             long l_value = 0L;
@@ -392,20 +392,20 @@ namespace com.jalneza.base_Renamed.object_Renamed
                     l_value = (long) d_value;
                     if (l_value > 0L)
                     {
-                        value_Renamed = DateTimeOffset.FromUnixTimeMilliseconds(l_value).LocalDateTime;
+                        value = DateTimeOffset.FromUnixTimeMilliseconds(l_value).LocalDateTime;
                     }
                     else
                     {
-                        value_Renamed = DateTime.MinValue;
+                        value = DateTime.MinValue;
                     }
                 }
                 else
                 {
-                    l_value = value_Renamed == DateTime.MinValue ? 0L : new DateTimeOffset(value_Renamed.ToUniversalTime()).ToUnixTimeMilliseconds();
+                    l_value = value == DateTime.MinValue ? 0L : new DateTimeOffset(value.ToUniversalTime()).ToUnixTimeMilliseconds();
                     if (l_value > 281474976710655L)
                     {
                         this.srcBytes.putDouble(l_value);
-                        logger.error("sBigIntAsDouble failed,too big:" + value_Renamed.ToString("r"));
+                        logger.error("sBigIntAsDouble failed,too big:" + value.ToString("r"));
                     }
                     else
                     {
@@ -418,38 +418,38 @@ namespace com.jalneza.base_Renamed.object_Renamed
             {
                 logger.error("serialize date failed", ex);
             }
-            return value_Renamed;
+            return value;
         }
 
-        public virtual string sString(string value_Renamed)
+        public virtual string sString(string value)
         {
             try
             {
                 if (this.readMode)
                 {
-                    value_Renamed = this.srcBytes.getPrefixedString(msg_decoder);
-                    if (value_Renamed.Equals("null"))
+                    value = this.srcBytes.getPrefixedString(msg_decoder);
+                    if (value.Equals("null"))
                     {
-                        value_Renamed = null;
+                        value = null;
                     }
                 }
-                else if (value_Renamed == null)
+                else if (value == null)
                 {
                     this.srcBytes.putPrefixedString("null", msg_encoder);
                 }
                 else
                 {
-                    this.srcBytes.putPrefixedString(value_Renamed, msg_encoder);
+                    this.srcBytes.putPrefixedString(value, msg_encoder);
                 }
             }
             catch (Exception ex)
             {
                 logger.error("serialize string failed", ex);
             }
-            return value_Renamed;
+            return value;
         }
 
-        public virtual BaseObject sObject(BaseObject value_Renamed)
+        public virtual BaseObject sObject(BaseObject value)
         {
             try
             {
@@ -461,17 +461,17 @@ namespace com.jalneza.base_Renamed.object_Renamed
                     {
                         newobj = this.constructObj(className);
                     }
-                    value_Renamed = newobj;
+                    value = newobj;
                     if (newobj != null)
                     {
                         newobj.serialize(this);
                     }
                 }
-                else if (value_Renamed != null)
+                else if (value != null)
                 {
-                    Type type = value_Renamed.GetType();
+                    Type type = value.GetType();
                     this.sString(type.FullName);
-                    value_Renamed.serialize(this);
+                    value.serialize(this);
                 }
                 else
                 {
@@ -482,7 +482,7 @@ namespace com.jalneza.base_Renamed.object_Renamed
             {
                 logger.error("serialize string failed", ex);
             }
-            return value_Renamed;
+            return value;
         }
 
         public virtual object sStringObjMap(object str_obj_map)
@@ -505,8 +505,8 @@ namespace com.jalneza.base_Renamed.object_Renamed
                     for (int k = 0; k < Size; k++)
                     {
                         string key = this.srcBytes.getPrefixedString(msg_decoder);
-                        BaseObject value_Renamed = this.sObject(null);
-                        map.put(key, value_Renamed);
+                        BaseObject value = this.sObject(null);
+                        map.put(key, value);
                     }
                 }
                 else
@@ -524,9 +524,9 @@ namespace com.jalneza.base_Renamed.object_Renamed
                     {
                         foreach (string key in map.Keys)
                         {
-                            BaseObject value_Renamed = map[key];
+                            BaseObject value = map[key];
                             this.srcBytes.putPrefixedString(key, msg_encoder);
-                            this.sObject(value_Renamed);
+                            this.sObject(value);
                         }
                     }
                 }
@@ -732,7 +732,7 @@ namespace com.jalneza.base_Renamed.object_Renamed
                     }
                     for (int j = 0; j < len; j++)
                     {
-                        sbyte b = (sbyte) this.srcBytes.get_Renamed();
+                        sbyte b = (sbyte) this.srcBytes.get();
                         array.Add(b);
                     }
                 }
@@ -780,7 +780,7 @@ namespace com.jalneza.base_Renamed.object_Renamed
                     }
                     for (int j = 0; j < len; j++)
                     {
-                        byte b = this.srcBytes.get_Renamed();
+                        byte b = this.srcBytes.get();
                         array.Add(b);
                     }
                 }
@@ -867,7 +867,7 @@ namespace com.jalneza.base_Renamed.object_Renamed
             return array;
         }
 
-        public virtual bool sBoolean(ref bool value_Renamed)
+        public virtual bool sBoolean(ref bool value)
         {
             try
             {
@@ -876,11 +876,11 @@ namespace com.jalneza.base_Renamed.object_Renamed
                     int i_value = 0;
                     i_value = this.srcBytes.getInt();
                     if(i_value==0)
-                        value_Renamed = false;
+                        value = false;
                     else
-                        value_Renamed = true;
+                        value = true;
                 }
-                else if (value_Renamed)
+                else if (value)
                 {
                     this.srcBytes.putInt(1);
                 }
@@ -893,7 +893,7 @@ namespace com.jalneza.base_Renamed.object_Renamed
             {
                 logger.error("serialize Boolean failed", ex);
             }
-            return value_Renamed;
+            return value;
         }
     }
 }

@@ -87,7 +87,7 @@ namespace com.jalneza.base_Renamed.server
 			
 		}
 		
-		protected internal override bool doDecode(IoSession session, IoBuffer inBuff, ProtocolDecoderOutput out_Renamed)
+		protected internal override bool doDecode(IoSession session, IoBuffer inBuff, ProtocolDecoderOutput output)
 		{
 			inBuff.order(GameConstant.GAME_ENCODER_ENDIAN);
 			
@@ -138,12 +138,12 @@ namespace com.jalneza.base_Renamed.server
 					newBuff.order(GameConstant.GAME_ENCODER_ENDIAN);
 					
 					inBuff.position(pos);
-					inBuff.get_Renamed(newBuff.array(), 0, length + 8);
+					inBuff.get(newBuff.array(), 0, length + 8);
 					inBuff.position(pos + 8 + length);
 					
 					newBuff.position(0);
 					
-					out_Renamed.write(newBuff);
+					output.write(newBuff);
 					return true;
 				}
 			}
@@ -155,23 +155,23 @@ namespace com.jalneza.base_Renamed.server
 		/// True when what a session sends first is the policy request. Only a session's first
 		/// data is looked at; reading it moves the position to the end.
 		/// </summary>
-		private bool isSecurityRequest(IoSession session, IoBuffer in_Renamed)
+		private bool isSecurityRequest(IoSession session, IoBuffer input)
 		{
 			Object request = session.getAttribute(POLICY);
 			if (request != null)
 			{
 				return false;
 			}
-			String text = getRequest(in_Renamed);
+			String text = getRequest(input);
 			session.setAttribute(POLICY, text == null ? "" : text);
 			return text != null && text.StartsWith(security);
 		}
 		
-		private System.String getRequest(IoBuffer in_Renamed)
+		private System.String getRequest(IoBuffer input)
 		{
-			byte[] b = new byte[in_Renamed.remaining()];
+			byte[] b = new byte[input.remaining()];
 			
-			in_Renamed.get_Renamed(b);
+			input.get(b);
 			
 			System.String request = null;
 			try
