@@ -61,7 +61,7 @@ public class StringHelper
             }
             else
             {
-                PropertyInfo[] propertys = _t.GetProperties(
+                PropertyInfo[] properties = _t.GetProperties(
                    BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic |
                     BindingFlags.GetField | BindingFlags.GetProperty);
 
@@ -69,9 +69,9 @@ public class StringHelper
                    BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic |
                     BindingFlags.GetField | BindingFlags.GetProperty);
 
-                if (propertys != null && propertys.Length > 0)
+                if (properties != null && properties.Length > 0)
                 {
-                    foreach (PropertyInfo p in propertys)
+                    foreach (PropertyInfo p in properties)
                     {
                         sb.Append(GetObjectPropertyValue(obj, p.Name, level));
                     }
@@ -81,7 +81,7 @@ public class StringHelper
                 {
                     foreach (FieldInfo f in fields)
                     {
-                        sb.Append(GetObjectFieldnfoValue(obj, f.Name, level));
+                        sb.Append(GetObjectFieldValue(obj, f.Name, level));
                     }
                 }
 
@@ -111,7 +111,7 @@ public class StringHelper
         
     }
 
-    static string GetObjectFieldnfoValue(object obj, string propertyname, int level)
+    static string GetObjectFieldValue(object obj, string propertyname, int level)
     {
         Type _t = obj.GetType();
         if (_t == typeof(string) || _t == typeof(int) || _t == typeof(Boolean) || _t == typeof(byte) ||

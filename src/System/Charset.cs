@@ -10,7 +10,7 @@ namespace System
     {
         internal Charset(Encoding encoding)
         {
-            _DefaultEncodding = encoding;
+            _DefaultEncoding = encoding;
         }
 
         internal static Charset defaultCharset()
@@ -35,34 +35,34 @@ namespace System
 
         public override int GetByteCount(char[] chars, int index, int count)
         {
-            return _DefaultEncodding.GetByteCount(chars, index, count);
+            return _DefaultEncoding.GetByteCount(chars, index, count);
         }
 
         public override int GetBytes(char[] chars, int charIndex, int charCount, byte[] bytes, int byteIndex)
         {
-            return _DefaultEncodding.GetBytes(chars, charIndex, charCount, bytes, byteIndex);
+            return _DefaultEncoding.GetBytes(chars, charIndex, charCount, bytes, byteIndex);
         }
 
         public override int GetCharCount(byte[] bytes, int index, int count)
         {
-            return _DefaultEncodding.GetCharCount(bytes, index, count);
+            return _DefaultEncoding.GetCharCount(bytes, index, count);
         }
 
         public override int GetChars(byte[] bytes, int byteIndex, int byteCount, char[] chars, int charIndex)
         {
-            return _DefaultEncodding.GetChars(bytes, byteIndex, byteCount, chars, charIndex);
+            return _DefaultEncoding.GetChars(bytes, byteIndex, byteCount, chars, charIndex);
         }
 
         public override int GetMaxByteCount(int charCount)
         {
-            return _DefaultEncodding.GetMaxByteCount(charCount);
+            return _DefaultEncoding.GetMaxByteCount(charCount);
         }
 
         public override int GetMaxCharCount(int byteCount)
         {
-            return _DefaultEncodding.GetMaxCharCount(byteCount);
+            return _DefaultEncoding.GetMaxCharCount(byteCount);
         }
-        public System.Text.Encoding _DefaultEncodding = Encoding.UTF8;
+        public System.Text.Encoding _DefaultEncoding = Encoding.UTF8;
 
 
     }

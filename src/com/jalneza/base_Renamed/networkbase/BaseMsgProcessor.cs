@@ -97,7 +97,7 @@ namespace com.jalneza.base_Renamed.networkbase
                 // commands end up here and are only logged.
                 default:
                     {
-                        logger.error("maintainMsgProc error,unkonw msg,cmd=" + cmd);
+                        logger.error("maintainMsgProc error,unknown msg,cmd=" + cmd);
                     }
                     break;
             }
@@ -163,7 +163,7 @@ namespace com.jalneza.base_Renamed.networkbase
             }
             else
             {
-                logger.error("systemMsgProcess error,unkonw msg,cmd=" + msg.msgCMD);
+                logger.error("systemMsgProcess error,unknown msg,cmd=" + msg.msgCMD);
             }
         }
         /// <summary>
@@ -202,9 +202,9 @@ namespace com.jalneza.base_Renamed.networkbase
             Console.Out.WriteLine("gameMsgProcess");
         }
 
-        protected internal virtual void udpateMsgProcess(NetMsgBase msg, IoSession session)
+        protected internal virtual void updateMsgProcess(NetMsgBase msg, IoSession session)
         {
-            Console.Out.WriteLine("udpateMsgProcess");
+            Console.Out.WriteLine("updateMsgProcess");
         }
         /// <summary>
         /// 涓績鏈嶅姟鍣ㄦ秷鎭鐞?
@@ -261,7 +261,7 @@ namespace com.jalneza.base_Renamed.networkbase
                 // these ranges and are logged as unknown.
                 if (cmd > 11665408 && cmd < 12779520)
                 {
-                    udpateMsgProcess(recvMsg.msg, recvMsg.session);
+                    updateMsgProcess(recvMsg.msg, recvMsg.session);
                 }
                 else if (cmd > 12779520 && cmd < 13893632)
                 {
@@ -275,7 +275,7 @@ namespace com.jalneza.base_Renamed.networkbase
                 }
                 else
                 {
-                    logger.error("unkown message cmd:" + cmd);
+                    logger.error("unknown message cmd:" + cmd);
                 }
 
 

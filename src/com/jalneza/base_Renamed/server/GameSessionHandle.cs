@@ -169,7 +169,7 @@ namespace com.jalneza.base_Renamed.server
             }
             int offset = 20;
             buf.position(offset);
-            long timeStemp = 0L;
+            long timeStamp = 0L;
             string tempString = "";
             try
             {
@@ -183,9 +183,9 @@ namespace com.jalneza.base_Renamed.server
                         timeStr = timeStr + c;
                     }
                 }
-                timeStemp = long.Parse(timeStr);
+                timeStamp = long.Parse(timeStr);
                 long mask1 = -6233279145964885244L;
-                timeStemp ^= mask1;
+                timeStamp ^= mask1;
                 string md5String = "230710DAF8E7BD917FF6BF7FC989D150";
                 buf.position(offset);
                 buf.putPrefixedString(md5String, this.msg_encoder);
@@ -196,7 +196,7 @@ namespace com.jalneza.base_Renamed.server
             buf.position(src_position);
             DateTime now;
             now = DateService.CurrentUtilDate;
-            long diff = javaMillis(now) - timeStemp;
+            long diff = javaMillis(now) - timeStamp;
             return ((diff < 4000L) && (diff >= -4000L));
         }
 
@@ -216,8 +216,8 @@ namespace com.jalneza.base_Renamed.server
             count.msgMum++;
             if (count.msgMum >= 40)
             {
-                long sencondNum = javaMillis(now) - count.firstMsgTime;
-                if (sencondNum < 1000L)
+                long elapsedMillis = javaMillis(now) - count.firstMsgTime;
+                if (elapsedMillis < 1000L)
                 {
                     string ipAdd = "";
                     string ip = session.getRemoteAddress().ToString();

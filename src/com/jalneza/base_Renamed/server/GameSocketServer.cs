@@ -107,7 +107,7 @@ namespace com.jalneza.base_Renamed.server
 			this.gameSocketPort = port;
 			this.serverName = server_Name;
 			this.msgProc = in_msgProc;
-			initScoket();
+			initSocket();
 		}
 		
 		
@@ -117,7 +117,7 @@ namespace com.jalneza.base_Renamed.server
 		}
 		
 		/// <summary>初始化 *</summary>
-		public virtual void  initScoket()
+		public virtual void  initSocket()
 		{
 			// A rebuilt socket keeps the message filter and the MD5 setting of the one before.
 			bool needMd5Check = gs_sh != null && gs_sh.NeedMd5Check;
@@ -163,7 +163,7 @@ namespace com.jalneza.base_Renamed.server
 		{
 			shutdown();
 			acceptor = new System.Net.NioSocketAcceptor();
-			initScoket();
+			initSocket();
 		}
 		
 		// 处理失败数据包
@@ -314,7 +314,7 @@ namespace com.jalneza.base_Renamed.server
 		}
 		
 		/// <summary>心跳处理(已经空置) *</summary>
-		public virtual void  heartBeatingCheck_emtpy()
+		public virtual void  heartBeatingCheck_empty()
 		{
 		}
 		

@@ -12,9 +12,9 @@ namespace com.jalneza.base_Renamed.server
 		
 		private static ConcurrentHashMap<int, ServerOnlineNumMsg> serverOnlines = new ConcurrentHashMap<int, ServerOnlineNumMsg>();
 		
-			private static int maxOnlinePreHourseDay = 0;
-			private static int maxOnlineHourseDay = 0;
-			private static int preHourse = 0;
+			private static int maxOnlinePreHourDay = 0;
+			private static int maxOnlineHourDay = 0;
+			private static int preHour = 0;
 			private static int currentHour = 0;
 			private static long ct = (System.DateTime.Now.Ticks - 621355968000000000L) / 10000;
 		
@@ -47,29 +47,29 @@ namespace com.jalneza.base_Renamed.server
 			
 		}
 		
-		public static int MaxOnlinePreHourseDay
+		public static int MaxOnlinePreHourDay
 		{
 			get
 			{
-				return maxOnlinePreHourseDay;
+				return maxOnlinePreHourDay;
 			}
 			
 		}
 		
-		public static int MaxOnlineHourseDay
+		public static int MaxOnlineHourDay
 		{
 			get
 			{
-				return maxOnlineHourseDay;
+				return maxOnlineHourDay;
 			}
 			
 		}
 		
-		public static int PreHourse
+		public static int PreHour
 		{
 			get
 			{
-				return preHourse;
+				return preHour;
 			}
 			
 		}
@@ -103,9 +103,9 @@ namespace com.jalneza.base_Renamed.server
 			if (((System.DateTime.Now.Ticks - 621355968000000000L) / 10000 - ct) > 60000)
 			{
 				int num = Onlines;
-				if ((num) > maxOnlineHourseDay)
+				if ((num) > maxOnlineHourDay)
 				{
-					maxOnlineHourseDay = num;
+					maxOnlineHourDay = num;
 				}
 				
 				int hour = DateService.CurrentHour;
@@ -113,10 +113,10 @@ namespace com.jalneza.base_Renamed.server
 				if (hour == currentHour)
 					return ;
 				// The next hour, past midnight, or more than an hour without an update.
-				maxOnlinePreHourseDay = maxOnlineHourseDay;
-				maxOnlineHourseDay = 0;
+				maxOnlinePreHourDay = maxOnlineHourDay;
+				maxOnlineHourDay = 0;
 				
-				preHourse = currentHour;
+				preHour = currentHour;
 				currentHour = hour;
 				ct = (System.DateTime.Now.Ticks - 621355968000000000L) / 10000;
 			}

@@ -19,7 +19,7 @@ namespace com.jalneza.base_Renamed.msg.update
 
 
         public GetPatchFileListAckMsg() {
-            // This command lies in the update range, so processMsg sends it to udpateMsgProcess.
+            // This command lies in the update range, so processMsg sends it to updateMsgProcess.
             msgCMD = 11665410;
         }
 
