@@ -109,8 +109,7 @@ namespace com.jalneza.base_Renamed.server
                 ipAdd = ips[0];
             }
             long ipAddLoginTime = this.ipBlackList[ipAdd];
-            DateTime now;
-            now = DateService.CurrentUtilDate;
+            DateTime now = DateService.CurrentUtilDate;
             long ipLoginInterval = javaMillis(now) - ipAddLoginTime;
             if (ipLoginInterval < 1800000L)
             {
@@ -194,8 +193,7 @@ namespace com.jalneza.base_Renamed.server
             {
             }
             buf.position(src_position);
-            DateTime now;
-            now = DateService.CurrentUtilDate;
+            DateTime now = DateService.CurrentUtilDate;
             long diff = javaMillis(now) - timeStamp;
             return ((diff < 4000L) && (diff >= -4000L));
         }
@@ -203,8 +201,7 @@ namespace com.jalneza.base_Renamed.server
         [MethodImpl(MethodImplOptions.Synchronized)]
         private bool msgFrequencyCheck(IoSession session)
         {
-            DateTime now;
-            now = DateService.CurrentUtilDate;
+            DateTime now = DateService.CurrentUtilDate;
             NetMsgCount count = this.sessionIDMap[session.getId()];
             if (count == null)
             {

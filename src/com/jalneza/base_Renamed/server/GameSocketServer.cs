@@ -131,18 +131,9 @@ namespace com.jalneza.base_Renamed.server
 			
 			try
 			{
-				int serverPort = this.gameSocketPort;
-				acceptor.bind(new System.Net.InetSocketAddress(serverPort));
+				acceptor.bind(new System.Net.InetSocketAddress(gameSocketPort));
 				System.String ip = "";
-				System.Logger tempLogger = logger;
-				
-				Object[] propValues = new Object[5];
-				propValues[0] = "Game Socket Server Started ip=";
-				propValues[1] = ip;
-				propValues[2] = " port=";
-				propValues[3] = serverPort;
-				propValues[4] = " ...";
-				tempLogger.info(System.String.Concat(propValues));
+				logger.info(System.String.Concat("Game Socket Server Started ip=", ip, " port=", gameSocketPort, " ..."));
 			}
 			catch (System.IO.IOException e)
 			{
@@ -185,7 +176,7 @@ namespace com.jalneza.base_Renamed.server
 		{
 			if (playerID == null)
 				return ;
-			IoSession session = playerSessionMap.remove(playerID);
+			playerSessionMap.remove(playerID);
 			return ;
 		}
 		
@@ -194,8 +185,7 @@ namespace com.jalneza.base_Renamed.server
 		{
 			if (playerID == null)
 				return null;
-			IoSession session = playerSessionMap[playerID];
-			return session;
+			return playerSessionMap[playerID];
 		}
 		
 		public virtual void  removeSessionBySessionID(ref long sessionID)
@@ -260,8 +250,7 @@ namespace com.jalneza.base_Renamed.server
 						IEnumerator<IoSession> it = managedSessionMap.Values.GetEnumerator();
 						while (it.MoveNext())
 						{
-							IoSession session = (IoSession)it.Current;
-							IoSession ioSession = (IoSession)session;
+							IoSession ioSession = it.Current;
 							if (ioSession != null && !ioSession.isClosing() && ioSession.isConnected())
 							{
 								//按照自己规定的格式往通道里写字节
@@ -293,8 +282,7 @@ namespace com.jalneza.base_Renamed.server
 						IEnumerator<IoSession> it = managedSessionMap.Values.GetEnumerator();
 						while (it.MoveNext())
 						{
-							IoSession session = (IoSession)it.Current;
-							IoSession ioSession = (IoSession)session;
+							IoSession ioSession = it.Current;
 							// Only the sessions of logged-in players of that type.
 							Player pl = ioSession == null ? null : (Player)ioSession.getAttribute(NetConstant.PLAYER_SESSION_KEY);
 							if (ioSession != null && !ioSession.isClosing() && ioSession.isConnected() && pl != null && pl.PlayerType == playerType)
@@ -339,8 +327,7 @@ namespace com.jalneza.base_Renamed.server
 						IEnumerator<IoSession> it = managedSessionMap.Values.GetEnumerator();
 						while (it.MoveNext())
 						{
-							IoSession session = (IoSession)it.Current;
-							IoSession ioSession = (IoSession)session;
+							IoSession ioSession = it.Current;
 							if (ioSession != null && !ioSession.isClosing() && ioSession.isConnected())
 							{
 								long eff = ioSession.getCreationTime();
@@ -389,8 +376,7 @@ namespace com.jalneza.base_Renamed.server
 						IEnumerator<IoSession> it = managedSessionMap.Values.GetEnumerator();
 						while (it.MoveNext())
 						{
-							IoSession session = (IoSession)it.Current;
-							IoSession ioSession = (IoSession)session;
+							IoSession ioSession = it.Current;
 							if (ioSession != null && !ioSession.isClosing() && ioSession.isConnected())
 							{
 								if (currTicks >= (ioSession.getCreationTime() + 20000))
@@ -442,8 +428,7 @@ namespace com.jalneza.base_Renamed.server
 						IEnumerator<IoSession> it = managedSessionMap.Values.GetEnumerator();
 						while (it.MoveNext())
 						{
-							IoSession session = (IoSession)it.Current;
-							IoSession ioSession = (IoSession)session;
+							IoSession ioSession = it.Current;
 							if (ioSession != null && !ioSession.isClosing())
 							{
 									long eff = ioSession.getCreationTime();

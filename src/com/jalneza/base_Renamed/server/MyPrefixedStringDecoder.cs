@@ -17,10 +17,6 @@ namespace com.jalneza.base_Renamed.server
 		
 		private static System.String xmlStr = "";
 		
-		private System.Type getClass()
-		{
-			return this.GetType();
-		}
 		private System.AttributeKey POLICY = new System.AttributeKey(typeof(MyPrefixedStringDecoder), "policy");
 		
 		static MyPrefixedStringDecoder()

@@ -33,10 +33,7 @@ namespace com.jalneza.base_Renamed.server
 					long currTicks = (System.DateTime.Now.Ticks - 621355968000000000L) / 10000;
 					foreach (ServerOnlineNumMsg msg in serverOnlines.Values)
 					{
-						if ((currTicks - msg.updateTime) > 300000)
-						{
-						}
-						else
+						if ((currTicks - msg.updateTime) <= 300000)
 						{
 							sum += msg.olineNum;
 						}
@@ -103,7 +100,7 @@ namespace com.jalneza.base_Renamed.server
 			if (((System.DateTime.Now.Ticks - 621355968000000000L) / 10000 - ct) > 60000)
 			{
 				int num = Onlines;
-				if ((num) > maxOnlineHourDay)
+				if (num > maxOnlineHourDay)
 				{
 					maxOnlineHourDay = num;
 				}
