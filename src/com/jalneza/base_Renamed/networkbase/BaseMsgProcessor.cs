@@ -249,7 +249,7 @@ namespace com.jalneza.base_Renamed.networkbase
             {
                 // On a transport server, every non-system command goes to mainServerMsgProcess and
                 // skips the range routing and the timing check.
-                if (inTransportServer == true)
+                if (inTransportServer)
                 {
 
                     mainServerMsgProcess(recvMsg.msg, recvMsg.session);
