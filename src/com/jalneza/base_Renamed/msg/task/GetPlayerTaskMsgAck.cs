@@ -12,11 +12,7 @@ namespace com.jalneza.base_Renamed.msg.task
         public int taskID;	//鏈変换鍔1.鏃犱换鍔?	2.姣忔棩浠诲姟3.姣忔湀浠诲姟4.杩涢樁浠诲姟5.鎴愬氨浠诲姟
         public int cmd_type = 0;//淇″彿绫诲瀷1-淇濊緟寮哄姵绉嶅瓙
         public string info = "";
-        public System.Collections.Generic.List<PlayerTask> playerTasks = new List<PlayerTask>();
-        /// <summary>
-        /// This list is never read or written by the code here.
-        /// </summary>
-        List<PlayerTask> sortPlayerTask = new List<PlayerTask>();
+        public List<PlayerTask> playerTasks = new List<PlayerTask>();
 
         public GetPlayerTaskMsgAck()
         {
@@ -47,9 +43,7 @@ namespace com.jalneza.base_Renamed.msg.task
         /// </summary>
         public virtual int compare(PlayerTask p1, PlayerTask p2)
         {
-            int result = p1.TaskID.CompareTo(p2.TaskID);
-
-            return result;
+            return p1.TaskID.CompareTo(p2.TaskID);
         }
        
     }

@@ -15,7 +15,7 @@ namespace com.jalneza.base_Renamed.msg.update
         public String centerUnicomIP = "";
         public int centerPort = 0;
         public int patchVersion = 0;
-        public System.Collections.Generic.List<GamePatchFile> files = new System.Collections.Generic.List<GamePatchFile>();
+        public List<GamePatchFile> files = new List<GamePatchFile>();
 
 
         public GetPatchFileListAckMsg() {
