@@ -65,7 +65,7 @@ namespace com.jalneza.base_Renamed.domain
 		 private int vipLevel = 0;
 		 private int vipExp = 0;
 		 private int gemNum = 0;
-		 private bool isRobot_Renamed_Field = false;
+		 private bool isRobot = false;
 		 private int robotlevel = 0;
 		 private int robotgamenum = 0;
 		 private string parentPhone;
@@ -91,7 +91,7 @@ namespace com.jalneza.base_Renamed.domain
 		 private long robotUseItemTime = 0;
 		 private List<AttackInfo> attackInfos = new List<AttackInfo>();
 		 private List<PlayerItem> items = new List<PlayerItem>();
-		 private bool isOnline_Renamed_Field = false;
+		 private bool isOnline = false;
 		 private int platformType = 2;
 
 		/// <summary>
@@ -505,11 +505,11 @@ namespace com.jalneza.base_Renamed.domain
 		 {
 			 get
 			 {
-				return isRobot_Renamed_Field;
+				return isRobot;
 			 }
 			 set
 			 {
-				this.isRobot_Renamed_Field = value;
+				this.isRobot = value;
 			 }
 		 }
 
@@ -673,11 +673,11 @@ namespace com.jalneza.base_Renamed.domain
 		 {
 			 get
 			 {
-				return isOnline_Renamed_Field;
+				return isOnline;
 			 }
 			 set
 			 {
-				this.isOnline_Renamed_Field = value;
+				this.isOnline = value;
 			 }
 		 }
 

@@ -37,12 +37,12 @@ namespace com.jalneza.base_Renamed.domain
 		{
 			get
 			{
-				return value_Renamed;
+				return this.value;
 			}
 			
 			set
 			{
-				value_Renamed = value;
+				this.value = value;
 			}
 			
 		}
@@ -87,7 +87,7 @@ namespace com.jalneza.base_Renamed.domain
 		}
 		private int id;
 		private System.String name;
-		private System.String value_Renamed;
+		private System.String value;
 		private System.String property_1;
 		private System.String property_2;
 		private System.String property_3;

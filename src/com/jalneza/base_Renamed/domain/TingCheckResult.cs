@@ -9,11 +9,11 @@ namespace com.jalneza.base_Renamed.domain
 	public class TingCheckResult
 	{
 		/// <summary>
-		/// checked_Renamed holds ints, while unchecked_Renamed holds the tile bytes still to place;
-		/// foundCard, remove and hasCards look only at unchecked_Renamed.
+		/// checkedCards holds ints, while uncheckedCards holds the tile bytes still to place;
+		/// foundCard, remove and hasCards look only at uncheckedCards.
 		/// </summary>
-		public List<int> checked_Renamed = new List<int>();
-		public List<byte> unchecked_Renamed = new List<byte>();
+		public List<int> checkedCards = new List<int>();
+		public List<byte> uncheckedCards = new List<byte>();
 		/// <summary>
 		/// duiZi packs up to two pairs. The low 16 bits hold the first and the high 16 bits the
 		/// second; see addDuizi.
@@ -67,8 +67,8 @@ namespace com.jalneza.base_Renamed.domain
 		public virtual void  clear_all()
 		{
 			// The lists are emptied and kept, so the instance can be used again.
-			checked_Renamed.Clear();
-			unchecked_Renamed.Clear();
+			checkedCards.Clear();
+			uncheckedCards.Clear();
 			keziNum = 0;
 			shunZiNum = 0;
 		}
@@ -168,9 +168,9 @@ namespace com.jalneza.base_Renamed.domain
 		public virtual bool foundCard(byte b)
 		{
 			// Linear scan; true as soon as one copy of the tile remains.
-			for (int k = 0; k < unchecked_Renamed.Count; k++)
+			for (int k = 0; k < uncheckedCards.Count; k++)
 			{
-				byte b1 = unchecked_Renamed[k];
+				byte b1 = uncheckedCards[k];
 				if (b1 == b)
 				{
 					return true;
@@ -186,12 +186,12 @@ namespace com.jalneza.base_Renamed.domain
 		public virtual void  remove(byte b)
 		{
 			// Removes only one copy, so a tile held twice needs two calls.
-			for (int k = 0; k < unchecked_Renamed.Count; k++)
+			for (int k = 0; k < uncheckedCards.Count; k++)
 			{
-				byte b1 = unchecked_Renamed[k];
+				byte b1 = uncheckedCards[k];
 				if (b1 == b)
 				{
-					unchecked_Renamed.Remove(b1);
+					uncheckedCards.Remove(b1);
 					return ;
 				}
 			}
@@ -211,9 +211,9 @@ namespace com.jalneza.base_Renamed.domain
 			bool bFound1 = false;
 			bool bFound2 = false;
 			bool bFound3 = b3 == 0;
-			for (int k = 0; k < unchecked_Renamed.Count; k++)
+			for (int k = 0; k < uncheckedCards.Count; k++)
 			{
-				byte b = unchecked_Renamed[k];
+				byte b = uncheckedCards[k];
 				if (b == b1)
 					bFound1 = true;
 				if (b == b2)
@@ -240,18 +240,18 @@ namespace com.jalneza.base_Renamed.domain
 			shunZiNum = right.shunZiNum;
 			isTingCardShun = right.isTingCardShun;
 			hunUsed = right.hunUsed;
-			checked_Renamed.Clear();
+			checkedCards.Clear();
 			
-			for (int k = 0; k < right.checked_Renamed.Count; k++)
+			for (int k = 0; k < right.checkedCards.Count; k++)
 			{
-				int i = right.checked_Renamed[k];
-				checked_Renamed.Add(i);
+				int i = right.checkedCards[k];
+				checkedCards.Add(i);
 			}
-			unchecked_Renamed.Clear();
-			for (int k = 0; k < right.unchecked_Renamed.Count; k++)
+			uncheckedCards.Clear();
+			for (int k = 0; k < right.uncheckedCards.Count; k++)
 			{
-				byte i = right.unchecked_Renamed[k];
-				unchecked_Renamed.Add(i);
+				byte i = right.uncheckedCards[k];
+				uncheckedCards.Add(i);
 			}
 		}
 	}

@@ -66,7 +66,7 @@ namespace com.jalneza.selnero.domain
 		/// <summary>
 		/// An empty array used only as a lock object.
 		/// </summary>
-		private byte[] lock_Renamed;
+		private byte[] lockObject;
 		
 		public bool isHuNan = false;
 		
@@ -75,7 +75,7 @@ namespace com.jalneza.selnero.domain
 		public GameRoom()
 		{
 			InitBlock();
-			lock_Renamed = new byte[0];
+			lockObject = new byte[0];
 		}
 		
 		/// <summary>

@@ -704,11 +704,11 @@ namespace com.jalneza.selnero.domain
 		{
 			get
 			{
-				return isPayVipKa_Renamed_Field;
+				return isPayVipKa;
 			}
 			set
 			{
-				isPayVipKa_Renamed_Field = value;
+				isPayVipKa = value;
 			}
 			
 		}
@@ -1108,7 +1108,7 @@ namespace com.jalneza.selnero.domain
 		
 		private int vipTableID = 0;
 		
-		private bool isPayVipKa_Renamed_Field = true;
+		private bool isPayVipKa = true;
 		
 		//调试宝牌
 		private byte baoCard = 0;
@@ -1240,8 +1240,8 @@ namespace com.jalneza.selnero.domain
 					// Tile code packs the suit into the high nibble and the rank into the low
 					// nibble: suit j=1, rank 5 gives (1<<4)+5 = 0x15. Ranks run 1..9, so no tile
 					// code is 0.
-					int value_Renamed = (j << 4) + i;
-					byte b = (byte) (value_Renamed & 0xFF);
+					int value = (j << 4) + i;
+					byte b = (byte) (value & 0xFF);
 					// Each of the 27 codes is added four times, so a freshly washed wall holds
 					// 3*9*4 = 108 tiles.
 					cards.Add(b);

@@ -331,7 +331,7 @@ namespace com.jalneza.selnero.game
                 if ((i > 0 && tiles[i - 1] == pair) || i + 1 >= tiles.Count || tiles[i + 1] != pair)
                     continue;
                 tcr.clear_all();
-                tcr.unchecked_Renamed.AddRange(tiles);
+                tcr.uncheckedCards.AddRange(tiles);
                 tcr.remove(pair);
                 tcr.remove(pair);
                 tcr.addDuizi(pair);
@@ -343,10 +343,10 @@ namespace com.jalneza.selnero.game
 
         private static bool take_sets(TingCheckResult tcr)
         {
-            while (tcr.unchecked_Renamed.Count > 0)
+            while (tcr.uncheckedCards.Count > 0)
             {
-                byte b = tcr.unchecked_Renamed[0];
-                if (tcr.unchecked_Renamed.Count >= 3 && tcr.unchecked_Renamed[1] == b && tcr.unchecked_Renamed[2] == b)
+                byte b = tcr.uncheckedCards[0];
+                if (tcr.uncheckedCards.Count >= 3 && tcr.uncheckedCards[1] == b && tcr.uncheckedCards[2] == b)
                 {
                     tcr.remove(b);
                     tcr.remove(b);
@@ -377,7 +377,7 @@ namespace com.jalneza.selnero.game
             int face = card & 0x0F;
             TingCheckResult tcr = new TingCheckResult();
             foreach (sbyte c in hand)
-                tcr.unchecked_Renamed.Add((byte)c);
+                tcr.uncheckedCards.Add((byte)c);
             int[] offsets = { -2, -1, 1, 2 };
             int value = 0;
             for (int i = 0; i < 4; i++)
