@@ -10,6 +10,6 @@ namespace com.jalneza.base_Renamed.domain
 		/// A long holding a time value; 0 means counting has not started.
 		/// </summary>
 		public long firstMsgTime = 0L;
-		public int msgMum = 0;
+		public int msgNum = 0;
 	}
 }

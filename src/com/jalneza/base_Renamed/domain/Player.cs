@@ -130,30 +130,23 @@ namespace com.jalneza.base_Renamed.domain
 			if (!ar.ReadMode)
 			{
 				int size = items.Count;
-				int dummy = ar.sInt(size);
+				ar.sInt(size);
 				for (int i = 0; i < size; ++i)
 				{
 					PlayerItem item = items[i];
-					int itemBaseID = item.ItemBaseID;
-					int itemNum = item.ItemNum;
-					dummy = ar.sInt(itemBaseID);
-					dummy = ar.sInt(itemNum);
+					ar.sInt(item.ItemBaseID);
+					ar.sInt(item.ItemNum);
 				}
 			}
 			else
 			{
-				int size = 0;
-				size = ar.sInt(size);
+				int size = ar.sInt(0);
 				for (int i = 0; i < size; ++i)
 				{
 					PlayerItem item = new PlayerItem();
 					items.Add(item);
-					int itemBaseID = item.ItemBaseID;
-					int itemNum = item.ItemNum;
-					itemBaseID = ar.sInt(itemBaseID);
-					itemNum = ar.sInt(itemNum);
-					item.ItemBaseID = itemBaseID;
-					item.ItemNum = itemNum;
+					item.ItemBaseID = ar.sInt(item.ItemBaseID);
+					item.ItemNum = ar.sInt(item.ItemNum);
 				}
 			}
 			// cardsDown and cardsInHand are replaced by the lists returned here, not filled in
@@ -770,8 +763,8 @@ namespace com.jalneza.base_Renamed.domain
 		 private Player huPaoPL = null;
 		 private int huCard = 0;
 		 private int huFanResult = 0;
-		 private bool huuuuued = false;
-		 public PlayerFriends playerFirends = null;
+		 private bool hasHu = false;
+		 public PlayerFriends playerFriends = null;
 		 private int hu2NFan = 0;
 		 private int genNum = 0;
 		 private float payBack = 0;
@@ -855,7 +848,7 @@ namespace com.jalneza.base_Renamed.domain
 				int color = cardsDown[i].cardValue & 112;
 				if (color == 48)
 					return false;
-				if (cd.type != 2)
+				if (cd.type != CardDown.PENG)
 				{
 					return false;
 				}
@@ -1810,15 +1803,15 @@ namespace com.jalneza.base_Renamed.domain
 		 }
 	 }
 
-	 public virtual bool Huuuuued
+	 public virtual bool HasHu
 	 {
 		 get
 		 {
-		 	return huuuuued;
+		 	return hasHu;
 		 }
 		 set
 		 {
-		 	this.huuuuued = value;
+		 	this.hasHu = value;
 		 }
 	 }
 
@@ -2242,7 +2235,7 @@ namespace com.jalneza.base_Renamed.domain
 		 {
 		 	CardDown cd = cardsDown[i];
 		 	int cardValue = cardsDown[i].cardValue & 15;
-		 	if (cd.type != 2)
+		 	if (cd.type != CardDown.PENG)
 		 	{
 		 		return false;
 		 	}
@@ -2260,7 +2253,7 @@ namespace com.jalneza.base_Renamed.domain
 		 {
 		 	CardDown cd = cardsDown[i];
 		 	int cardValue = cardsDown[i].cardValue & 15;
-		 	if (cd.type != 2)
+		 	if (cd.type != CardDown.PENG)
 		 	{
 		 		return false;
 		 	}
@@ -2305,7 +2298,7 @@ namespace com.jalneza.base_Renamed.domain
 		 	byte cscv = (byte)(cdv & 255);
 		 	byte cs1 = (byte)(cdv >> 8 & 255);
 		 	byte cs2 = (byte)(cdv >> 16 & 255);
-		 	if (cd.type == 2)
+		 	if (cd.type == CardDown.PENG)
 		 	{
 		 		if (cscv == b)
 		 		{
@@ -2338,7 +2331,7 @@ namespace com.jalneza.base_Renamed.domain
 		 	sbyte cv1 = (sbyte)(cscv & 255);
 		 	sbyte cv2 = (sbyte)(cscv >> 8 & 255);
 		 	sbyte cv3 = (sbyte)(cscv >> 16 & 255);
-		 	if (cd2.type == 2)
+		 	if (cd2.type == CardDown.PENG)
 		 	{
 		 		if (cv1 == b)
 		 		{
@@ -2378,7 +2371,7 @@ namespace com.jalneza.base_Renamed.domain
 		 {
 		 	CardDown cd2 = cardsDown[i];
 		 	int cv2 = cardsDown[i].cardValue & 255;
-		 	if (cd2.type == 2)
+		 	if (cd2.type == CardDown.PENG)
 		 	{
 		 		if (cv2 == cv)
 		 		{
@@ -2469,7 +2462,7 @@ namespace com.jalneza.base_Renamed.domain
 		 	CardDown cd = cardsDown[i];
 		 	int cscv = cd.cardValue;
 		 	int cscv0 = cscv & 255;
-		 	if (cd.type == 2)
+		 	if (cd.type == CardDown.PENG)
 		 	{ //peng
 		 		if (cscv0 == v)
 		 		{
@@ -2604,7 +2597,7 @@ namespace com.jalneza.base_Renamed.domain
 		 huPaoPL = null;
 		 huCard = 0;
 		 huFanResult = 0;
-		 huuuuued = false;
+		 hasHu = false;
 	 }
 
 	 /// <summary>
@@ -2632,7 +2625,7 @@ namespace com.jalneza.base_Renamed.domain
 		 huPaoPL = null;
 		 huCard = 0;
 		 huFanResult = 0;
-		 huuuuued = false;
+		 hasHu = false;
 		 tablePos = 0;
 		 taskScore = 0;
 		 cardsDown.Clear();
@@ -2654,7 +2647,7 @@ namespace com.jalneza.base_Renamed.domain
 		 huPaoPL = pao_pl;
 		 huCard = newCard & 255;
 		 huFanResult = fanResult;
-		 huuuuued = true;
+		 hasHu = true;
 	 }
 
 	 /// <summary>
@@ -2739,7 +2732,7 @@ namespace com.jalneza.base_Renamed.domain
 		huPaoPL = null;
 		huCard = 0;
 		huFanResult = 0;
-		huuuuued = false;
+		hasHu = false;
 		fanNum = 0;
 		sawBaoCard = false;
 		fanType = 0;
@@ -2970,7 +2963,7 @@ namespace com.jalneza.base_Renamed.domain
 		 for (int i = 0; i < cardsDown.Count; i++)
 		 {
 		 	CardDown cd = cardsDown[i];
-		 	if (cd.type == 1)
+		 	if (cd.type == CardDown.CHI)
 		 	{
 		 		return true;
 		 	}

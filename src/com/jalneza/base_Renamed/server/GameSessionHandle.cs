@@ -207,11 +207,11 @@ namespace com.jalneza.base_Renamed.server
             {
                 count = new NetMsgCount();
                 count.firstMsgTime = javaMillis(now);
-                count.msgMum = 0;
+                count.msgNum = 0;
                 this.sessionIDMap.put(session.getId(), count);
             }
-            count.msgMum++;
-            if (count.msgMum >= 40)
+            count.msgNum++;
+            if (count.msgNum >= 40)
             {
                 long elapsedMillis = javaMillis(now) - count.firstMsgTime;
                 if (elapsedMillis < 1000L)
@@ -230,7 +230,7 @@ namespace com.jalneza.base_Renamed.server
                     }
                     return false;
                 }
-                count.msgMum = 0;
+                count.msgNum = 0;
                 count.firstMsgTime = javaMillis(now);
             }
             return true;

@@ -1444,7 +1444,7 @@ namespace com.jalneza.selnero.domain
 		public virtual void  move_to_next_player()
 		{
 			// Moves to the next seat at most 4 times, skipping players who have already won
-			// (Huuuuued). If every player has won, the loop stops after four steps on whichever
+			// (HasHu). If every player has won, the loop stops after four steps on whichever
 			// player it reached. The current player must be non-null here, so the players list
 			// must not be empty.
 			for (int i = 0; i < 4; i++)
@@ -1458,7 +1458,7 @@ namespace com.jalneza.selnero.domain
 				// matches the player finally chosen.
 				backupCurrentOpPlayerIdx = currentOpertaionPlayerIndex;
 				Player player = CurrentOperationPlayer;
-				if (!player.Huuuuued)
+				if (!player.HasHu)
 					break;
 			}
 		}

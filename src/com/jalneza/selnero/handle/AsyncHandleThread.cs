@@ -250,11 +250,11 @@ namespace com.jalneza.selnero.handle
 
         private static List<FriendPlayer> friends_of(Player pl)
         {
-            if (pl.playerFirends == null)
+            if (pl.playerFriends == null)
             {
-                pl.playerFirends = new PlayerFriends();
+                pl.playerFriends = new PlayerFriends();
             }
-            return pl.playerFirends.friends;
+            return pl.playerFriends.friends;
         }
 
         /// <summary>
