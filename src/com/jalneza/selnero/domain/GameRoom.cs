@@ -1,4 +1,5 @@
 using System;
+using com.jalneza.base_Renamed.constant;
 using System.Collections.Generic;
 using com.jalneza.base_Renamed.domain;
 using com.jalneza.base_Renamed.object_Renamed;
@@ -142,7 +143,7 @@ namespace com.jalneza.selnero.domain
 			// Registered before setup, so the table is in the map even while partly set up.
 			playingTablesMap.Add(table.TableID, table);
 			
-			table.State = 1;
+			table.State = GameConstant.GAME_TABLE_STATE_WAITING_PLAYER;
 			
 			// The short number is drawn at random here, and no check is made against other tables.
 			int vipTableID = RandomNumberUUID.DestopRandomNumber;
@@ -199,7 +200,7 @@ namespace com.jalneza.selnero.domain
 				// 创建一个新的对局时,就把这个对局保存到房间对局池中
 				playingTablesMap.Add(workingTable.TableID, workingTable);
 				
-				workingTable.State = 1;
+				workingTable.State = GameConstant.GAME_TABLE_STATE_WAITING_PLAYER;
 			}
 			else
 			{
@@ -231,7 +232,7 @@ namespace com.jalneza.selnero.domain
 			gt.RoomID = roomID;
 			pl.TableID = gt.TableID;
 			pl.RoomID = roomID;
-			pl.GameState = 1;
+			pl.GameState = GameConstant.PALYER_GAME_STATE_IN_TABLE_READY;
 			// Goes through the property, so a count of 0 first turns into the random base, then
 			// adds 1.
 			PlayerNum = PlayerNum + 1;
@@ -244,10 +245,10 @@ namespace com.jalneza.selnero.domain
 				workingTable.ReadyTime = readyTime;
 				
 				// 开始游戏
-				if (gt.State != 6)
+				if (gt.State != GameConstant.GAME_TABLE_STATE_WAITING_PALYER_TO_CONTINUE)
 				{
 					// 更新对局的状态
-					workingTable.State = 2;
+					workingTable.State = GameConstant.GAME_TABLE_STATE_READY_GO;
 					
 					if (roomType != 4)
 					{
@@ -260,10 +261,10 @@ namespace com.jalneza.selnero.domain
 			}
 			else
 			{
-				if (gt.State != 6)
+				if (gt.State != GameConstant.GAME_TABLE_STATE_WAITING_PALYER_TO_CONTINUE)
 				{
 					// 等待，更新对局的状态
-					workingTable.State = 1;
+					workingTable.State = GameConstant.GAME_TABLE_STATE_WAITING_PLAYER;
 				}
 			}
 			

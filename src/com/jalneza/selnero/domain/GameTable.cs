@@ -1,4 +1,5 @@
 using System;
+using com.jalneza.base_Renamed.constant;
 using System.Collections.Generic;
 using com.jalneza.selnero.msg;
 using com.jalneza.selnero.common;
@@ -175,7 +176,7 @@ namespace com.jalneza.selnero.domain
 				for (int i = 0; i < players.Count; i++)
 				{
 					Player player = (Player) players[i];
-					if (player.GameState == 1)
+					if (player.GameState == GameConstant.PALYER_GAME_STATE_IN_TABLE_READY)
 					{
 						num++;
 					}
@@ -209,7 +210,7 @@ namespace com.jalneza.selnero.domain
 				for (int i = 0; i < players.Count; i++)
 				{
 					Player player = (Player) players[i];
-					if (player.GameState == 3)
+					if (player.GameState == GameConstant.PALYER_GAME_STATE_IN_TABLE_PAUSED)
 					{
 						num++;
 					}
@@ -231,7 +232,7 @@ namespace com.jalneza.selnero.domain
 				for (int i = 0; i < players.Count; i++)
 				{
 					Player player = (Player) players[i];
-					if (player.GameState == 2)
+					if (player.GameState == GameConstant.PALYER_GAME_STATE_IN_TABLE_PLAYING)
 					{
 						num++;
 					}
@@ -1427,7 +1428,7 @@ namespace com.jalneza.selnero.domain
 		public virtual void  printfPosition()
 		{
 			SupportClass.SetSupport exist = new SupportClass.HashSetSupport();
-			if (state == 6)
+			if (state == GameConstant.GAME_TABLE_STATE_WAITING_PALYER_TO_CONTINUE)
 			{
 				for (int i = 0; i < players.Count; i++)
 				{
@@ -1512,7 +1513,7 @@ namespace com.jalneza.selnero.domain
 				int pos = freePos[0];
 				freePos.Remove(pos);
 				pl.TablePos = pos;
-				pl.GameState = 1;
+				pl.GameState = GameConstant.PALYER_GAME_STATE_IN_TABLE_READY;
 			}
 		}
 		
@@ -1520,7 +1521,7 @@ namespace com.jalneza.selnero.domain
 		{
 			players.Clear();
 			louBaoCheckPlayer = null;
-			state = 0;
+			state = GameConstant.TABLE_STATE_INVALID;
 			handNum = 0;
 			sendClientWaitingBreakPlayerNotify = false;
 			vipPswMd5 = "";
@@ -1570,7 +1571,7 @@ namespace com.jalneza.selnero.domain
 			for (int i = players.Count - 1; i >= 0; i--)
 			{
 				Player pl = (Player) players[i];
-				if (pl.GameState != 1)
+				if (pl.GameState != GameConstant.PALYER_GAME_STATE_IN_TABLE_READY)
 				{
 					addFreePos(pl.TablePos);
 					pl.clear_game_state();
@@ -1617,7 +1618,7 @@ namespace com.jalneza.selnero.domain
 			{
 				Player pl = (Player) players[i];
 				if (pl.Robot)
-					pl.GameState = 1;
+					pl.GameState = GameConstant.PALYER_GAME_STATE_IN_TABLE_READY;
 			}
 		}
 		
@@ -1638,7 +1639,7 @@ namespace com.jalneza.selnero.domain
 		{
 			// Only a paused table (state 7) can resume. Robots are set to state 2 while tiles
 			// remain in the wall and to state 1 once the wall is empty.
-			if (state == 7)
+			if (state == GameConstant.GAME_TABLE_STATE_PAUSED)
 			{
 				bool allPlayerContinue = true;
 				for (int i = 0; i < players.Count; i++)
@@ -1647,12 +1648,12 @@ namespace com.jalneza.selnero.domain
 					if (pl.Robot)
 					{
 						if (cards.Count > 0)
-							pl.GameState = 2;
+							pl.GameState = GameConstant.PALYER_GAME_STATE_IN_TABLE_PLAYING;
 						else
-							pl.GameState = 1;
+							pl.GameState = GameConstant.PALYER_GAME_STATE_IN_TABLE_READY;
 					}
 					// A single player in state 3 keeps the whole table paused.
-					if (pl.GameState == 3)
+					if (pl.GameState == GameConstant.PALYER_GAME_STATE_IN_TABLE_PAUSED)
 					{
 						allPlayerContinue = false;
 						break;
@@ -1809,17 +1810,17 @@ namespace com.jalneza.selnero.domain
 			{
 				return false;
 			}
-			else if (VipTable && state != 1)
+			else if (VipTable && state != GameConstant.GAME_TABLE_STATE_WAITING_PLAYER)
 			{
 				return false;
 			}
-			else if (state == 0 || state == 1
-					 || state == 6)
+			else if (state == GameConstant.TABLE_STATE_INVALID || state == GameConstant.GAME_TABLE_STATE_WAITING_PLAYER
+					 || state == GameConstant.GAME_TABLE_STATE_WAITING_PALYER_TO_CONTINUE)
 			{
 				return true;
 			}
-			else if (state == 4 || state == 5
-					 || state == 7)
+			else if (state == GameConstant.GAME_TABLE_STATE_PLAYING || state == GameConstant.GAME_TABLE_STATE_SHOW_GAME_OVER_SCREEN
+					 || state == GameConstant.GAME_TABLE_STATE_PAUSED)
 			{
 				return false;
 			}
@@ -1834,15 +1835,15 @@ namespace com.jalneza.selnero.domain
 			{
 				return false;
 			}
-			else if (state == 0)
+			else if (state == GameConstant.TABLE_STATE_INVALID)
 				return true;
-			else if (state == 1)
+			else if (state == GameConstant.GAME_TABLE_STATE_WAITING_PLAYER)
 			{
 				return true;
 			}
-			else if (state == 4)
+			else if (state == GameConstant.GAME_TABLE_STATE_PLAYING)
 				return false;
-			else if (state == 5)
+			else if (state == GameConstant.GAME_TABLE_STATE_SHOW_GAME_OVER_SCREEN)
 			{
 				return false;
 			}

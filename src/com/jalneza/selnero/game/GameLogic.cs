@@ -122,7 +122,7 @@ namespace com.jalneza.selnero.game
                 machineService.newset_machinetime(pl, gt);
             }
             // A table refilled between hands waits for its people to continue.
-            if (gt.Full && (gt.State != 6 || gt.ReadyPlayerNum == gt.MaxPlayer))
+            if (gt.Full && (gt.State != GameConstant.GAME_TABLE_STATE_WAITING_PALYER_TO_CONTINUE || gt.ReadyPlayerNum == gt.MaxPlayer))
             {
                 start_hand(gt);
             }
@@ -144,7 +144,7 @@ namespace com.jalneza.selnero.game
                 {
                     foreach (GameTable gt in new List<GameTable>(room.getPlayingTablesMap().Values))
                     {
-                        if (gt.Full || gt.PlayerNum == 0 || gt.AllRobot || gt.State == 4 || gt.NewWailtOtherPlayerTime <= 0)
+                        if (gt.Full || gt.PlayerNum == 0 || gt.AllRobot || gt.State == GameConstant.GAME_TABLE_STATE_PLAYING || gt.NewWailtOtherPlayerTime <= 0)
                             continue;
                         if (now - gt.NewWailtOtherPlayerTime <= (wait == null ? 0 : wait.ValueInt) * TimeSpan.TicksPerSecond)
                             continue;
@@ -271,7 +271,7 @@ namespace com.jalneza.selnero.game
                     pl.VipTableID = gt.TableID;
                     if (gt.Full)
                     {
-                        gt.State = 2;
+                        gt.State = GameConstant.GAME_TABLE_STATE_READY_GO;
                         gt.DealerPos = gt.FangZhuTablePos;
                     }
                     seated(gt, pl);
@@ -293,7 +293,7 @@ namespace com.jalneza.selnero.game
                 gt.GameStartTime = DateTime.Now;
             }
             gt.sendCards();
-            gt.State = 4;
+            gt.State = GameConstant.GAME_TABLE_STATE_PLAYING;
             gt.set_all_player_state(2);
             foreach (Player pl in gt.getPlayers())
             {
@@ -456,7 +456,7 @@ namespace com.jalneza.selnero.game
                 {
                     continue_game(gt, pl, tablemsg);
                 }
-                else if (gt.State != 4)
+                else if (gt.State != GameConstant.GAME_TABLE_STATE_PLAYING)
                 {
                     refused(pl, tablemsg);
                 }
@@ -720,7 +720,7 @@ namespace com.jalneza.selnero.game
         {
             pendingClaims.Remove(gt.TableID);
             gt.clearCurrentWaitingOperationPlayer();
-            gt.State = 6;
+            gt.State = GameConstant.GAME_TABLE_STATE_WAITING_PALYER_TO_CONTINUE;
             List<Player> players = gt.getPlayers();
             foreach (Player p in players)
             {
@@ -786,12 +786,12 @@ namespace com.jalneza.selnero.game
         /// </summary>
         private void continue_game(GameTable gt, Player pl, PlayerTableOperationMsg msg)
         {
-            if (gt.State != 6)
+            if (gt.State != GameConstant.GAME_TABLE_STATE_WAITING_PALYER_TO_CONTINUE)
             {
                 refused(pl, msg);
                 return;
             }
-            pl.GameState = 1;
+            pl.GameState = GameConstant.PALYER_GAME_STATE_IN_TABLE_READY;
             if (gt.ReadyPlayerNum == gt.MaxPlayer)
                 start_hand(gt);
         }
