@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 
@@ -131,27 +130,6 @@ public class SupportClass
 	}
 
 	public static Random Random = new Random();
-
-	/// <summary>Java's Set.</summary>
-	public interface SetSupport : ICollection<object>
-	{
-	}
-
-	/// <summary>Java's HashSet: Add of an element already there changes nothing.</summary>
-	public class HashSetSupport : SetSupport
-	{
-		private HashSet<object> items = new HashSet<object>();
-
-		public int Count { get { return items.Count; } }
-		public bool IsReadOnly { get { return false; } }
-		public void Add(object item) { items.Add(item); }
-		public void Clear() { items.Clear(); }
-		public bool Contains(object item) { return items.Contains(item); }
-		public void CopyTo(object[] array, int arrayIndex) { items.CopyTo(array, arrayIndex); }
-		public bool Remove(object item) { return items.Remove(item); }
-		public IEnumerator<object> GetEnumerator() { return items.GetEnumerator(); }
-		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return items.GetEnumerator(); }
-	}
 
 	/// <summary>
 	/// A DES key object made from the first eight bytes of the key material (Java's DESKeySpec).

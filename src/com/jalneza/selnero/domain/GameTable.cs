@@ -60,7 +60,7 @@ namespace com.jalneza.selnero.domain
 			{
 				if (currentOpertaionPlayerIndex >= 0 && currentOpertaionPlayerIndex < players.Count)
 				{
-					return (Player) players[currentOpertaionPlayerIndex];
+					return players[currentOpertaionPlayerIndex];
 				}
 				
 				return null;
@@ -128,7 +128,7 @@ namespace com.jalneza.selnero.domain
 			{
 				for (int i = 0; i < players.Count; i++)
 				{
-					Player player = (Player) players[i];
+					Player player = players[i];
 					if (player.PlayerID.Equals(creatorPlayerID))
 						return player;
 				}
@@ -175,7 +175,7 @@ namespace com.jalneza.selnero.domain
 				int num = 0;
 				for (int i = 0; i < players.Count; i++)
 				{
-					Player player = (Player) players[i];
+					Player player = players[i];
 					if (player.GameState == GameConstant.PALYER_GAME_STATE_IN_TABLE_READY)
 					{
 						num++;
@@ -192,7 +192,7 @@ namespace com.jalneza.selnero.domain
 				int num = 0;
 				for (int i = 0; i < players.Count; i++)
 				{
-					Player player = (Player) players[i];
+					Player player = players[i];
 					if (player.Robot)
 					{
 						num++;
@@ -209,7 +209,7 @@ namespace com.jalneza.selnero.domain
 				int num = 0;
 				for (int i = 0; i < players.Count; i++)
 				{
-					Player player = (Player) players[i];
+					Player player = players[i];
 					if (player.GameState == GameConstant.PALYER_GAME_STATE_IN_TABLE_PAUSED)
 					{
 						num++;
@@ -231,7 +231,7 @@ namespace com.jalneza.selnero.domain
 				int num = 0;
 				for (int i = 0; i < players.Count; i++)
 				{
-					Player player = (Player) players[i];
+					Player player = players[i];
 					if (player.GameState == GameConstant.PALYER_GAME_STATE_IN_TABLE_PLAYING)
 					{
 						num++;
@@ -261,7 +261,7 @@ namespace com.jalneza.selnero.domain
 				bool all_robot = true;
 				for (int i = 0; i < players.Count; i++)
 				{
-					Player player = (Player) players[i];
+					Player player = players[i];
 					if (player.Robot != true)
 					{
 						all_robot = false;
@@ -1182,7 +1182,7 @@ namespace com.jalneza.selnero.domain
 			// Adds a player at most once, with duplicates detected by PlayerID.
 			for (int i = 0; i < tingPlayerIDList.Count; i++)
 			{
-				Player id = (Player) tingPlayerIDList[i];
+				Player id = tingPlayerIDList[i];
 				if (id.PlayerID.Equals(pl.PlayerID))
 				{
 					return ;
@@ -1226,7 +1226,7 @@ namespace com.jalneza.selnero.domain
 			clearCloseVipRoomMap();
 			for (int i = 0; i < players.Count; i++)
 			{
-				Player pl = (Player) players[i];
+				Player pl = players[i];
 				pl.clearHua();
 			}
 			cards.Clear();
@@ -1370,21 +1370,21 @@ namespace com.jalneza.selnero.domain
 		
 		public virtual void  re_position()
 		{
-			System.Collections.IList new_pos = new System.Collections.ArrayList();
+			List<Player> new_pos = new List<Player>();
 			for (int i = 0; i < players.Count; i++)
 			{
-				Player pl = (Player) players[i];
+				Player pl = players[i];
 				new_pos.Add(pl);
 			}
 			// Rebuilds players in ascending TablePos order.
 			players.Clear();
 			for (int i = 0; i < new_pos.Count; i++)
 			{
-				Player pl = (Player) new_pos[i];
+				Player pl = new_pos[i];
 				bool ok = false;
 				for (int j = 0; j < players.Count; j++)
 				{
-					Player pl2 = (Player) players[j];
+					Player pl2 = players[j];
 					if (pl.TablePos < pl2.TablePos)
 					{
 						ok = true;
@@ -1399,19 +1399,19 @@ namespace com.jalneza.selnero.domain
 			}
 			for (int i = 0; i < players.Count; i++)
 			{
-				Player pl = (Player) players[i];
+				Player pl = players[i];
 				Console.Out.WriteLine("player index=" + pl.TablePos);
 			}
 		}
 		
 		public virtual int getVisibleCardNum(byte card)
 		{
-			System.Collections.IList pls = getPlayers();
+			List<Player> pls = getPlayers();
 			
 			int num = 0;
 			for (int i = 0; i < pls.Count; i++)
 			{
-				Player pl = (Player) pls[i];
+				Player pl = pls[i];
 				num += pl.getVisibleCardNum(card);
 			}
 			// The tile currently in play (for example one just discarded) counts as visible even
@@ -1427,12 +1427,12 @@ namespace com.jalneza.selnero.domain
 		
 		public virtual void  printfPosition()
 		{
-			SupportClass.SetSupport exist = new SupportClass.HashSetSupport();
+			HashSet<int> exist = new HashSet<int>();
 			if (state == GameConstant.GAME_TABLE_STATE_WAITING_PALYER_TO_CONTINUE)
 			{
 				for (int i = 0; i < players.Count; i++)
 				{
-					Player pl = (Player) players[i];
+					Player pl = players[i];
 					if (exist.Contains(pl.TablePos))
 					{
 						Console.Out.WriteLine("loop player index= ----------------state " + state);
@@ -1557,7 +1557,7 @@ namespace com.jalneza.selnero.domain
 			// traversed.
 			for (int i = players.Count - 1; i >= 0; i--)
 			{
-				Player player = (Player) players[i];
+				Player player = players[i];
 				player.playerContinue();
 			}
 			hu_card = 0;
@@ -1570,7 +1570,7 @@ namespace com.jalneza.selnero.domain
 			// are removed. Each removed player's seat is returned to freePos.
 			for (int i = players.Count - 1; i >= 0; i--)
 			{
-				Player pl = (Player) players[i];
+				Player pl = players[i];
 				if (pl.GameState != GameConstant.PALYER_GAME_STATE_IN_TABLE_READY)
 				{
 					addFreePos(pl.TablePos);
@@ -1592,7 +1592,7 @@ namespace com.jalneza.selnero.domain
 			// robot.
 			for (int i = players.Count - 1; i >= 0; i--)
 			{
-				Player pl = (Player) players[i];
+				Player pl = players[i];
 				if (!pl.Robot)
 				{
 					s = pl.GameScore;
@@ -1606,7 +1606,7 @@ namespace com.jalneza.selnero.domain
 		{
 			for (int i = players.Count - 1; i >= 0; i--)
 			{
-				Player pl = (Player) players[i];
+				Player pl = players[i];
 				pl.clear_game_state();
 			}
 			players.Clear();
@@ -1616,7 +1616,7 @@ namespace com.jalneza.selnero.domain
 		{
 			for (int i = 0; i < players.Count; i++)
 			{
-				Player pl = (Player) players[i];
+				Player pl = players[i];
 				if (pl.Robot)
 					pl.GameState = GameConstant.PALYER_GAME_STATE_IN_TABLE_READY;
 			}
@@ -1626,7 +1626,7 @@ namespace com.jalneza.selnero.domain
 		{
 			for (int i = 0; i < players.Count; i++)
 			{
-				Player pl = (Player) players[i];
+				Player pl = players[i];
 				if (pl.Robot)
 				{
 					return true;
@@ -1644,7 +1644,7 @@ namespace com.jalneza.selnero.domain
 				bool allPlayerContinue = true;
 				for (int i = 0; i < players.Count; i++)
 				{
-					Player pl = (Player) players[i];
+					Player pl = players[i];
 					if (pl.Robot)
 					{
 						if (cards.Count > 0)
@@ -1675,7 +1675,7 @@ namespace com.jalneza.selnero.domain
 		{
 			for (int i = 0; i < players.Count; i++)
 			{
-				Player pl = (Player) players[i];
+				Player pl = players[i];
 				pl.GameState = ss;
 			}
 		}
@@ -1698,7 +1698,7 @@ namespace com.jalneza.selnero.domain
 			{
 				for (int i = 0; i < players.Count; i++)
 				{
-					Player pl = (Player) players[i];
+					Player pl = players[i];
 					if (pl.TablePos == idx)
 						return pl;
 				}
@@ -1718,7 +1718,7 @@ namespace com.jalneza.selnero.domain
 			{
 				for (int i = 0; i < players.Count; i++)
 				{
-					Player pl = (Player) players[i];
+					Player pl = players[i];
 					if (pl.TablePos == idx)
 						return pl;
 				}
@@ -1731,7 +1731,7 @@ namespace com.jalneza.selnero.domain
 			bool ok = false;
 			for (int i = 0; i < players.Count; i++)
 			{
-				Player pl = (Player) players[i];
+				Player pl = players[i];
 				if (pl.PlayerID.Equals(playerID))
 				{
 					players.Remove(pl);
@@ -1755,7 +1755,7 @@ namespace com.jalneza.selnero.domain
 			int tablePos = - 1;
 			for (int i = 0; i < players.Count; i++)
 			{
-				Player pl = (Player) players[i];
+				Player pl = players[i];
 				if (pl.PlayerID.Equals(ply.PlayerID))
 				{
 					tablePos = pl.TablePos;
@@ -1789,7 +1789,7 @@ namespace com.jalneza.selnero.domain
 			bool allRobot = true;
 			for (int i = 0; i < players.Count; i++)
 			{
-				Player pl = (Player) players[i];
+				Player pl = players[i];
 				if (!pl.PlayerID.Equals(plx.PlayerID))
 				{
 					if (!pl.Robot)
