@@ -617,15 +617,15 @@ namespace com.jalneza.selnero.domain
 			}
 			
 		}
-		public virtual long NewWailtOtherPlayerTime
+		public virtual long NewWaitOtherPlayerTime
 		{
 			get
 			{
-				return newWailtOtherPlayerTime;
+				return newWaitOtherPlayerTime;
 			}
 			set
 			{
-				newWailtOtherPlayerTime = value;
+				newWaitOtherPlayerTime = value;
 			}
 			
 		}
@@ -1026,7 +1026,7 @@ namespace com.jalneza.selnero.domain
 		private List<Player> players = new List<Player>();
 		private List<int> freePos = new List<int>();
 		
-		private List<Player> tingPlayerIDList = new List<Player>();
+		private List<Player> tingPlayerList = new List<Player>();
 		
 		private int state = 0;
 		private int backup_state = 0;
@@ -1120,7 +1120,7 @@ namespace com.jalneza.selnero.domain
 		private int handNum = 0;
 		
 		//最后一次牌切换时间
-		private long newWailtOtherPlayerTime = 0;
+		private long newWaitOtherPlayerTime = 0;
 		
 		private DateTime gameStartTime;
 		private DateTime gameEndTime;
@@ -1172,23 +1172,23 @@ namespace com.jalneza.selnero.domain
 			closeRoomRequesterMap.put(playerID, playerID);
 		}
 		
-		public virtual List<Player> getTingPlayerIDList()
+		public virtual List<Player> getTingPlayerList()
 		{
-			return tingPlayerIDList;
+			return tingPlayerList;
 		}
 
 		public virtual void  addTingPlayer(Player pl)
 		{
 			// Adds a player at most once, with duplicates detected by PlayerID.
-			for (int i = 0; i < tingPlayerIDList.Count; i++)
+			for (int i = 0; i < tingPlayerList.Count; i++)
 			{
-				Player id = tingPlayerIDList[i];
-				if (id.PlayerID.Equals(pl.PlayerID))
+				Player tingPl = tingPlayerList[i];
+				if (tingPl.PlayerID.Equals(pl.PlayerID))
 				{
 					return ;
 				}
 			}
-			tingPlayerIDList.Add(pl);
+			tingPlayerList.Add(pl);
 		}
 		
 		public virtual void  clearCloseVipRoomMap()
@@ -1230,7 +1230,7 @@ namespace com.jalneza.selnero.domain
 				pl.clearHua();
 			}
 			cards.Clear();
-			tingPlayerIDList.Clear();
+			tingPlayerList.Clear();
 			gangPl = null;
 			down_cards.Clear();
 
@@ -1533,7 +1533,7 @@ namespace com.jalneza.selnero.domain
 			currentHuPlayerIndex = - 1;
 			gangPl = null;
 			dealerPos = 0;
-			newWailtOtherPlayerTime = 0;
+			newWaitOtherPlayerTime = 0;
 			clearGameState();
 		}
 		
@@ -1551,7 +1551,7 @@ namespace com.jalneza.selnero.domain
 			currentCard = 0;
 			cardOpPlayerIndex = 0;
 			long now = DateService.CurrentUtilDate.Ticks;
-			newWailtOtherPlayerTime = now;
+			newWaitOtherPlayerTime = now;
 			
 			// Walks the list in reverse so that players can be handled by index while the list is
 			// traversed.

@@ -144,9 +144,9 @@ namespace com.jalneza.selnero.game
                 {
                     foreach (GameTable gt in new List<GameTable>(room.getPlayingTablesMap().Values))
                     {
-                        if (gt.Full || gt.PlayerNum == 0 || gt.AllRobot || gt.State == GameConstant.GAME_TABLE_STATE_PLAYING || gt.NewWailtOtherPlayerTime <= 0)
+                        if (gt.Full || gt.PlayerNum == 0 || gt.AllRobot || gt.State == GameConstant.GAME_TABLE_STATE_PLAYING || gt.NewWaitOtherPlayerTime <= 0)
                             continue;
-                        if (now - gt.NewWailtOtherPlayerTime <= (wait == null ? 0 : wait.ValueInt) * TimeSpan.TicksPerSecond)
+                        if (now - gt.NewWaitOtherPlayerTime <= (wait == null ? 0 : wait.ValueInt) * TimeSpan.TicksPerSecond)
                             continue;
                         fillingTable = gt;
                         try

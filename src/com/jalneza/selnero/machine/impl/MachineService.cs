@@ -184,12 +184,12 @@ namespace com.jalneza.selnero.machine.impl
             // together.
             long time = DateService.CurrentUtilDate.Ticks;
             pl.InRoomWaitOtherTime = time;
-            gt.NewWailtOtherPlayerTime = time;
+            gt.NewWaitOtherPlayerTime = time;
         }
 
         virtual public void reset_machinetime(GameTable gt)
         {
-            gt.NewWailtOtherPlayerTime = 0;
+            gt.NewWaitOtherPlayerTime = 0;
             foreach (Player pl in gt.getPlayers())
             {
                 pl.InRoomWaitOtherTime = 0;
@@ -199,7 +199,7 @@ namespace com.jalneza.selnero.machine.impl
         virtual public void reset_machinetime_current(GameTable gt)
         {
             long DateTimeNow = DateService.CurrentUtilDate.Ticks;
-            gt.NewWailtOtherPlayerTime = DateTimeNow;
+            gt.NewWaitOtherPlayerTime = DateTimeNow;
             foreach (Player pl in gt.getPlayers())
             {
                 pl.InRoomWaitOtherTime = DateTimeNow;
