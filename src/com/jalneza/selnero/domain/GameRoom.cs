@@ -215,7 +215,7 @@ namespace com.jalneza.selnero.domain
 			}
 			
 			// Room type 4 keeps its own rules and skips the random dealer.
-			if (roomType != 4)
+			if (roomType != GameConstant.ROOM_TYPE_VIP)
 			{
 				set_up_default_table_rule(workingTable, mjType);
 			}
@@ -241,8 +241,7 @@ namespace com.jalneza.selnero.domain
 			// one; it stays in the map.
 			if (workingTable.Full)
 			{
-				long readyTime = DateService.CurrentUtilDate.Ticks;
-				workingTable.ReadyTime = readyTime;
+				workingTable.ReadyTime = DateService.CurrentUtilDate.Ticks;
 				
 				// 开始游戏
 				if (gt.State != GameConstant.GAME_TABLE_STATE_WAITING_PALYER_TO_CONTINUE)
@@ -250,7 +249,7 @@ namespace com.jalneza.selnero.domain
 					// 更新对局的状态
 					workingTable.State = GameConstant.GAME_TABLE_STATE_READY_GO;
 					
-					if (roomType != 4)
+					if (roomType != GameConstant.ROOM_TYPE_VIP)
 					{
 						Random rnd = new Random();
 						// Picks the dealer uniformly from 0 to MaxPlayer - 1.

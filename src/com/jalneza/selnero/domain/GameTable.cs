@@ -22,7 +22,7 @@ namespace com.jalneza.selnero.domain
 			get
 			{
 				// Room type 4 marks a VIP (private) room.
-				if (roomType == 4)
+				if (roomType == GameConstant.ROOM_TYPE_VIP)
 				{
 					return true;
 				}
@@ -117,8 +117,7 @@ namespace com.jalneza.selnero.domain
 		{
 			get
 			{
-				int num = (int) cards.Count;
-				return num;
+				return cards.Count;
 			}
 			
 		}
