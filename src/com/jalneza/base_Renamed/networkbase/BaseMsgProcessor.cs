@@ -1,4 +1,5 @@
 using System;
+using com.jalneza.base_Renamed.constant;
 using com.jalneza.base_Renamed.msg.system;
 using com.jalneza.base_Renamed.server;
 using com.jalneza.selnero.common;
@@ -53,7 +54,7 @@ namespace com.jalneza.base_Renamed.networkbase
             switch (cmd)
             {
                 // A heartbeat request is answered at once with an empty ack on the same session.
-                case 10551297:
+                case MsgCmdConstant.MSG_HEART_BEATING:
                     {
                         HeartBeatingAckMsg ack = new HeartBeatingAckMsg();//杩斿洖蹇冭烦鍝嶅簲
                         sendMsg(session, ack);
@@ -61,13 +62,13 @@ namespace com.jalneza.base_Renamed.networkbase
                     break;
                 // A heartbeat ack records when it arrived, so that elsewhere the link's liveness
                 // can be judged.
-                case 10551298:
+                case MsgCmdConstant.MSG_HEART_BEATING_ACK:
                     {
                         session.setAttribute("HEART_BEATING_ACK_TIME", serverTime);
                     }
                     break;
 
-                case 10551299:
+                case MsgCmdConstant.MSG_LINK_VALIDATION:
                     {
                         LinkValidationMsg linkValidationMsg = (LinkValidationMsg)msg;
 
@@ -76,19 +77,19 @@ namespace com.jalneza.base_Renamed.networkbase
                         send_server_time_to_client(session);
                     }
                     break;
-                case 10551300:
+                case MsgCmdConstant.MSG_LINK_VALIDATION_ACK:
                     {
                         LinkValidationMsgAck linkValidationMsg = (LinkValidationMsgAck)msg;
 
                         link_validation_passed(session, linkValidationMsg.serverName, linkValidationMsg.linkName);
                     }
                     break;
-                case 10551303:
+                case MsgCmdConstant.MSG_LINK_BROKEN:
                     {
                         playerLinkBroken((LinkBrokenMsg)msg, session);
                     }
                     break;
-                case 10551305:
+                case MsgCmdConstant.MSG_SERVER_ONLINENUM:
                     {
                         PlayerOnlineManager.updateOnline((ServerOnlineNumMsg)msg);
                     }
@@ -157,7 +158,7 @@ namespace com.jalneza.base_Renamed.networkbase
         {
             // The bounds are exclusive, so the range base value 10551296 is rejected here even
             // though processMsg accepts it.
-            if ((msg.msgCMD > 10551296) && (msg.msgCMD < 11665408))
+            if ((msg.msgCMD > MsgCmdConstant.MSG_GROUP_SYSTEM_MAINTAIN_START) && (msg.msgCMD < MsgCmdConstant.MSG_GROUP_SYSTEM_MAINTAIN_END))
             {
                 maintainMsgProc(msg, session);
             }
@@ -241,7 +242,7 @@ namespace com.jalneza.base_Renamed.networkbase
             int cmd = recvMsg.msg.msgCMD;
 
             //鍛戒护鍒嗚
-            if (cmd >= 10551296 && cmd < 11665408)
+            if (cmd >= MsgCmdConstant.MSG_GROUP_SYSTEM_MAINTAIN_START && cmd < MsgCmdConstant.MSG_GROUP_SYSTEM_MAINTAIN_END)
             {
                 systemMsgProcess(recvMsg.msg, recvMsg.session);
             }
@@ -259,16 +260,16 @@ namespace com.jalneza.base_Renamed.networkbase
 
                 // The exact boundary values 11665408, 12779520 and 13893632 fall into none of
                 // these ranges and are logged as unknown.
-                if (cmd > 11665408 && cmd < 12779520)
+                if (cmd > MsgCmdConstant.MSG_GROUP_PATCH_SERVER_START && cmd < MsgCmdConstant.MSG_GROUP_PATCH_SERVER_END)
                 {
                     updateMsgProcess(recvMsg.msg, recvMsg.session);
                 }
-                else if (cmd > 12779520 && cmd < 13893632)
+                else if (cmd > MsgCmdConstant.MSG_GROUP_GAME_START && cmd < MsgCmdConstant.MSG_GROUP_GAME_END)
                 {
                     gameMsgProcess(recvMsg.msg, recvMsg.session);
 
                 }
-                else if (cmd > 13893632 && cmd < 13959168)
+                else if (cmd > MsgCmdConstant.MSG_GROUP_CENTER_SERVER_START && cmd < MsgCmdConstant.MSG_GROUP_CENTER_SERVER_END)
                 {
 
                     centerServerMsgProcess(recvMsg.msg, recvMsg.session);

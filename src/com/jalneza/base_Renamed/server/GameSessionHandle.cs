@@ -264,7 +264,7 @@ namespace com.jalneza.base_Renamed.server
                             NetMsgBase msg = MsgDecoder.decode(buf);
                             if (msg != null && (this.msgFilter == null || this.msgFilter.isMsgPassed(msg)))
                             {
-                                if (10551298 != msg.msgCMD)
+                                if (MsgCmdConstant.MSG_HEART_BEATING_ACK != msg.msgCMD)
                                 {
                                     logger.info("客户端发送过来的消息:  className=" + msg.GetType().FullName + "\t msgCMD=" + msg.msgCMD);
                                 }
