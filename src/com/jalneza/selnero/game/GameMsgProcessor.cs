@@ -101,32 +101,32 @@ namespace com.jalneza.selnero.game
         {
             switch (msg.msgCMD)
             {
-                case 12779605: // RegisterPlayerMsg
+                case MsgCmdConstant.MSG_GAME_REGISTER_PLAYER:
                     pushLoginMsg(1, msg, session);
                     break;
-                case 12779521: // LoginMsg
+                case MsgCmdConstant.MSG_GAME_LOGIN:
                     pushLoginMsg(3, msg, session);
                     break;
-                case 12780069: // CheckPlayerExist
+                case MsgCmdConstant.MSG_GAME_IS_ACCOUNT_EXIST:
                     pushLoginMsg(4, msg, session);
                     break;
-                case 12779648:
+                case MsgCmdConstant.MSG_FRIEND_PROPERTY:
                     friendOprate((FriendOprateMsg)msg, session);
                     break;
-                case 12779776: // CreateVipRoomMsg
-                case 12779778: // EnterVipRoomMsg
+                case MsgCmdConstant.MSG_GAME_VIP_CREATE_ROOM:
+                case MsgCmdConstant.MSG_GAME_ENTER_VIP_ROOM:
                     vipRoomMsg(msg, session);
                     break;
-                case 12779618: // PlayerTableOperationMsg
+                case MsgCmdConstant.MSG_GAME_PLAYER_TABLE_OPERATION:
                     tableOperation((PlayerTableOperationMsg)msg, session);
                     break;
-                case 12779619: // VipRoomRecordMsg
+                case MsgCmdConstant.MSG_GET_VIP_ROOM_RECORD:
                     recordMsg(10, msg, session);
                     break;
-                case 12779621: // VipGameRecordMsg
+                case MsgCmdConstant.MSG_GET_VIP_GAME_RECORD:
                     recordMsg(11, msg, session);
                     break;
-                case 12779603: // MobileCodeMsg
+                case MsgCmdConstant.MSG_MOBILE_CODE:
                     pushHandleMsg(1, 8, logged_in(session), msg, session);
                     break;
                 default:
