@@ -6,6 +6,7 @@ using com.jalneza.base_Renamed.msg.friend;
 using com.jalneza.base_Renamed.msg.system;
 using com.jalneza.base_Renamed.networkbase;
 using com.jalneza.selnero.common;
+using com.jalneza.selnero.constant;
 using com.jalneza.selnero.db;
 using com.jalneza.selnero.handle;
 using com.jalneza.selnero.msg;
@@ -102,13 +103,13 @@ namespace com.jalneza.selnero.game
             switch (msg.msgCMD)
             {
                 case MsgCmdConstant.MSG_GAME_REGISTER_PLAYER:
-                    pushLoginMsg(1, msg, session);
+                    pushLoginMsg(HandlerConstant.PLAYER_HANDLER_REGISTER, msg, session);
                     break;
                 case MsgCmdConstant.MSG_GAME_LOGIN:
-                    pushLoginMsg(3, msg, session);
+                    pushLoginMsg(HandlerConstant.PLAYER_HANDLER_LOGIN, msg, session);
                     break;
                 case MsgCmdConstant.MSG_GAME_IS_ACCOUNT_EXIST:
-                    pushLoginMsg(4, msg, session);
+                    pushLoginMsg(HandlerConstant.PLAYER_HANDLER_EXISITIS_ACCOUNT, msg, session);
                     break;
                 case MsgCmdConstant.MSG_FRIEND_PROPERTY:
                     friendOprate((FriendOprateMsg)msg, session);
@@ -121,13 +122,13 @@ namespace com.jalneza.selnero.game
                     tableOperation((PlayerTableOperationMsg)msg, session);
                     break;
                 case MsgCmdConstant.MSG_GET_VIP_ROOM_RECORD:
-                    recordMsg(10, msg, session);
+                    recordMsg(HandlerConstant.VIP_ROOM_RECORD_HANDLER, msg, session);
                     break;
                 case MsgCmdConstant.MSG_GET_VIP_GAME_RECORD:
-                    recordMsg(11, msg, session);
+                    recordMsg(HandlerConstant.VIP_GAME_RECORD_HANDLER, msg, session);
                     break;
                 case MsgCmdConstant.MSG_MOBILE_CODE:
-                    pushHandleMsg(1, 8, logged_in(session), msg, session);
+                    pushHandleMsg(HandlerConstant.PLAYER_HANDLER, HandlerConstant.REQUEST_MOBILE_CODE, logged_in(session), msg, session);
                     break;
                 default:
                     logger.error("gameMsgProcess, unknown msg cmd=" + msg.msgCMD);
@@ -189,17 +190,17 @@ namespace com.jalneza.selnero.game
             switch (msg.opertaionID)
             {
                 case GameConstant.GAME_OPERTAION_ADDFRIEND:
-                    pushHandleMsg(6, 1, pl, msg.opertaionID, msg.opStr);
+                    pushHandleMsg(HandlerConstant.PLAYER_FRIEND_HANDLER, HandlerConstant.PLAYER_FRIEND_HANDLER_ADDFRIEND, pl, msg.opertaionID, msg.opStr);
                     break;
                 case GameConstant.GAME_OPERTAION_DELFRIEND:
-                    pushHandleMsg(6, 2, pl, msg.opertaionID, msg.opStr);
+                    pushHandleMsg(HandlerConstant.PLAYER_FRIEND_HANDLER, HandlerConstant.PLAYER_FRIEND_HANDLER_DELFRIEND, pl, msg.opertaionID, msg.opStr);
                     break;
                 case GameConstant.GAME_OPERTAION_SEARCHFRIENDBYINDEX:
                 case GameConstant.GAME_OPERTAION_SEARCHFRIENDBYNAME:
-                    pushHandleMsg(6, 3, pl, msg.opertaionID, msg.opStr);
+                    pushHandleMsg(HandlerConstant.PLAYER_FRIEND_HANDLER, HandlerConstant.PLAYER_FRIEND_HANDLER_SEARCHFRIEND, pl, msg.opertaionID, msg.opStr);
                     break;
                 case GameConstant.GAME_OPERTAION_REFLESHFRIENDBYNAME:
-                    pushHandleMsg(6, 4, pl, msg.opertaionID, msg.opStr);
+                    pushHandleMsg(HandlerConstant.PLAYER_FRIEND_HANDLER, HandlerConstant.PLAYER_FRIEND_HANDLER_REFLESHFRIEND, pl, msg.opertaionID, msg.opStr);
                     break;
                 default:
                     logger.error("friendOprate, unknown opertaionID=" + msg.opertaionID);
@@ -215,7 +216,7 @@ namespace com.jalneza.selnero.game
             Player pl = logged_in(session);
             if (pl != null)
             {
-                pushHandleMsg(1, 6, pl, msg, session);
+                pushHandleMsg(HandlerConstant.PLAYER_HANDLER, HandlerConstant.PLAYER_HANDLER_LINK_BROKEN, pl, msg, session);
             }
         }
 
@@ -245,7 +246,7 @@ namespace com.jalneza.selnero.game
 
         private void pushLoginMsg(int opertaion, NetMsgBase msg, IoSession session)
         {
-            AsyncLoginHandleThread.pushDBMsg(db_msg(1, opertaion, null, msg, session));
+            AsyncLoginHandleThread.pushDBMsg(db_msg(HandlerConstant.PLAYER_HANDLER, opertaion, null, msg, session));
         }
     }
 }

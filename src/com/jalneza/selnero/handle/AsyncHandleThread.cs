@@ -95,19 +95,19 @@ namespace com.jalneza.selnero.handle
             // inside it; unknown values are dropped silently.
             switch (msg.handle)
             {
-                case 1:
+                case HandlerConstant.PLAYER_HANDLER:
                     execute_player_handler_msg(msg);
                     break;
-                case 12:
+                case HandlerConstant.PLAYER_PAY_HANDLER:
                     execute_player_pay_handler_msg(msg);
                     break;
-                case 6:
+                case HandlerConstant.PLAYER_FRIEND_HANDLER:
                     execute_friend_handler_msg(msg);
                     break;
-                case 10:
+                case HandlerConstant.VIP_ROOM_RECORD_HANDLER:
                     execute_vip_room_handler_msg(msg);
                     break;
-                case 11:
+                case HandlerConstant.VIP_GAME_RECORD_HANDLER:
                     execute_vip_game_handler_msg(msg);
                     break;
                 default:
@@ -123,10 +123,10 @@ namespace com.jalneza.selnero.handle
         {
             switch (msg.opertaion)
             {
-                case 6:
+                case HandlerConstant.PLAYER_HANDLER_LINK_BROKEN:
                     offLine(msg);
                     break;
-                case 8:
+                case HandlerConstant.REQUEST_MOBILE_CODE:
                     sendMobileCodeRequest(msg);
                     break;
                 default:
@@ -138,19 +138,19 @@ namespace com.jalneza.selnero.handle
         {
             switch (msg.opertaion)
             {
-                case 1:
+                case HandlerConstant.PLAYER_FRIEND_HANDLER_ADDFRIEND:
                     addPlayerFriend(msg);
                     break;
-                case 2:
+                case HandlerConstant.PLAYER_FRIEND_HANDLER_DELFRIEND:
                     delPlayerFriend(msg);
                     break;
-                case 3:
+                case HandlerConstant.PLAYER_FRIEND_HANDLER_SEARCHFRIEND:
                     seachFriend(msg);
                     break;
-                case 4:
+                case HandlerConstant.PLAYER_FRIEND_HANDLER_REFLESHFRIEND:
                     refleshFrend(msg);
                     break;
-                case 5:
+                case HandlerConstant.PLAYER_FRIEND_HANDLER_NOTICE_ONLINE:
                     sendFreiendOnlineMsg(msg);
                     break;
                 default:
@@ -162,7 +162,7 @@ namespace com.jalneza.selnero.handle
         {
             switch (msg.opertaion)
             {
-                case 1://获取VIP牌局记录列表
+                case HandlerConstant.VIP_ROOM_RECORD_HANDLER_GET://获取VIP牌局记录列表
                     getVipRoomRecord(msg);
                     break;
                 default:
@@ -174,7 +174,7 @@ namespace com.jalneza.selnero.handle
         {
             switch (msg.opertaion)
             {
-                case 1://获取VIP牌局游戏记录列表
+                case HandlerConstant.VIP_GAME_RECORD_HANDLER_GET://获取VIP牌局游戏记录列表
                     getVipGameRecord(msg);
                     break;
                 default:

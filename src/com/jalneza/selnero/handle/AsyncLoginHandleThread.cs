@@ -141,7 +141,7 @@ namespace com.jalneza.selnero.handle
         {
             switch (msg.handle)
             {
-                case 1:
+                case HandlerConstant.PLAYER_HANDLER:
                     execute_player_handler_msg(msg);
                     break;
                 default:
@@ -153,13 +153,13 @@ namespace com.jalneza.selnero.handle
         {
             switch (msg.opertaion)
             {
-                case 1:
+                case HandlerConstant.PLAYER_HANDLER_REGISTER:
                     regNewPlayer(msg);
                     break;
-                case 3:
+                case HandlerConstant.PLAYER_HANDLER_LOGIN:
                     login(msg);
                     break;
-                case 4:
+                case HandlerConstant.PLAYER_HANDLER_EXISITIS_ACCOUNT:
                     isExistsAccount(msg);
                     break;
                 case 2:
