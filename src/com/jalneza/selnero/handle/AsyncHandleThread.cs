@@ -55,9 +55,9 @@ namespace com.jalneza.selnero.handle
         {
             // Caps one pass at 100 messages so a burst cannot hold the thread indefinitely; with
             // 250 queued, one pass takes 100.
-            int loopCont = msgReceived.Count > 100 ? 100 : msgReceived.Count;
+            int loopCount = msgReceived.Count > 100 ? 100 : msgReceived.Count;
             int count = 0;
-            while (count < loopCont)
+            while (count < loopCount)
             {
                 count++;
                 CommonDBMsg msg;
@@ -78,9 +78,8 @@ namespace com.jalneza.selnero.handle
                 try
                 {
                     run_one_msg_loop();
-                    // The TimeSpan takes ticks of 100 ns each, so 1000000 / 10 = 100000 ticks is a
-                    // 10 ms pause between passes.
-                    System.Threading.Thread.Sleep(new TimeSpan(1000000 / 10));
+                    // A 10 ms pause between passes.
+                    System.Threading.Thread.Sleep(TimeSpan.FromMilliseconds(10));
                 }
                 catch (System.Exception ex)
                 {
@@ -145,13 +144,13 @@ namespace com.jalneza.selnero.handle
                     delPlayerFriend(msg);
                     break;
                 case HandlerConstant.PLAYER_FRIEND_HANDLER_SEARCHFRIEND:
-                    seachFriend(msg);
+                    searchFriend(msg);
                     break;
                 case HandlerConstant.PLAYER_FRIEND_HANDLER_REFLESHFRIEND:
-                    refleshFrend(msg);
+                    refreshFriend(msg);
                     break;
                 case HandlerConstant.PLAYER_FRIEND_HANDLER_NOTICE_ONLINE:
-                    sendFreiendOnlineMsg(msg);
+                    sendFriendOnlineMsg(msg);
                     break;
                 default:
                     break;
@@ -326,7 +325,7 @@ namespace com.jalneza.selnero.handle
         /// Searches by index (GAME_OPERTAION_SEARCHFRIENDBYINDEX) or by name: result 1 found, 2
         /// already your friend, 3 no such player.
         /// </summary>
-        private void seachFriend(CommonDBMsg commMsg)
+        private void searchFriend(CommonDBMsg commMsg)
         {
             Player pl = commMsg.pl;
             // The casts assume the producer put an int in msgObject and a string in msgObject1;
@@ -359,7 +358,7 @@ namespace com.jalneza.selnero.handle
             SystemConfig.gameSocketServer.sendMsg(pl.Session, ack);
         }
 
-        private void refleshFrend(CommonDBMsg commMsg)
+        private void refreshFriend(CommonDBMsg commMsg)
         {
             Player pl = commMsg.pl;
             FriendRefleshMsgAck ack = new FriendRefleshMsgAck();
@@ -372,7 +371,7 @@ namespace com.jalneza.selnero.handle
             SystemConfig.gameSocketServer.sendMsg(pl.Session, ack);
         }
 
-        private void sendFreiendOnlineMsg(CommonDBMsg commMsg)
+        private void sendFriendOnlineMsg(CommonDBMsg commMsg)
         {
             notice_friends(commMsg.pl, 1);
         }
@@ -417,8 +416,7 @@ namespace com.jalneza.selnero.handle
 
 
             VipGameRecordAckMsg ack = new VipGameRecordAckMsg();
-            long sessionID = (long)commonMsg.msgObject1;
-            ack.sessionID = sessionID;
+            ack.sessionID = (long)commonMsg.msgObject1;
             ack.records = playerService.getVipGameRecords(msg.roomID);
             SystemConfig.gameSocketServer.sendMsg(pl.Session, ack);
         }

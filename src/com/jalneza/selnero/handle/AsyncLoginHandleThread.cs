@@ -128,7 +128,7 @@ namespace com.jalneza.selnero.handle
                 try
                 {
                     run_one_msg_loop();
-                    System.Threading.Thread.Sleep(new TimeSpan(1000000 / 10));
+                    System.Threading.Thread.Sleep(TimeSpan.FromMilliseconds(10));
                 }
                 catch (System.Exception ex)
                 {

@@ -44,8 +44,8 @@ namespace com.jalneza.selnero.handle
         void run_one_msg_loop()
         {
             // Takes at most 30 messages per pass.
-            int loopCont = msgReceived.Count > 30 ? 30 : msgReceived.Count;
-            for (int i = 0; i < loopCont; i++)
+            int loopCount = msgReceived.Count > 30 ? 30 : msgReceived.Count;
+            for (int i = 0; i < loopCount; i++)
             {
                 CommonDBMsg msg;
                 lock (msgReceived)
@@ -84,8 +84,7 @@ namespace com.jalneza.selnero.handle
                 try
                 {
                     run_one_msg_loop();
-                    // 1000000 * 3 / 10 = 300000 ticks, a 30 ms pause.
-                    System.Threading.Thread.Sleep(new TimeSpan(1000000 * 3 / 10));
+                    System.Threading.Thread.Sleep(TimeSpan.FromMilliseconds(30));
                 }
                 catch (System.Exception ex)
                 {

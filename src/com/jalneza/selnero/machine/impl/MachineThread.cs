@@ -24,7 +24,7 @@ namespace com.jalneza.selnero.machine.impl
                 try
                 {
                     machineService.thread_deal_msg();
-                    System.Threading.Thread.Sleep(new TimeSpan(1000000 * 2 / 10));
+                    System.Threading.Thread.Sleep(TimeSpan.FromMilliseconds(20));
                 }
                 catch (System.Exception ex)
                 {
