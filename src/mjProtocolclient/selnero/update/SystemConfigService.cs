@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using com.jalneza.base_Renamed.domain;
+using com.jalneza.selnero.constant;
 
 namespace mjProtocolclient.selnero.update
 {
@@ -41,7 +42,7 @@ namespace mjProtocolclient.selnero.update
 
         virtual public int get_robotLimitNum()
         {
-            SystemConfigPara para = getPara(1013);
+            SystemConfigPara para = getPara(GameConfigConstant.CONF_ROTBOT_LIMITNUM);
             return para == null ? 0 : para.ValueInt;
         }
     }
