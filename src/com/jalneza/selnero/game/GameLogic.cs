@@ -4,6 +4,7 @@ using com.jalneza.base_Renamed.constant;
 using com.jalneza.base_Renamed.domain;
 using com.jalneza.base_Renamed.networkbase;
 using com.jalneza.selnero.common;
+using com.jalneza.selnero.constant;
 using com.jalneza.selnero.domain;
 using com.jalneza.selnero.machine;
 using com.jalneza.selnero.msg;
@@ -138,7 +139,7 @@ namespace com.jalneza.selnero.game
             {
                 if (machineService == null)
                     return;
-                SystemConfigPara wait = ((ISystemConfigService)SpringService.getBean("sysConfigService")).getPara(1014);
+                SystemConfigPara wait = ((ISystemConfigService)SpringService.getBean("sysConfigService")).getPara(GameConfigConstant.CONF_ROTBOT_TIME_ENTER);
                 long now = DateService.CurrentUtilDate.Ticks;
                 foreach (GameRoom room in rooms.Values)
                 {

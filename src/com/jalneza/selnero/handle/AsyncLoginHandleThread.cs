@@ -38,7 +38,7 @@ namespace com.jalneza.selnero.handle
                 {
                     cfgService = (ISystemConfigService)SpringService.getBean("sysConfigService");
                 }
-                playerIndexConfig = cfgService.getPara(1012);
+                playerIndexConfig = cfgService.getPara(GameConfigConstant.CONF_INDEX_FOR_NEXT_REG_PLAYER);
                 int num = playerIndexConfig.ValueInt;
                 int n = 0;
                 String numStr = "";
@@ -76,7 +76,7 @@ namespace com.jalneza.selnero.handle
         {
             myInstance = this;
             cfgService = (ISystemConfigService)SpringService.getBean("sysConfigService");
-            playerIndexConfig = cfgService.getPara(1012);
+            playerIndexConfig = cfgService.getPara(GameConfigConstant.CONF_INDEX_FOR_NEXT_REG_PLAYER);
             playerService = (IDBServerPlayerService)SpringService.getBean("playerService");
         }
 
@@ -458,7 +458,7 @@ namespace com.jalneza.selnero.handle
             SystemConfigPara para_switch = null;
             int flags = 0;
             //检测敏感词开关
-            para_switch = cfgService.getPara(8006);
+            para_switch = cfgService.getPara(GameConfigConstant.CONF_GOLD_ROOM_OPEN);
             // Bit 1 is set only when parameter 8006 is exactly 1; a missing parameter leaves the
             // flags at 0.
             if (para_switch != null && (para_switch.ValueInt == 1))

@@ -12,11 +12,11 @@ namespace com.jalneza.selnero.handle
 {
     /// <summary>
     /// Worker thread for offline processing, with a smaller batch and a longer pause than the login
-    /// thread. Its logger is registered under the AsyncLoginHandleThread type.
+    /// thread.
     /// </summary>
     public class AsyncOfflineHandleThread : SupportClass.ThreadClass
     {
-        static System.Logger logger = System.Logger.getLogger(typeof(AsyncLoginHandleThread));
+        static System.Logger logger = System.Logger.getLogger(typeof(AsyncOfflineHandleThread));
         static AsyncOfflineHandleThread myInstance = null;
         private Queue<CommonDBMsg> msgReceived = new Queue<CommonDBMsg>();
         private IDBServerPlayerService playerService;
