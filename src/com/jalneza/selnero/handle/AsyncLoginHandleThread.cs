@@ -204,13 +204,13 @@ namespace com.jalneza.selnero.handle
             LoginMsgAck ack = new LoginMsgAck();
             ack.sessionID = msg.sessionID;
 
-            // Logins are refused with 1014 once 10 or more requests are still queued; this limit
+            // Logins are refused with SERVER_IS_BUSY once 10 or more requests are still queued; this limit
             // is far below the 1000 used by check_busy.
             int AlarmLoginLimit = 10;
             int msgNum = msgReceived.Count;
             if (msgNum >= AlarmLoginLimit)
             {
-                ack.result = 1014;//玩家过多
+                ack.result = ErrorCodeConstant.SERVER_IS_BUSY;//玩家过多
 
                 // Echoing the request's sessionID lets the client match the failure to the request
                 // it sent.
@@ -245,18 +245,18 @@ namespace com.jalneza.selnero.handle
             }
             else if (msg.qqOpenID != null && msg.qqOpenID.Length >= 5)
             {
-                ack.result = 1002;
+                ack.result = ErrorCodeConstant.USER_NOT_FOUND;
                 needReLoad = false;
             }
             else if (msg.wxOpenID != null && msg.wxOpenID.Length >= 5)
             {
-                ack.result = 1002;
+                ack.result = ErrorCodeConstant.USER_NOT_FOUND;
                 needReLoad = false;
             }
             else if (msg.machineCode != null && msg.machineCode.Length > 1)
             {
                 //机器码登录
-                ack.result = 1002;
+                ack.result = ErrorCodeConstant.USER_NOT_FOUND;
                 ack.sessionID = msg.sessionID;
                 needReLoad = false;
             }
@@ -378,7 +378,7 @@ namespace com.jalneza.selnero.handle
         /// settings are skipped without using a slot. For example, 7001=8, 7002=0, 7003=16 give 8 |
         /// (16 &lt;&lt; 8) = 4104.
         /// </summary>
-        private void caculate_hands_setting()
+        private void calculate_hands_setting()
         {
             int shift = 0;
             handsDefintions = 0;
@@ -434,7 +434,7 @@ namespace com.jalneza.selnero.handle
             ack.player = pl;
             ack.reward = login_reward(pl);
             ack.continueLanding = pl.ContinueLanding;
-            caculate_hands_setting();
+            calculate_hands_setting();
             ack.handsDefintions = handsDefintions;
             ack.ackFlags = get_player_flags(pl);
             pl.Session = session;
@@ -465,7 +465,7 @@ namespace com.jalneza.selnero.handle
             {
                 flags |= 1;
             }
-            return (flags);
+            return flags;
         }
 
         private int login_reward(Player pl)
@@ -488,7 +488,7 @@ namespace com.jalneza.selnero.handle
                 pl.LuckyDrawsTimes = (int)(Math.Floor((SupportClass.Random.NextDouble() * 2)) + 1);
                 if (pl.ContinueLanding >= 5)
                 {
-                    pl.ContinueLanding = (1);
+                    pl.ContinueLanding = 1;
                 }
                 else
                 {
@@ -498,10 +498,10 @@ namespace com.jalneza.selnero.handle
             else if (dayBetween > 0)
             {
                 pl.LuckyDrawsTimes = (int)(Math.Floor((SupportClass.Random.NextDouble() * 2)) + 1);
-                pl.ContinueLanding = (1);
+                pl.ContinueLanding = 1;
             }
             // The reward shown is always 0 here; only the player's streak and draw fields change.
-            return (show_reward);
+            return show_reward;
         }
 
         private void createPlayer(string qqOpenID, string wxOpenID, String userName, int deviceFlag, System.IoSession session, long sessionID, String headImageUrl, int sex)
@@ -553,11 +553,11 @@ namespace com.jalneza.selnero.handle
         static public int LoginRegisterMsgNum()
         {
 
-            return myInstance.gettLoginRegisterMsgNum();
+            return myInstance.getLoginRegisterMsgNum();
         }
 
         //获取注册登录账号的数值
-        private int gettLoginRegisterMsgNum()
+        private int getLoginRegisterMsgNum()
         {
             return loginNum;
         }
