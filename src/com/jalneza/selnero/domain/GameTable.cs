@@ -1581,7 +1581,7 @@ namespace com.jalneza.selnero.domain
 		
 		public virtual void  set_not_ready_player_ready()
 		{
-			set_all_player_state(1);
+			set_all_player_state(GameConstant.PALYER_GAME_STATE_IN_TABLE_READY);
 		}
 		
 		public virtual int get_real_player_score()

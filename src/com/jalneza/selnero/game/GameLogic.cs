@@ -295,7 +295,7 @@ namespace com.jalneza.selnero.game
             }
             gt.sendCards();
             gt.State = GameConstant.GAME_TABLE_STATE_PLAYING;
-            gt.set_all_player_state(2);
+            gt.set_all_player_state(GameConstant.PALYER_GAME_STATE_IN_TABLE_PLAYING);
             foreach (Player pl in gt.getPlayers())
             {
                 GameStartMsg start = new GameStartMsg();
@@ -776,7 +776,7 @@ namespace com.jalneza.selnero.game
             {
                 return;
             }
-            gt.set_all_player_state(0);
+            gt.set_all_player_state(GameConstant.STATE_INVALID);
             gt.setAllRobotReady();
             if (gt.ReadyPlayerNum == gt.MaxPlayer)
                 start_hand(gt);
