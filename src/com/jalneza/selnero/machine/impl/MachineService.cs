@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using com.jalneza.base_Renamed.constant;
 using com.jalneza.base_Renamed.domain;
 using com.jalneza.selnero.common;
 using com.jalneza.selnero.domain;
@@ -25,7 +26,7 @@ namespace com.jalneza.selnero.machine.impl
         /// Counts how often creation was blocked by the robot limit; the count is static, so all
         /// instances share it.
         /// </summary>
-        public static int rtem = 0;
+        public static int limitBlockedNum = 0;
 
         public class MachineCache
         {
@@ -83,17 +84,17 @@ namespace com.jalneza.selnero.machine.impl
                 // limit.
                 if (Machines.Count >= limit_num)
                 {
-                    rtem++;
-                    if (rtem > 20)
+                    limitBlockedNum++;
+                    if (limitBlockedNum > 20)
                     {
                         Machines.Clear();
-                        rtem = 0;
+                        limitBlockedNum = 0;
                     }
-                    Console.WriteLine("MachineService.rtem=" + rtem);
+                    Console.WriteLine("MachineService.limitBlockedNum=" + limitBlockedNum);
                     break;
                 }
                 Player pl = new Player();
-                pl.PlayerID = (UUIDGenerator.generatorUUID());
+                pl.PlayerID = UUIDGenerator.generatorUUID();
                 pl.PlayerName = RobotHelper.getRandomName();
                 pl.HeadImg = RobotHelper.getRandomHeadImg();
                 // Head images numbered above 4 get sex 0 and the rest get sex 1.
@@ -135,7 +136,7 @@ namespace com.jalneza.selnero.machine.impl
                     EnterVipRoomMsg enMsg = new EnterVipRoomMsg();
                     enMsg.tableID = gt.TableID;
                     enMsg.psw = gt.VipPswMd5;
-                    enMsg.roomID = (gr.roomID);
+                    enMsg.roomID = gr.roomID;
                     SystemConfig.gameLogic.enterVipRoom(enMsg, pl);
                 }
                 else
@@ -198,11 +199,11 @@ namespace com.jalneza.selnero.machine.impl
 
         virtual public void reset_machinetime_current(GameTable gt)
         {
-            long DateTimeNow = DateService.CurrentUtilDate.Ticks;
-            gt.NewWaitOtherPlayerTime = DateTimeNow;
+            long now = DateService.CurrentUtilDate.Ticks;
+            gt.NewWaitOtherPlayerTime = now;
             foreach (Player pl in gt.getPlayers())
             {
-                pl.InRoomWaitOtherTime = DateTimeNow;
+                pl.InRoomWaitOtherTime = now;
             }
         }
 
@@ -234,16 +235,16 @@ namespace com.jalneza.selnero.machine.impl
         {
             //出牌，胡，杠，碰，吃
             PlayerTableOperationMsg ack = null;
-            // The bits are tested in priority order: pass, chi, kong (0x04, 0x08 or 0x20000000),
-            // then peng. Discard is taken only when the operation is exactly 0x10, and the robot
-            // pass only when it equals int.MinValue.
-            if ((msg.operation & 0x20) == 0x20)
-            {//取消
+            // The bits are tested in priority order: win, chi, kong (an, ming or bu gang), then
+            // peng. Discard is taken only when the operation is exactly CHU, and the robot passes
+            // (CANCEL) only when it equals DU_HAI_DI.
+            if ((msg.operation & GameConstant.MAHJONG_OPERTAION_HU) == GameConstant.MAHJONG_OPERTAION_HU)
+            {//胡
                 ack = new PlayerTableOperationMsg();
-                ack.operation = 0x20;
-                ack.player_table_pos = (pl.TablePos);
+                ack.operation = GameConstant.MAHJONG_OPERTAION_HU;
+                ack.player_table_pos = pl.TablePos;
 
-                // The cancelled card is the first nonzero of target_card, chi_card_value and
+                // The card is the first nonzero of target_card, chi_card_value and
                 // peng_card_value, in that order.
                 if (msg.target_card != 0)
                     ack.card_value = msg.target_card;
@@ -254,30 +255,30 @@ namespace com.jalneza.selnero.machine.impl
 
                 SystemConfig.gameLogic.playerOperation(ack, pl);
             }
-            else if ((msg.operation & 0x01) == 0x01)
+            else if ((msg.operation & GameConstant.MAHJONG_OPERTAION_CHI) == GameConstant.MAHJONG_OPERTAION_CHI)
             {//吃牌
                 machine_chi(gt, pl, msg);
             }
-            else if ((msg.operation & 0x04) == 0x04
-                 || (msg.operation & 0x08) == 0x08
-                || (msg.operation & 0x20000000) == 0x20000000)
+            else if ((msg.operation & GameConstant.MAHJONG_OPERTAION_AN_GANG) == GameConstant.MAHJONG_OPERTAION_AN_GANG
+                 || (msg.operation & GameConstant.MAHJONG_OPERTAION_MING_GANG) == GameConstant.MAHJONG_OPERTAION_MING_GANG
+                || (msg.operation & GameConstant.MAHJONG_OPERTAION_BU_GANG) == GameConstant.MAHJONG_OPERTAION_BU_GANG)
             {
                 machine_gang(gt, pl, msg);
             }
-            else if ((msg.operation & 0x02) == 0x02)
+            else if ((msg.operation & GameConstant.MAHJONG_OPERTAION_PENG) == GameConstant.MAHJONG_OPERTAION_PENG)
             {
                 machine_peng(gt, pl, msg);
             }
-            else if (msg.operation == 0x10)
+            else if (msg.operation == GameConstant.MAHJONG_OPERTAION_CHU)
             {
                 machine_chu_card(gt, pl, msg);
             }
-            else if (msg.operation == int.MinValue)
+            else if (msg.operation == GameConstant.MAHJONG_OPERTAION_DU_HAI_DI)
             {
                 //机器人过
                 ack = new PlayerTableOperationMsg();
-                ack.operation = 0x80;
-                ack.player_table_pos = (pl.TablePos);
+                ack.operation = GameConstant.MAHJONG_OPERTAION_CANCEL;
+                ack.player_table_pos = pl.TablePos;
 
                 SystemConfig.gameLogic.playerOperation(ack, pl);
             }
