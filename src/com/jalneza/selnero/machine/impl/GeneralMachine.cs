@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using com.jalneza.selnero.common;
 using com.jalneza.selnero.domain;
 using com.jalneza.selnero.msg;
+using com.jalneza.base_Renamed.constant;
 using com.jalneza.base_Renamed.domain;
 
 
@@ -31,10 +32,10 @@ namespace com.jalneza.selnero.machine.impl
             return cards;
         }
 
-        public virtual void chu_card(com.jalneza.selnero.domain.GameTable gt, com.jalneza.base_Renamed.domain.Player pl, com.jalneza.selnero.msg.PlayerOperationNotifyMsg msg)
+        public virtual void chu_card(GameTable gt, Player pl, PlayerOperationNotifyMsg msg)
         {
             PlayerTableOperationMsg ack = new PlayerTableOperationMsg();
-            ack.operation = 0x10;
+            ack.operation = GameConstant.MAHJONG_OPERTAION_CHU;
             ack.player_table_pos = pl.TablePos;
             ack.card_value = chupai_call(hand_of(pl), (byte)msg.target_card);
             SystemConfig.gameLogic.playerOperation(ack, pl);
@@ -45,7 +46,7 @@ namespace com.jalneza.selnero.machine.impl
         /// lone; then any lone tile, then a tile with only a gap neighbour (such as the 3 of 3 and
         /// 5), then a tile that is no pair; the first tile when all are pairs.
         /// </summary>
-        public virtual byte chupai_call(System.Collections.Generic.List<byte> handCards, byte chucard)
+        public virtual byte chupai_call(List<byte> handCards, byte chucard)
         {
             if (chucard != 0 && card_num_inhand(handCards, chucard) == 1 && remain_cards(handCards, chucard & 0x0F, chucard & 0x0F, 2) == chucard)
                 return chucard;
@@ -61,19 +62,19 @@ namespace com.jalneza.selnero.machine.impl
             }
             return handCards[0];
         }
-        public virtual byte find_sanlian_dui_card(System.Collections.Generic.List<byte> cards)
+        public virtual byte find_sanlian_dui_card(List<byte> cards)
         {
             return 0;
         }
-        public virtual byte find_lianglian_dui_card(System.Collections.Generic.List<byte> cards, int dui)
+        public virtual byte find_lianglian_dui_card(List<byte> cards, int dui)
         {
             return 0;
         }
-        public virtual byte find_liangmid_dui(System.Collections.Generic.List<byte> cards)
+        public virtual byte find_liangmid_dui(List<byte> cards)
         {
             return 0;
         }
-        public virtual int card_duizi(System.Collections.Generic.List<byte> cards)
+        public virtual int card_duizi(List<byte> cards)
         {
             return 0;
         }
@@ -81,7 +82,7 @@ namespace com.jalneza.selnero.machine.impl
         /// <summary>
         /// How many copies of card the cards hold.
         /// </summary>
-        public virtual int card_num_inhand(System.Collections.Generic.List<byte> cards, byte card)
+        public virtual int card_num_inhand(List<byte> cards, byte card)
         {
             int num = 0;
             foreach (byte c in cards)
@@ -93,19 +94,19 @@ namespace com.jalneza.selnero.machine.impl
         }
 
         /// <summary>
-        /// The first tile whose face value is from low to height, held once, with no tile of its
-        /// suit within taget steps of it (taget 2: no neighbour at all; taget 1: no tile next to
-        /// it); 0 when there is none.
+        /// The first tile whose face value is from low to high, held once, with no tile of its
+        /// suit within distance steps of it (distance 2: no neighbour at all; distance 1: no tile
+        /// next to it); 0 when there is none.
         /// </summary>
-        public virtual byte remain_cards(System.Collections.Generic.List<byte> cards, int low, int height, int taget)
+        public virtual byte remain_cards(List<byte> cards, int low, int high, int distance)
         {
             foreach (byte c in cards)
             {
                 int face = c & 0x0F;
-                if (face < low || face > height || card_num_inhand(cards, c) != 1)
+                if (face < low || face > high || card_num_inhand(cards, c) != 1)
                     continue;
                 bool near = false;
-                for (int d = 1; d <= taget; d++)
+                for (int d = 1; d <= distance; d++)
                 {
                     if ((face - d >= 1 && card_num_inhand(cards, (byte)(c - d)) > 0) || (face + d <= 9 && card_num_inhand(cards, (byte)(c + d)) > 0))
                         near = true;
@@ -116,7 +117,7 @@ namespace com.jalneza.selnero.machine.impl
             return 0;
         }
 
-        public virtual void peng_card(com.jalneza.selnero.domain.GameTable gt, com.jalneza.base_Renamed.domain.Player pl, com.jalneza.selnero.msg.PlayerOperationNotifyMsg msg)
+        public virtual void peng_card(GameTable gt, Player pl, PlayerOperationNotifyMsg msg)
         {
             // Masking with 0x70 keeps bits 4 to 6 of the peng card value, for example 0x25 & 0x70
             // = 0x20.
@@ -129,25 +130,25 @@ namespace com.jalneza.selnero.machine.impl
             // Only the low byte is passed, so higher bits in peng_card_value are cut off; 0x123
             // becomes 0x23.
             int quanshun = peng_isquanshun(pl, (byte)(msg.peng_card_value & 0xff));
-            ack.operation = 0x02;
-            ack.player_table_pos = (pl.TablePos);
+            ack.operation = GameConstant.MAHJONG_OPERTAION_PENG;
+            ack.player_table_pos = pl.TablePos;
             ack.card_value = msg.peng_card_value;
             SystemConfig.gameLogic.playerOperation(ack, pl);
         }
 
-        public virtual void gang_card(com.jalneza.selnero.domain.GameTable gt, com.jalneza.base_Renamed.domain.Player pl, com.jalneza.selnero.msg.PlayerOperationNotifyMsg msg)
+        public virtual void gang_card(GameTable gt, Player pl, PlayerOperationNotifyMsg msg)
         {
             pl.resetRobotNextChu();
             PlayerTableOperationMsg ack = new PlayerTableOperationMsg();
-            ack.operation = 0x08;
+            ack.operation = GameConstant.MAHJONG_OPERTAION_MING_GANG;
             // opValue 0x04000000 is sent with every kong, whatever kind of kong was prompted.
             ack.opValue = 0x04000000;
-            ack.player_table_pos = (pl.TablePos);
+            ack.player_table_pos = pl.TablePos;
             ack.card_value = msg.peng_card_value & 0xff;
             SystemConfig.gameLogic.playerOperation(ack, pl);
         }
 
-        private int peng_isquanshun(com.jalneza.base_Renamed.domain.Player pl, byte pengcard)
+        private int peng_isquanshun(Player pl, byte pengcard)
         {
             return pengcard;
         }
@@ -179,20 +180,20 @@ namespace com.jalneza.selnero.machine.impl
         /// <summary>
         /// Takes the chi when a pair of tiles allows it, else passes (cancel).
         /// </summary>
-        public virtual void chi_card(com.jalneza.selnero.domain.GameTable gt, com.jalneza.base_Renamed.domain.Player pl, com.jalneza.selnero.msg.PlayerOperationNotifyMsg msg)
+        public virtual void chi_card(GameTable gt, Player pl, PlayerOperationNotifyMsg msg)
         {
             int v = msg.chi_card_value;
             PlayerTableOperationMsg ack = new PlayerTableOperationMsg();
             ack.player_table_pos = pl.TablePos;
             ack.card_value = chi_help_call(pl, v & 0xff, (v >> 8) & 0xff, (v >> 16) & 0xff, (v >> 24) & 0xff);
-            ack.operation = ack.card_value != 0 ? 0x01 : 0x80;
+            ack.operation = ack.card_value != 0 ? GameConstant.MAHJONG_OPERTAION_CHI : GameConstant.MAHJONG_OPERTAION_CANCEL;
             SystemConfig.gameLogic.playerOperation(ack, pl);
         }
 
         /// <summary>
         /// A ready hand is played on by discarding, as chu_card chooses.
         /// </summary>
-        public virtual void ting_card(com.jalneza.selnero.domain.GameTable gt, com.jalneza.base_Renamed.domain.Player pl, com.jalneza.selnero.msg.PlayerOperationNotifyMsg msg)
+        public virtual void ting_card(GameTable gt, Player pl, PlayerOperationNotifyMsg msg)
         {
             chu_card(gt, pl, msg);
         }

@@ -3,6 +3,7 @@ using com.jalneza.selnero.common;
 using com.jalneza.selnero.domain;
 using com.jalneza.selnero.machine;
 using com.jalneza.selnero.msg;
+using com.jalneza.base_Renamed.constant;
 using com.jalneza.base_Renamed.domain;
 namespace com.jalneza.selnero.machine.impl
 {
@@ -18,15 +19,14 @@ namespace com.jalneza.selnero.machine.impl
     /// </summary>
     public virtual void  chu_card(GameTable gt, Player pl, PlayerOperationNotifyMsg msg)
     {
-        PlayerTableOperationMsg Msg = new PlayerTableOperationMsg();
-        // Operation codes here are single bits (1, 2, 8, 16, 128), so each action fills one flag.
-        Msg.operation = 16;
+        PlayerTableOperationMsg ack = new PlayerTableOperationMsg();
+        ack.operation = GameConstant.MAHJONG_OPERTAION_CHU;
         if (msg.chi_card_value != 0)
-            Msg.card_value = msg.chi_card_value;
+            ack.card_value = msg.chi_card_value;
         else
-            Msg.card_value = pl.getCardsInHand()[0];
-        Msg.player_table_pos = pl.TablePos;
-        SystemConfig.gameLogic.playerOperation(Msg, pl);
+            ack.card_value = pl.getCardsInHand()[0];
+        ack.player_table_pos = pl.TablePos;
+        SystemConfig.gameLogic.playerOperation(ack, pl);
     }
 
     /// <summary>
@@ -35,9 +35,9 @@ namespace com.jalneza.selnero.machine.impl
     /// </summary>
     public virtual void  chi_card(GameTable gt, Player pl, PlayerOperationNotifyMsg msg)
     {
-        PlayerTableOperationMsg Msg = new PlayerTableOperationMsg();
-        Msg.operation = 1;
-        Msg.player_table_pos = pl.TablePos;
+        PlayerTableOperationMsg ack = new PlayerTableOperationMsg();
+        ack.operation = GameConstant.MAHJONG_OPERTAION_CHI;
+        ack.player_table_pos = pl.TablePos;
         int v = msg.chi_card_value;
         int v1 = v & 0xff;
         int v2 = (v >> 8) & 0xff;
@@ -60,27 +60,27 @@ namespace com.jalneza.selnero.machine.impl
             // No adjacent non-zero pair was found, so sel stays 0 and is still sent.
             System.Console.Out.WriteLine("robot chi error.");
         }
-        Msg.card_value = sel;
-        SystemConfig.gameLogic.playerOperation(Msg, pl);
+        ack.card_value = sel;
+        SystemConfig.gameLogic.playerOperation(ack, pl);
     }
 
     public virtual void  peng_card(GameTable gt, Player pl, PlayerOperationNotifyMsg msg)
     {
-        PlayerTableOperationMsg Msg = new PlayerTableOperationMsg();
-        Msg.operation = 2;
-        Msg.player_table_pos = pl.TablePos;
-        Msg.card_value = msg.peng_card_value;
-        SystemConfig.gameLogic.playerOperation(Msg, pl);
+        PlayerTableOperationMsg ack = new PlayerTableOperationMsg();
+        ack.operation = GameConstant.MAHJONG_OPERTAION_PENG;
+        ack.player_table_pos = pl.TablePos;
+        ack.card_value = msg.peng_card_value;
+        SystemConfig.gameLogic.playerOperation(ack, pl);
     }
 
     public virtual void  gang_card(GameTable gt, Player pl, PlayerOperationNotifyMsg msg)
     {
-        PlayerTableOperationMsg Msg = new PlayerTableOperationMsg();
-        Msg.operation = 8;
-        Msg.player_table_pos = pl.TablePos;
+        PlayerTableOperationMsg ack = new PlayerTableOperationMsg();
+        ack.operation = GameConstant.MAHJONG_OPERTAION_MING_GANG;
+        ack.player_table_pos = pl.TablePos;
         // The kong uses the card from peng_card_value; the notice carries no separate kong field.
-        Msg.card_value = msg.peng_card_value;
-        SystemConfig.gameLogic.playerOperation(Msg, pl);
+        ack.card_value = msg.peng_card_value;
+        SystemConfig.gameLogic.playerOperation(ack, pl);
     }
 
     public virtual void  hu_card(GameTable gt, Player pl, int card)
@@ -88,12 +88,12 @@ namespace com.jalneza.selnero.machine.impl
     }
     public virtual void  chiting_card(GameTable gt, Player pl, PlayerOperationNotifyMsg msg)
     {
-        PlayerTableOperationMsg Msg = new PlayerTableOperationMsg();
-        Msg.operation = 128;
-        Msg.player_table_pos = pl.TablePos;
+        PlayerTableOperationMsg ack = new PlayerTableOperationMsg();
+        ack.operation = GameConstant.MAHJONG_OPERTAION_CANCEL;
+        ack.player_table_pos = pl.TablePos;
         // The packed chi value goes through unchanged here, unlike chi_card, which picks one pair.
-        Msg.card_value = msg.chi_card_value;
-        SystemConfig.gameLogic.playerOperation(Msg, pl);
+        ack.card_value = msg.chi_card_value;
+        SystemConfig.gameLogic.playerOperation(ack, pl);
     }
 
     public virtual void  ting_card(GameTable gt, Player pl, PlayerOperationNotifyMsg msg)
