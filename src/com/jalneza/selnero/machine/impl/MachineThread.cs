@@ -4,8 +4,7 @@ using System;
 namespace com.jalneza.selnero.machine.impl
 {
     /// <summary>
-    /// Robot worker loop: each pass answers the robots' queued prompts, then sleeps for 200000
-    /// ticks, that is 20 ms.
+    /// Robot worker loop: each pass answers the robots' queued prompts, then sleeps for 20 ms.
     /// </summary>
     public class MachineThread : SupportClass.ThreadClass
     {
