@@ -11,7 +11,7 @@ namespace com.jalneza.selnero.common
         /// <returns></returns>
         public static string substring(string src, int start_idx, int end_idx)
         {
-            byte[] b = SupportClass.ToByteArray(SupportClass.ToByteArray(src));
+            byte[] b = SupportClass.ToByteArray(src);
             string tgt = "";
             // Both ends are inclusive byte positions: end_idx must be below the byte count, and a
             // start_idx past end_idx gives an empty string.

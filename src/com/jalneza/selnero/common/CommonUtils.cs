@@ -43,12 +43,12 @@ namespace com.jalneza.selnero.common
         /// <summary>
         /// A null argument fails inside the try and also yields 0.
         /// </summary>
-        public static int getint(System.Object object_Renamed)
+        public static int getint(System.Object obj)
         {
             int result = 0;
             try
             {
-                result = Int32.Parse(object_Renamed.ToString());
+                result = Int32.Parse(obj.ToString());
             }
             catch (Exception e)
             {

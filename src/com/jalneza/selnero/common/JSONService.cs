@@ -52,10 +52,10 @@ namespace com.jalneza.selnero.common
 		/// <summary>
 		/// Puts the value under key as the object's last member (an old one of that name goes).
 		/// </summary>
-		public static void  putLast(JSONObject json, System.String key, System.String value_Renamed)
+		public static void  putLast(JSONObject json, System.String key, System.String value)
 		{
             json.node.Remove(key);
-            json.node.Add(key, value_Renamed);
+            json.node.Add(key, value);
 		}
 		
 		/// <summary>
@@ -85,7 +85,7 @@ namespace com.jalneza.selnero.common
 		/// <returns>
 		/// 键值对，HashMap<标签名，值>
 		/// </returns>
-		public static System.Collections.Generic.Dictionary<string, string> xmlElements(System.String xmlDoc)
+		public static Dictionary<string, string> xmlElements(System.String xmlDoc)
 		{
             Dictionary<string, string> elements = new Dictionary<string, string>();
             foreach (XElement e in XDocument.Parse(xmlDoc).Root.Elements())
