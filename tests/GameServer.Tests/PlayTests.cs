@@ -174,16 +174,16 @@ namespace GameServer.Tests
             List<MahjongCheckResult> claims = logic.find_claims(gt, chu, 0x15);
             Assert.Equal(3, claims.Count);
             Assert.Equal(3, claims[0].playerTableIndex);
-            Assert.Equal(0x20, claims[0].opertaion & 0x20);
+            Assert.Equal(0x20, claims[0].operation & 0x20);
             Assert.Equal(2, claims[1].playerTableIndex);
-            Assert.Equal(0x02, claims[1].opertaion);
+            Assert.Equal(0x02, claims[1].operation);
             Assert.Equal(1, claims[2].playerTableIndex);
-            Assert.Equal(0x01, claims[2].opertaion);
+            Assert.Equal(0x01, claims[2].operation);
             Assert.Equal(0x14 << 8 | 0x13, claims[2].chi_card_value);
 
             gt.getPlayers()[2].addCardInHand(0x15);
             claims = logic.find_claims(gt, chu, 0x15);
-            Assert.Equal(0x08 | 0x02, claims[1].opertaion);
+            Assert.Equal(0x08 | 0x02, claims[1].operation);
         }
 
         [Fact]

@@ -63,7 +63,7 @@ namespace com.jalneza.selnero.common
             {
                 if (key.IndexOf(str) >= 0)
                 {
-                    results.put(str, (bool)menuMap[str]);
+                    results.put(str, menuMap[str]);
                 }
             }
             // Gets the longest menu, its permitting is result of checking.
@@ -80,7 +80,7 @@ namespace com.jalneza.selnero.common
                     if (menu.Length < key1.Length)
                         menu = key1;
                 }
-                return (bool)results[menu];
+                return results[menu];
             }
             // Returns true when it doesn't have corresponding menu according to request
             return true;

@@ -4,7 +4,7 @@ using com.jalneza.base_Renamed.domain;
 namespace com.jalneza.selnero.db
 {
 	/// <summary>
-	/// Queued database job: handle picks the DAO and opertaion the action inside that DAO, as in
+	/// Queued database job: handle picks the DAO and operation the action inside that DAO, as in
 	/// DBConstant.
 	/// </summary>
 	public class CommonDBMsg
@@ -13,10 +13,7 @@ namespace com.jalneza.selnero.db
 		/// 0 matches no DAO type, so a message left unset matches nothing.
 		/// </summary>
 		public int handle = 0;
-		/// <summary>
-		/// The field name is misspelled but public, so renaming it breaks every caller.
-		/// </summary>
-		public int opertaion = 0;
+		public int operation = 0;
 		/// <summary>
 		/// The two payload objects stay untyped; each operation decides what they hold.
 		/// </summary>

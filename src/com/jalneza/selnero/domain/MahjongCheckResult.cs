@@ -14,7 +14,7 @@ namespace com.jalneza.selnero.domain
 	public class MahjongCheckResult : BaseObject
 	{
 		/* 操作类型 */
-		public int opertaion = 0;
+		public int operation = 0;
 		/* 玩家所在游戏桌索引号 */
 		public int playerTableIndex = 0;
 		/* 碰，碰杠都保存在这里面，一个Integer占4个字节，每个字节保存一个碰（杠）牌的值，最多可以保存4个

@@ -579,18 +579,18 @@ namespace com.jalneza.selnero.game
                 MahjongCheckResult r = new MahjongCheckResult();
                 int n = other.getXCardNumInHand(card);
                 if (is_hu(hand, card))
-                    r.opertaion |= GameConstant.MAHJONG_OPERTAION_HU;
+                    r.operation |= GameConstant.MAHJONG_OPERTAION_HU;
                 if (n == 3 && gt.CardLeftNum > 0)
-                    r.opertaion |= GameConstant.MAHJONG_OPERTAION_MING_GANG;
+                    r.operation |= GameConstant.MAHJONG_OPERTAION_MING_GANG;
                 if (n >= 2)
-                    r.opertaion |= GameConstant.MAHJONG_OPERTAION_PENG;
+                    r.operation |= GameConstant.MAHJONG_OPERTAION_PENG;
                 if (k == 1)
                 {
                     r.chi_card_value = chi_choices(hand, card);
                     if (r.chi_card_value != 0)
-                        r.opertaion |= GameConstant.MAHJONG_OPERTAION_CHI;
+                        r.operation |= GameConstant.MAHJONG_OPERTAION_CHI;
                 }
-                if (r.opertaion == 0)
+                if (r.operation == 0)
                     continue;
                 r.playerTableIndex = other.TablePos;
                 r.targetCard = card;
@@ -601,7 +601,7 @@ namespace com.jalneza.selnero.game
             }
             List<MahjongCheckResult> ordered = new List<MahjongCheckResult>();
             for (int rank = 0; rank <= 3; rank++)
-                ordered.AddRange(claims.FindAll(r => claim_rank(r.opertaion) == rank));
+                ordered.AddRange(claims.FindAll(r => claim_rank(r.operation) == rank));
             return ordered;
         }
 
@@ -624,7 +624,7 @@ namespace com.jalneza.selnero.game
                 claims.RemoveAt(0);
                 gt.addWaitingPlayerOp(r);
                 PlayerOperationNotifyMsg notify = new PlayerOperationNotifyMsg();
-                notify.operation = r.opertaion;
+                notify.operation = r.operation;
                 notify.target_card = r.targetCard;
                 notify.chi_card_value = r.chi_card_value;
                 notify.peng_card_value = r.peng_card_value;
@@ -658,7 +658,7 @@ namespace com.jalneza.selnero.game
                 ask_next_claim(gt);
                 return true;
             }
-            if (op == GameConstant.MAHJONG_OPERTAION_HU && (r.opertaion & op) != 0)
+            if (op == GameConstant.MAHJONG_OPERTAION_HU && (r.operation & op) != 0)
             {
                 pl.addCardInHand(card);
                 pl.playerHu(card, r.chuPlayer, 0);
@@ -666,19 +666,19 @@ namespace com.jalneza.selnero.game
                 return true;
             }
             CardDown cd;
-            if ((op & ANY_GANG) != 0 && (op & ~ANY_GANG) == 0 && (r.opertaion & GameConstant.MAHJONG_OPERTAION_MING_GANG) != 0)
+            if ((op & ANY_GANG) != 0 && (op & ~ANY_GANG) == 0 && (r.operation & GameConstant.MAHJONG_OPERTAION_MING_GANG) != 0)
             {
                 for (int i = 0; i < 3; i++)
                     pl.removeCardInHand(card);
                 cd = pl.addCardDown(card, card, card, CardDown.ZHUAI_GANG);
             }
-            else if (op == GameConstant.MAHJONG_OPERTAION_PENG && (r.opertaion & op) != 0)
+            else if (op == GameConstant.MAHJONG_OPERTAION_PENG && (r.operation & op) != 0)
             {
                 pl.removeCardInHand(card);
                 pl.removeCardInHand(card);
                 cd = pl.addCardDown(card, card, card, CardDown.PENG);
             }
-            else if (op == GameConstant.MAHJONG_OPERTAION_CHI && (r.opertaion & op) != 0)
+            else if (op == GameConstant.MAHJONG_OPERTAION_CHI && (r.operation & op) != 0)
             {
                 int c1 = msg.card_value & 0xFF;
                 int c2 = (msg.card_value >> 8) & 0xFF;

@@ -228,25 +228,25 @@ namespace com.jalneza.selnero.game
             return (Player)session.getAttribute(NetConstant.PLAYER_SESSION_KEY);
         }
 
-        private static CommonDBMsg db_msg(int handle, int opertaion, Player pl, object msgObject, object msgObject1)
+        private static CommonDBMsg db_msg(int handle, int operation, Player pl, object msgObject, object msgObject1)
         {
             CommonDBMsg dbMsg = new CommonDBMsg();
             dbMsg.handle = handle;
-            dbMsg.opertaion = opertaion;
+            dbMsg.operation = operation;
             dbMsg.pl = pl;
             dbMsg.msgObject = msgObject;
             dbMsg.msgObject1 = msgObject1;
             return dbMsg;
         }
 
-        private void pushHandleMsg(int handle, int opertaion, Player pl, object msgObject, object msgObject1)
+        private void pushHandleMsg(int handle, int operation, Player pl, object msgObject, object msgObject1)
         {
-            AsyncHandleThread.pushDBMsg(db_msg(handle, opertaion, pl, msgObject, msgObject1));
+            AsyncHandleThread.pushDBMsg(db_msg(handle, operation, pl, msgObject, msgObject1));
         }
 
-        private void pushLoginMsg(int opertaion, NetMsgBase msg, IoSession session)
+        private void pushLoginMsg(int operation, NetMsgBase msg, IoSession session)
         {
-            AsyncLoginHandleThread.pushDBMsg(db_msg(HandlerConstant.PLAYER_HANDLER, opertaion, null, msg, session));
+            AsyncLoginHandleThread.pushDBMsg(db_msg(HandlerConstant.PLAYER_HANDLER, operation, null, msg, session));
         }
     }
 }

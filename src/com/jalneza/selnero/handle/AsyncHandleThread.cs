@@ -120,7 +120,7 @@ namespace com.jalneza.selnero.handle
 
         private void execute_player_handler_msg(CommonDBMsg msg)
         {
-            switch (msg.opertaion)
+            switch (msg.operation)
             {
                 case HandlerConstant.PLAYER_HANDLER_LINK_BROKEN:
                     offLine(msg);
@@ -135,7 +135,7 @@ namespace com.jalneza.selnero.handle
 
         private void execute_friend_handler_msg(CommonDBMsg msg)
         {
-            switch (msg.opertaion)
+            switch (msg.operation)
             {
                 case HandlerConstant.PLAYER_FRIEND_HANDLER_ADDFRIEND:
                     addPlayerFriend(msg);
@@ -159,7 +159,7 @@ namespace com.jalneza.selnero.handle
 
         private void execute_vip_room_handler_msg(CommonDBMsg msg)
         {
-            switch (msg.opertaion)
+            switch (msg.operation)
             {
                 case HandlerConstant.VIP_ROOM_RECORD_HANDLER_GET://获取VIP牌局记录列表
                     getVipRoomRecord(msg);
@@ -171,7 +171,7 @@ namespace com.jalneza.selnero.handle
 
         private void execute_vip_game_handler_msg(CommonDBMsg msg)
         {
-            switch (msg.opertaion)
+            switch (msg.operation)
             {
                 case HandlerConstant.VIP_GAME_RECORD_HANDLER_GET://获取VIP牌局游戏记录列表
                     getVipGameRecord(msg);
@@ -227,7 +227,7 @@ namespace com.jalneza.selnero.handle
             notice_friends(pl, 0);
             CommonDBMsg job = new CommonDBMsg();
             job.handle = DBConstant.PLAYER_DAO;
-            job.opertaion = DBConstant.PLAYER_DAO_updateOfflineTime;
+            job.operation = DBConstant.PLAYER_DAO_updateOfflineTime;
             job.pl = pl;
             AsyncOfflineHandleThread.pushDBMsg(job);
         }

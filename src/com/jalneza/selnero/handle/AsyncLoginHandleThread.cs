@@ -151,7 +151,7 @@ namespace com.jalneza.selnero.handle
 
         private void execute_player_handler_msg(CommonDBMsg msg)
         {
-            switch (msg.opertaion)
+            switch (msg.operation)
             {
                 case HandlerConstant.PLAYER_HANDLER_REGISTER:
                     regNewPlayer(msg);
@@ -444,7 +444,7 @@ namespace com.jalneza.selnero.handle
 
             CommonDBMsg online = new CommonDBMsg();
             online.handle = HandlerConstant.PLAYER_FRIEND_HANDLER;
-            online.opertaion = HandlerConstant.PLAYER_FRIEND_HANDLER_NOTICE_ONLINE;
+            online.operation = HandlerConstant.PLAYER_FRIEND_HANDLER_NOTICE_ONLINE;
             online.pl = pl;
             AsyncHandleThread.pushDBMsg(online);
         }

@@ -70,7 +70,7 @@ namespace com.jalneza.selnero.handle
 
         private void execute_msg(CommonDBMsg msg)
         {
-            if (msg.handle == DBConstant.PLAYER_DAO && msg.opertaion == DBConstant.PLAYER_DAO_updateOfflineTime)
+            if (msg.handle == DBConstant.PLAYER_DAO && msg.operation == DBConstant.PLAYER_DAO_updateOfflineTime)
             {
                 msg.pl.OfflineTime = DateTime.Now;
                 playerService.savePlayer(msg.pl);
