@@ -195,9 +195,4 @@ public class SupportClass
 			return transform.TransformFinalBlock(input, 0, input.Length);
 		}
 	}
-
-	/// <summary>Java's SecureRandom.</summary>
-	public class SecureRandomSupport
-	{
-	}
 }

@@ -29,14 +29,13 @@ using mjProtocolclient.selnero.common;
                 return null;
             BASE64Decoder decoder = new BASE64Decoder();
             byte[] buf = decoder.decodeBuffer(data);
-			byte[] bt = decrypt(buf, SupportClass.ToByteArray(SupportClass.ToByteArray(key)));
-			return new string(SupportClass.ToCharArray(SupportClass.ToByteArray(bt)));
+			byte[] bt = decrypt(buf, SupportClass.ToByteArray(key));
+			return new string(SupportClass.ToCharArray(bt));
 		}
 		
 		private static byte[] encrypt(byte[] data, byte[] key)
 		{
-			SupportClass.SecureRandomSupport sr = new SupportClass.SecureRandomSupport();
-			System.Security.Cryptography.DESCryptoServiceProvider dks = SupportClass.CreateDES(SupportClass.ToByteArray(key), 0);
+			System.Security.Cryptography.DESCryptoServiceProvider dks = SupportClass.CreateDES(key, 0);
 			
 			SupportClass.CryptoSupport cipher = new SupportClass.CryptoSupport(DES);
 			cipher.Init(true, dks);
@@ -45,8 +44,7 @@ using mjProtocolclient.selnero.common;
 		
 		private static byte[] decrypt(byte[] data, byte[] key)
 		{
-			SupportClass.SecureRandomSupport sr = new SupportClass.SecureRandomSupport();
-			System.Security.Cryptography.DESCryptoServiceProvider dks = SupportClass.CreateDES(SupportClass.ToByteArray(key), 0);
+			System.Security.Cryptography.DESCryptoServiceProvider dks = SupportClass.CreateDES(key, 0);
 			
             SupportClass.CryptoSupport cipher = new SupportClass.CryptoSupport(DES);
             cipher.Init(false, dks);

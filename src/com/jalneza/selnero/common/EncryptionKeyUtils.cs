@@ -8,7 +8,6 @@ namespace com.jalneza.selnero.common
 		
         public static string encryptionByOne(string str1, string key, long timer)
         {
-            string tmp_str_id = string.Empty;
             string checkKey = string.Empty;
 
             checkKey = str1 + "&" + MD5Service.encryptString(new StringBuilder(System.Convert.ToString(str1)).Append(key).Append(timer).ToString()) + "&" + timer;
