@@ -13,25 +13,25 @@ namespace System
             this.Clear();
         }
 
-        internal void put(T1 p, T2 cnt)
+        internal void put(T1 key, T2 value)
         {
-            base[p] = cnt;
+            base[key] = value;
         }
 
-        internal T2 remove(T1 p)
+        internal T2 remove(T1 key)
         {
             T2 t;
-            if (this.TryGetValue(p, out t))
+            if (this.TryGetValue(key, out t))
             {
-                this.Remove(p);
+                this.Remove(key);
             }
             return t;
         }
 
-        internal T2 get(T1 objKey)
+        internal T2 get(T1 key)
         {
             T2 t;
-            this.TryGetValue(objKey, out t);
+            this.TryGetValue(key, out t);
             return t;
         }
 

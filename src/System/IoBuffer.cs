@@ -17,16 +17,16 @@ namespace System
         private int pos = 0;
         private int lim = 0;
         private ByteOrder currOrder = ByteOrder.LITTLE_ENDIAN;
-        public IoBuffer(byte[] p)
+        public IoBuffer(byte[] bytes)
         {
-            mBuffer = p;
-            lim = p.Length;
+            mBuffer = bytes;
+            lim = bytes.Length;
         }
 
-        public IoBuffer(int p)
+        public IoBuffer(int size)
         {
-            mBuffer = new byte[p];
-            lim = p;
+            mBuffer = new byte[size];
+            lim = size;
         }
 
         public int position()
@@ -41,9 +41,9 @@ namespace System
         {
             return mBuffer;
         }
-        public void position(int cmd_post)
+        public void position(int newPosition)
         {
-            pos = cmd_post;
+            pos = newPosition;
         }
 
         private int forWrite(int count)
@@ -99,18 +99,18 @@ namespace System
             this.putInt16((UInt16)bytes.Length);
             this.put(bytes);
         }
-        public static IoBuffer wrap(byte[] p)
+        public static IoBuffer wrap(byte[] bytes)
         {
-            return new IoBuffer(p);
+            return new IoBuffer(bytes);
         }
-        public static IoBuffer allocate(int p)
+        public static IoBuffer allocate(int size)
         {
-            return new IoBuffer(p);
+            return new IoBuffer(size);
         }
         /// <summary>
         /// Every buffer here grows as it is written.
         /// </summary>
-        public IoBuffer setAutoExpand(bool p)
+        public IoBuffer setAutoExpand(bool autoExpand)
         {
             return this;
         }
@@ -123,9 +123,9 @@ namespace System
             pos = 0;
         }
 
-        public void putPrefixedString(string value, int pLength, Encoding p2)
+        public void putPrefixedString(string value, int prefixLength, Encoding encoder)
         {
-            this.putPrefixedString(value, p2);
+            this.putPrefixedString(value, encoder);
         }
         public void order(ByteOrder byteOrder)
         {
@@ -183,14 +183,14 @@ namespace System
             get(bytes, 0, bytes.Length);
         }
 
-        public void setAutoShrink(bool p)
+        public void setAutoShrink(bool autoShrink)
         {
         }
 
-        public void limit(int buf_size)
+        public void limit(int newLimit)
         {
-            capacity(buf_size);
-            lim = buf_size;
+            capacity(newLimit);
+            lim = newLimit;
             if (pos > lim)
             {
                 pos = lim;
@@ -198,13 +198,13 @@ namespace System
         }
 
         /// <summary>
-        /// Grows the array to at least buf_size; it never shrinks.
+        /// Grows the array to at least newCapacity; it never shrinks.
         /// </summary>
-        public void capacity(int buf_size)
+        public void capacity(int newCapacity)
         {
-            if (buf_size > mBuffer.Length)
+            if (newCapacity > mBuffer.Length)
             {
-                Array.Resize(ref mBuffer, buf_size);
+                Array.Resize(ref mBuffer, newCapacity);
             }
         }
 
@@ -224,15 +224,15 @@ namespace System
             int at = forWrite(1);
             mBuffer[at] = value;
         }
-        public void put(byte[] a)
+        public void put(byte[] bytes)
         {
-            put(a, 0, a.Length);
+            put(bytes, 0, bytes.Length);
         }
 
-        public void put(byte[] a, int data_offset, int data_size)
+        public void put(byte[] bytes, int data_offset, int data_size)
         {
             int at = forWrite(data_size);
-            Array.Copy(a, data_offset, mBuffer, at, data_size);
+            Array.Copy(bytes, data_offset, mBuffer, at, data_size);
         }
 
         public long getLong()
@@ -286,9 +286,7 @@ namespace System
     {
         public static string[] split(this string source, string spString)
         {
-            string[] value = null;
-            value = source.Split(new string[] { spString }, StringSplitOptions.RemoveEmptyEntries);
-            return value;
+            return source.Split(new string[] { spString }, StringSplitOptions.RemoveEmptyEntries);
         }
     }
 }
