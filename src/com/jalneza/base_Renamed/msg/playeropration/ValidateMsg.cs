@@ -11,9 +11,9 @@ namespace com.jalneza.base_Renamed.msg.playeropration
         /// <summary>
         /// The caller supplies the command number, so one class serves every validation kind.
         /// </summary>
-        public ValidateMsg(int ack)
+        public ValidateMsg(int cmd)
         {
-            msgCMD = ack;
+            msgCMD = cmd;
         }
 
         public override void serialize(ObjectSerializer ar)

@@ -12,9 +12,9 @@ namespace com.jalneza.base_Renamed.msg.playeropration
         /// <summary>
         /// The caller supplies the command number, so one class answers every kind of ValidateMsg.
         /// </summary>
-        public ValidateMsgAck(int ack)
+        public ValidateMsgAck(int cmd)
         {
-            msgCMD = ack;
+            msgCMD = cmd;
         }
 
         public override void serialize(ObjectSerializer ar)

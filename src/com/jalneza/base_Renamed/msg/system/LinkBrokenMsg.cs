@@ -8,7 +8,6 @@ namespace com.jalneza.base_Renamed.msg.system
     public class LinkBrokenMsg : NetMsgBase
     {
         public LinkBrokenMsg()
-            : base()
         {
             // maintainMsgProc hands this command to playerLinkBroken.
             msgCMD = 10551303;
