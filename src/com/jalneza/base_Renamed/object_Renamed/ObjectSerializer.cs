@@ -217,14 +217,14 @@ namespace com.jalneza.base_Renamed.object_Renamed
         {
             try
             {
-                int Length;
+                int length;
                 if (this.readMode)
                 {
-                    Length = this.srcBytes.getInt();
-                    if (Length > 0)
+                    length = this.srcBytes.getInt();
+                    if (length > 0)
                     {
-                        value = new byte[Length];
-                        this.srcBytes.get(value, 0, Length);
+                        value = new byte[length];
+                        this.srcBytes.get(value, 0, length);
                     }
                     else
                     {
@@ -233,12 +233,12 @@ namespace com.jalneza.base_Renamed.object_Renamed
                 }
                 else
                 {
-                    Length = 0;
+                    length = 0;
                     if (value != null)
                     {
-                        Length = value.Length;
+                        length = value.Length;
                     }
-                    this.srcBytes.putInt(Length);
+                    this.srcBytes.putInt(length);
                     if (value != null)
                     {
                         this.srcBytes.put(value);
@@ -256,14 +256,14 @@ namespace com.jalneza.base_Renamed.object_Renamed
         {
             try
             {
-                int Length;
+                int length;
                 if (this.readMode)
                 {
-                    Length = this.srcBytes.getInt();
-                    if (Length > 0)
+                    length = this.srcBytes.getInt();
+                    if (length > 0)
                     {
-                        value = new byte[Length];
-                        this.srcBytes.get(value, 0, Length);
+                        value = new byte[length];
+                        this.srcBytes.get(value, 0, length);
                     }
                     else
                     {
@@ -272,13 +272,13 @@ namespace com.jalneza.base_Renamed.object_Renamed
                 }
                 else
                 {
-                    Length = data_size;
+                    length = data_size;
                     if ((((value == null) || (data_size > value.Length)) || (data_offset >= value.Length)))
                     {
-                        Length = 0;
+                        length = 0;
                     }
-                    this.srcBytes.putInt(Length);
-                    if ((value != null) && (Length > 0))
+                    this.srcBytes.putInt(length);
+                    if ((value != null) && (length > 0))
                     {
                         this.srcBytes.put(value, data_offset, data_size);
                     }
@@ -490,10 +490,10 @@ namespace com.jalneza.base_Renamed.object_Renamed
             HashMap<string, BaseObject> map = (HashMap<string, BaseObject>) str_obj_map;
             try
             {
-                int Size = 0;
+                int size = 0;
                 if (this.readMode)
                 {
-                    Size = this.srcBytes.getInt();
+                    size = this.srcBytes.getInt();
                     if (map == null)
                     {
                         map = new HashMap<string, BaseObject>();
@@ -502,7 +502,7 @@ namespace com.jalneza.base_Renamed.object_Renamed
                     {
                         map.clear();
                     }
-                    for (int k = 0; k < Size; k++)
+                    for (int k = 0; k < size; k++)
                     {
                         string key = this.srcBytes.getPrefixedString(msg_decoder);
                         BaseObject value = this.sObject(null);
@@ -513,14 +513,14 @@ namespace com.jalneza.base_Renamed.object_Renamed
                 {
                     if (map == null)
                     {
-                        Size = 0;
+                        size = 0;
                     }
                     else
                     {
-                        Size = map.Count;
+                        size = map.Count;
                     }
-                    this.srcBytes.putInt(Size);
-                    if (Size > 0)
+                    this.srcBytes.putInt(size);
+                    if (size > 0)
                     {
                         foreach (string key in map.Keys)
                         {
