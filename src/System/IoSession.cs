@@ -31,7 +31,7 @@ namespace System
             this.id = Threading.Interlocked.Increment(ref lastId);
             this.socket = socket;
             this.acceptor = acceptor;
-            this.creationTime = (DateTime.Now.Ticks - 621355968000000000L) / 10000;
+            this.creationTime = (DateTime.Now.Ticks - DateTime.UnixEpoch.Ticks) / TimeSpan.TicksPerMillisecond;
             this.remoteAddress = javaAddress(socket.RemoteEndPoint);
             this.localAddress = javaAddress(socket.LocalEndPoint);
             this.config = new SocketSessionConfig(socket);

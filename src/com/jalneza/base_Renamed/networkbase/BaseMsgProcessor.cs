@@ -47,9 +47,8 @@ namespace com.jalneza.base_Renamed.networkbase
         /// <param name="session"></param>
         private void maintainMsgProc(NetMsgBase msg, IoSession session)
         {
-            // This is milliseconds since the Unix epoch, taken from local time. Dividing ticks by
-            // 10,000 turns 100-ns units into milliseconds.
-            long serverTime = (DateTime.Now.Ticks - 621355968000000000L) / (10 * 1000);// 绋嬪簭杩愯鏃堕棿锛岀簿纭埌姣锛?100涓囷級
+            // This is milliseconds since the Unix epoch, taken from local time.
+            long serverTime = (DateTime.Now.Ticks - DateTime.UnixEpoch.Ticks) / TimeSpan.TicksPerMillisecond;// 绋嬪簭杩愯鏃堕棿锛岀簿纭埌姣锛?100涓囷級
             int cmd = msg.msgCMD;
             switch (cmd)
             {

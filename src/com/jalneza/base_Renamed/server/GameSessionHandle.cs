@@ -90,7 +90,7 @@ namespace com.jalneza.base_Renamed.server
         /// </summary>
         private static long javaMillis(DateTime date)
         {
-            return (date.Ticks - 621355968000000000L) / TimeSpan.TicksPerMillisecond;
+            return (date.Ticks - DateTime.UnixEpoch.Ticks) / TimeSpan.TicksPerMillisecond;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]

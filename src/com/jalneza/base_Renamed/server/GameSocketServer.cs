@@ -308,7 +308,7 @@ namespace com.jalneza.base_Renamed.server
 		
 		public virtual void  break_center_idle_session()
 		{
-			long currTicks = (System.DateTime.Now.Ticks - 621355968000000000L) / 10000;
+			long currTicks = (System.DateTime.Now.Ticks - System.DateTime.UnixEpoch.Ticks) / TimeSpan.TicksPerMillisecond;
 			
 			//每2秒检查一次
 			if ((currTicks - lastIdleCheckTime) < 2000)
@@ -357,7 +357,7 @@ namespace com.jalneza.base_Renamed.server
 		/// <summary>清理长期闲置的连接 *</summary>
 		public virtual void  breakIdleSession()
 		{
-			long currTicks = ((System.DateTime.Now.Ticks - 621355968000000000L) / 10000);
+			long currTicks = ((System.DateTime.Now.Ticks - System.DateTime.UnixEpoch.Ticks) / TimeSpan.TicksPerMillisecond);
 			
 			//每15秒清除一次
 			if ((currTicks - lastIdleCheckTime) < (15000))
@@ -408,7 +408,7 @@ namespace com.jalneza.base_Renamed.server
 			{
 				return ;
 			}
-			long currTicks = (System.DateTime.Now.Ticks - 621355968000000000L) / 10000;
+			long currTicks = (System.DateTime.Now.Ticks - System.DateTime.UnixEpoch.Ticks) / TimeSpan.TicksPerMillisecond;
 			
 			//每4秒检查一次
 			if ((currTicks - lastLinkCheckTime) < 4000)

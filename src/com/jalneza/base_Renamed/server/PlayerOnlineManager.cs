@@ -16,7 +16,7 @@ namespace com.jalneza.base_Renamed.server
 			private static int maxOnlineHourDay = 0;
 			private static int preHour = 0;
 			private static int currentHour = 0;
-			private static long ct = (System.DateTime.Now.Ticks - 621355968000000000L) / 10000;
+			private static long ct = (System.DateTime.Now.Ticks - System.DateTime.UnixEpoch.Ticks) / TimeSpan.TicksPerMillisecond;
 		
 		static PlayerOnlineManager()
 		{
@@ -30,7 +30,7 @@ namespace com.jalneza.base_Renamed.server
 					int sum = 0;
 					
 					
-					long currTicks = (System.DateTime.Now.Ticks - 621355968000000000L) / 10000;
+					long currTicks = (System.DateTime.Now.Ticks - System.DateTime.UnixEpoch.Ticks) / TimeSpan.TicksPerMillisecond;
 					foreach (ServerOnlineNumMsg msg in serverOnlines.Values)
 					{
 						if ((currTicks - msg.updateTime) <= 300000)
@@ -89,15 +89,15 @@ namespace com.jalneza.base_Renamed.server
 				ServerOnlineNumMsg entry = serverOnlines[serverOnlineMsg.serverIndex];
 				entry.olineNum = serverOnlineMsg.olineNum;
 				
-				entry.updateTime = (System.DateTime.Now.Ticks - 621355968000000000L) / 10000;
+				entry.updateTime = (System.DateTime.Now.Ticks - System.DateTime.UnixEpoch.Ticks) / TimeSpan.TicksPerMillisecond;
 			}
 			else
 			{
-				serverOnlineMsg.updateTime = (System.DateTime.Now.Ticks - 621355968000000000L) / 10000;
+				serverOnlineMsg.updateTime = (System.DateTime.Now.Ticks - System.DateTime.UnixEpoch.Ticks) / TimeSpan.TicksPerMillisecond;
 				serverOnlines.put(serverOnlineMsg.serverIndex, serverOnlineMsg);
 			}
 			
-			if (((System.DateTime.Now.Ticks - 621355968000000000L) / 10000 - ct) > 60000)
+			if (((System.DateTime.Now.Ticks - System.DateTime.UnixEpoch.Ticks) / TimeSpan.TicksPerMillisecond - ct) > 60000)
 			{
 				int num = Onlines;
 				if (num > maxOnlineHourDay)
@@ -115,7 +115,7 @@ namespace com.jalneza.base_Renamed.server
 				
 				preHour = currentHour;
 				currentHour = hour;
-				ct = (System.DateTime.Now.Ticks - 621355968000000000L) / 10000;
+				ct = (System.DateTime.Now.Ticks - System.DateTime.UnixEpoch.Ticks) / TimeSpan.TicksPerMillisecond;
 			}
 		}
 

@@ -13,7 +13,7 @@ namespace com.jalneza.selnero.common
         /// </summary>
         public static string generateId()
         {
-            long now = (DateTime.Now.Ticks - 621355968000000000L) / 10000L * 1000L;
+            long now = (DateTime.Now.Ticks - DateTime.UnixEpoch.Ticks) / TimeSpan.TicksPerMillisecond * 1000L;
             long id;
             long last;
             do
@@ -30,12 +30,10 @@ namespace com.jalneza.selnero.common
         [STAThread]
         public static void Main(string[] args)
         {
-            // 621355968000000000 is the DateTime tick count at the Unix epoch; dividing by 10000
-            // turns 100 ns ticks into milliseconds.
-            long ts = (DateTime.Now.Ticks - 621355968000000000L) / 10000L;
+            long ts = (DateTime.Now.Ticks - DateTime.UnixEpoch.Ticks) / TimeSpan.TicksPerMillisecond;
             for (int i = 0; i < 1000; i++)
                 System.Console.Out.WriteLine(generateId());
-            long te = (DateTime.Now.Ticks - 621355968000000000L) / 10000L;
+            long te = (DateTime.Now.Ticks - DateTime.UnixEpoch.Ticks) / TimeSpan.TicksPerMillisecond;
             System.Console.Out.WriteLine(te - ts);
         }
     }

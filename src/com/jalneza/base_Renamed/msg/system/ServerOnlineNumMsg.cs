@@ -12,10 +12,9 @@ namespace com.jalneza.base_Renamed.msg.system
         public int olineNum = 0;
         /// <summary>
         /// This is milliseconds since 1970-01-01, taken from local time, since DateTime.Now is not
-        /// UTC. 621355968000000000 is the tick count at 1970-01-01, and 10,000 ticks make one
-        /// millisecond.
+        /// UTC.
         /// </summary>
-        public long updateTime = (DateTime.Now.Ticks - 621355968000000000L) / (10 * 1000);
+        public long updateTime = (DateTime.Now.Ticks - DateTime.UnixEpoch.Ticks) / TimeSpan.TicksPerMillisecond;
         public bool isOk = false;
 
         public ServerOnlineNumMsg()
